@@ -18,12 +18,23 @@ namespace CryptoGame
 
         public string Cripto(string s, string m)
         {
-            return s;
+            return Shift(s, m, 1);
         }
 
         public string Decripto(string s, string m)
         {
-            return s;
+            return Shift(s, m, -1);
+        }
+
+        // Each character is moved by the code of the key character at the same position (the key
+        // repeats), within the 0-255 range Asc and Chr accept.
+        private string Shift(string s, string m, int sign)
+        {
+            if (string.IsNullOrEmpty(m)) return s;
+            char[] result = new char[s.Length];
+            for (int i = 0; i < s.Length; i++)
+                result[i] = Chr((Asc(s[i]) + sign * Asc(m[i % m.Length]) + 256) % 256);
+            return new string(result);
         }
     }
 }

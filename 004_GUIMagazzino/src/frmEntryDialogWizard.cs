@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using CodeEngine.Framework.QueryBuilder.Enums;
+using QueryBuilder;
 
 using SharedMagazzino;
 

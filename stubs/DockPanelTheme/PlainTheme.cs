@@ -1,0 +1,41 @@
+// Stands in for a DockPanelSuite theme package (DockPanelSuite.ThemeVS*, not served by the registry).
+// DockPanelSuite 3.1.1 refuses to show a DockContent until DockPanel.Theme is set, and it refuses its own
+// internal DefaultTheme; this theme takes the factories and services of that internal theme instead.
+using System;
+using WeifenLuo.WinFormsUI.Docking;
+
+namespace DockPanelTheme
+{
+    /// <summary>
+    /// The library's internal default look under a public theme type: FrmMain sets
+    /// <c>dockPanel.Theme = new PlainTheme()</c> once after InitializeComponent.
+    /// </summary>
+    public class PlainTheme : ThemeBase
+    {
+        public PlainTheme()
+        {
+            Type defaultType = typeof(ThemeBase).Assembly.GetType("WeifenLuo.WinFormsUI.Docking.DefaultTheme", true);
+            ThemeBase theme = (ThemeBase)Activator.CreateInstance(defaultType, true);
+
+            Skin = theme.Skin;
+            ColorPalette = theme.ColorPalette;
+            ImageService = theme.ImageService;
+            PaintingService = theme.PaintingService;
+
+            DockPanelExtender from = theme.Extender;
+            Extender.AutoHideStripFactory = from.AutoHideStripFactory;
+            Extender.AutoHideWindowFactory = from.AutoHideWindowFactory;
+            Extender.DockIndicatorFactory = from.DockIndicatorFactory;
+            Extender.DockOutlineFactory = from.DockOutlineFactory;
+            Extender.DockPaneCaptionFactory = from.DockPaneCaptionFactory;
+            Extender.DockPaneFactory = from.DockPaneFactory;
+            Extender.DockPaneSplitterControlFactory = from.DockPaneSplitterControlFactory;
+            Extender.DockPaneStripFactory = from.DockPaneStripFactory;
+            Extender.DockWindowFactory = from.DockWindowFactory;
+            Extender.FloatWindowFactory = from.FloatWindowFactory;
+            Extender.PaneIndicatorFactory = from.PaneIndicatorFactory;
+            Extender.PanelIndicatorFactory = from.PanelIndicatorFactory;
+            Extender.WindowSplitterControlFactory = from.WindowSplitterControlFactory;
+        }
+    }
+}
