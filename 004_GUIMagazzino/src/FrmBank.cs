@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using BusinessMagazzino;
-using csCommonGui = SharedMagazzino.clsCommonFunct;
 using SharedMagazzino;
 
 namespace GUIMagazzino

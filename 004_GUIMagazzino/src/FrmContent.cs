@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using csCommonGui;
+using static GUIMagazzino.csCommonGui;
 using SharedMagazzino;
 
 namespace GUIMagazzino

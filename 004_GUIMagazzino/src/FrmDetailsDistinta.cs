@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using BusinessMagazzino;
 using DALMagazzino;
-using DALMagazzino.DataSetMagazzinoTableAdapters;
 using SharedMagazzino;
 
 namespace GUIMagazzino

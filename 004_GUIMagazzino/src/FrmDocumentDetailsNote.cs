@@ -4,8 +4,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using BusinessMagazzino;
-using SharedMagazzino.Enum;
-using SharedMagazzino.Class;
 using SharedMagazzino;
 
 namespace GUIMagazzino

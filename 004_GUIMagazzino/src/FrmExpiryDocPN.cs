@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BusinessMagazzino;
 using SharedMagazzino;
-using DALMagazzino.DataSetMagazzinoTableAdapters;
 using System.Data;
 
 namespace GUIMagazzino
@@ -87,12 +86,12 @@ namespace GUIMagazzino
 
             ManageDataEntry reg = GetRegistration();
             //Se è un incasso
-            if (Convert.ToInt32(reg.DataEntryDataRow["reganagdare"]) == (int)CommonGui.enuTipoCliFor.Cliente)
+            if (Convert.ToInt32(reg.DataEntryDataRow["reganagdare"]) == (int)csCommonGui.enuTipoCliFor.Cliente)
             {
                 this.btnSaldaRata.Text = "Segnala Rata Incassata";
             }
             //Se è un pagamento
-            else if (Convert.ToInt32(reg.DataEntryDataRow["reganagavere"]) == (int)CommonGui.enuTipoCliFor.Fornitore)
+            else if (Convert.ToInt32(reg.DataEntryDataRow["reganagavere"]) == (int)csCommonGui.enuTipoCliFor.Fornitore)
             {
                 this.btnSaldaRata.Text = "Segnala Rata Pagata";
             }
@@ -174,12 +173,12 @@ namespace GUIMagazzino
                     //in base alla registrazione creo la registrazione di pn di pagamento o incasso
                     ManageDataEntry reg = GetRegistration();
                     //Se è un incasso
-                    if (Convert.ToInt32(reg.DataEntryDataRow["reganagdare"]) == (int)CommonGui.enuTipoCliFor.Cliente)
+                    if (Convert.ToInt32(reg.DataEntryDataRow["reganagdare"]) == (int)csCommonGui.enuTipoCliFor.Cliente)
                     {
                         regPNCreated = SalvaRegistrazionePrimaNota_Cliente();
                     }
                     //Se è un pagamento
-                    else if (Convert.ToInt32(reg.DataEntryDataRow["reganagavere"]) == (int)CommonGui.enuTipoCliFor.Fornitore)
+                    else if (Convert.ToInt32(reg.DataEntryDataRow["reganagavere"]) == (int)csCommonGui.enuTipoCliFor.Fornitore)
                     {
                         regPNCreated = SalvaRegistrazionePrimaNota_Fornitore();
                     }
@@ -251,7 +250,7 @@ namespace GUIMagazzino
             //Il registrante è il cliente
             gMastrini = (System.Guid)(m.DataEntryDataRow["regciadare"]);
 
-            gEsercizio = SharedMagazzino.csCommonGui.GetEsercizioDefault(m_Transaction);
+            gEsercizio = csCommonGui.GetEsercizioDefault(m_Transaction);
 
             ManageDataEntry regPNCreated =
                         SingleTonInstance.BusinessManager.RegistrationsPN.GetEntry(m_Transaction, new object[] { gCodRegistrazioniDare });
@@ -305,7 +304,7 @@ namespace GUIMagazzino
             //Il registrante è il fornitore
             gCodRegistrazioniProvenienza = (System.Guid)(m.DataEntryDataRow["regciaavere"]);
 
-            gEsercizio = SharedMagazzino.csCommonGui.GetEsercizioDefault(m_Transaction);
+            gEsercizio = csCommonGui.GetEsercizioDefault(m_Transaction);
 
             ManageDataEntry regPNCreated =
                         SingleTonInstance.BusinessManager.RegistrationsPN.GetEntry(m_Transaction, new object[] { gCodRegistrazioni });

@@ -113,7 +113,7 @@ namespace GUIMagazzino
             // totals on OK. Any other type opens the note form and leaves totals alone.
             if (e.gridRow.Cells["cDTipoRiga"].Value.ToString() == "A")
             {
-                DialogResult result = this.csCommonGui.ShowFormDetail(new FrmFattCustomerDetails(), BusinessMagazzino.SingleTonInstance.BusinessManager.FatCustomersDetails, lDataRow);
+                DialogResult result = csCommonGui.ShowFormDetail(new FrmFattCustomerDetails(), BusinessMagazzino.SingleTonInstance.BusinessManager.FatCustomersDetails, lDataRow);
                 if (result == DialogResult.OK)
                 {
                     calculatePrice();
@@ -121,7 +121,7 @@ namespace GUIMagazzino
             }
             else if (e.gridRow.Cells["cDTipoRiga"].Value.ToString() == "S")
             {
-                DialogResult result = this.csCommonGui.ShowFormDetail(new FrmDocumentDetailsAltro(), BusinessMagazzino.SingleTonInstance.BusinessManager.FatCustomersDetails, lDataRow);
+                DialogResult result = csCommonGui.ShowFormDetail(new FrmDocumentDetailsAltro(), BusinessMagazzino.SingleTonInstance.BusinessManager.FatCustomersDetails, lDataRow);
                 if (result == DialogResult.OK)
                 {
                     calculatePrice();
@@ -129,7 +129,7 @@ namespace GUIMagazzino
             }
             else
             {
-                this.csCommonGui.ShowFormDetail(new FrmDocumentDetailsNote(), BusinessMagazzino.SingleTonInstance.BusinessManager.FatCustomersDetails, lDataRow);
+                csCommonGui.ShowFormDetail(new FrmDocumentDetailsNote(), BusinessMagazzino.SingleTonInstance.BusinessManager.FatCustomersDetails, lDataRow);
             }
         }
 
@@ -148,7 +148,7 @@ namespace GUIMagazzino
 
             this.m_Loading = true;
 
-            m_IdFattCustomer = (System.Guid)csCommonGui.CsCommon.GuidConverter.ConvertFromString(dr["gCodFatturaCliente"].ToString());
+            m_IdFattCustomer = (System.Guid)new GuidConverter().ConvertFromString(dr["gCodFatturaCliente"].ToString());
             m_CodOwner = dr["cClientCode"].ToString();
             m_MovOwner = DocumentOwner.Cliente;
             m_MovementDate = Convert.ToDateTime(dr["dTFatClDDoc"]);
@@ -284,7 +284,7 @@ namespace GUIMagazzino
                     // DBNull.
                     if (dtRow["Sconto2"] == System.DBNull.Value) dtRow["Sconto2"] = 0;
 
-                    System.Guid gIdCodArticolo = (System.Guid)csCommonGui.CsCommon.GuidConverter.ConvertFromString(dtRow["Id_CodArticolo"].ToString());
+                    System.Guid gIdCodArticolo = (System.Guid)new GuidConverter().ConvertFromString(dtRow["Id_CodArticolo"].ToString());
                     decimal qtaArticolo = Convert.ToDecimal(dtRow["Quantita"]);
                     ManageDataEntry mngRow = BusinessMagazzino.SingleTonInstance.BusinessManager.FatCustomersDetails.GetEntry(m_Transaction, new object[] { this.m_IdFattCustomer, Convert.ToInt32(dtRow["Riga"]) });
                     BusinessMagazzino.SingleTonInstance.BusinessManager.FatCustomersDetails.InsertUpdate(mngRow,
@@ -318,7 +318,7 @@ namespace GUIMagazzino
                 {
                     // Installments are tied to this invoice by id and tagged "FC". Each one is
                     // written with all four dates equal to its due date.
-                    System.Guid gCodScadenzeDocPag = (System.Guid)csCommonGui.CsCommon.GuidConverter.ConvertFromString(dtRow["gCodScadenzeDocPag"].ToString());
+                    System.Guid gCodScadenzeDocPag = (System.Guid)new GuidConverter().ConvertFromString(dtRow["gCodScadenzeDocPag"].ToString());
 
                     ManageDataEntry mngRow = BusinessMagazzino.SingleTonInstance.BusinessManager.ExpiryDocPayments.GetEntry(m_Transaction, new object[] { dtRow["gCodScadenzeDocPag"] });
                     BusinessMagazzino.SingleTonInstance.BusinessManager.ExpiryDocPayments.InsertUpdate(mngRow,
@@ -422,7 +422,7 @@ namespace GUIMagazzino
                 causale = causali.Rows[0]["gCausalePN"].ToString();
             }
 
-            gCausalePN = (System.Guid)csCommonGui.CsCommon.GuidConverter.ConvertFromString(causale);
+            gCausalePN = (System.Guid)new GuidConverter().ConvertFromString(causale);
             mngCausale = SingleTonInstance.BusinessManager.PNCauses.GetEntry(m_Transaction, new object[] { gCausalePN });
             mngCliente = SingleTonInstance.BusinessManager.Customers.GetEntry(m_Transaction, new object[] { m_CodOwner });
 

@@ -346,8 +346,8 @@ namespace GUIMagazzino
             // 
             // CSgroupBox1
             // 
-            this.CSgroupBox1.CollapsedImage = ((System.Drawing.Image)(resources.GetObject("CSgroupBox1.CollapsedImage")));
-            this.CSgroupBox1.ExpandedImage = ((System.Drawing.Image)(resources.GetObject("CSgroupBox1.ExpandedImage")));
+            this.CSgroupBox1.CollapsedImage = ((System.Drawing.Bitmap)(resources.GetObject("CSgroupBox1.CollapsedImage")));
+            this.CSgroupBox1.ExpandedImage = ((System.Drawing.Bitmap)(resources.GetObject("CSgroupBox1.ExpandedImage")));
             this.CSgroupBox1.Size = new System.Drawing.Size(747, 133);
             // 
             // groupBox2

@@ -8,8 +8,6 @@ using QueryBuilder;
 
 using ReportMagazzino;
 using BusinessMagazzino;
-using Combo;
-using DataGridViewGestione;
 using SharedMagazzino;
 
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BusinessMagazzino;
 using SharedMagazzino;
-using DALMagazzino.DataSetMagazzinoTableAdapters;
 using System.Data;
 
 namespace GUIMagazzino

@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using BusinessMagazzino;
 using DALMagazzino;
-using GUIMagazzino.WfMovimentiDDT;
 using ReportMagazzino;
 using SharedMagazzino;
 using System.Windows.Forms;
@@ -215,6 +214,7 @@ namespace GUIMagazzino
             // InitializeComponent must run before AddOutlookBar and Init, because both use panel2
             // and other designer controls.
             InitializeComponent();
+            panel2.Theme = new DockPanelTheme.PlainTheme();
             m_Toolbox.Resize+=new EventHandler(m_toolbox_Resize);
 
             // The bar must exist before Init, because Init ends with ShowContent, which selects a

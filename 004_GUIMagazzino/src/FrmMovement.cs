@@ -1098,7 +1098,7 @@ namespace GUIMagazzino
         /// </summary>
         private void InitializeComponent()
         {
-            System.Resources.ComponentResourceManager resources = new System.Resources.ComponentResourceManager(typeof(FrmMovement));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmMovement));
             this.txtMagazzino = new System.Windows.Forms.Label();
             this.lblSegno = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Effetti;
 using BusinessMagazzino;
 using QueryBuilder;
 

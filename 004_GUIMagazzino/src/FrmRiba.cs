@@ -89,11 +89,11 @@ namespace GUIMagazzino
             ManageDataEntry reg = this.GetRegistration();
             // A debit side of Cliente means a collected riba, and a credit side of Fornitore a
             // paid one. Any other pair keeps the designer text "Salda rata".
-            if (Convert.ToInt32(reg.DataEntryDataRow["reganagdare"]) == (int)E_McConti.Cliente)
+            if (Convert.ToInt32(reg.DataEntryDataRow["reganagdare"]) == (int)csCommonGui.enuTipoCliFor.Cliente)
             {
                 this.btnSaldaRata.Text = "Segnala Riba Incassata";
             }
-            else if (Convert.ToInt32(reg.DataEntryDataRow["reganagavere"]) == (int)E_McConti.Fornitore)
+            else if (Convert.ToInt32(reg.DataEntryDataRow["reganagavere"]) == (int)csCommonGui.enuTipoCliFor.Fornitore)
             {
                 this.btnSaldaRata.Text = "Segnala Riba Pagata";
             }
@@ -160,11 +160,11 @@ namespace GUIMagazzino
                 {
                     //capisco se sono in avere o dare
                     ManageDataEntry reg = this.GetRegistration();
-                    if (Convert.ToInt32(reg.DataEntryDataRow["reganagdare"]) == (int)E_McConti.Cliente)
+                    if (Convert.ToInt32(reg.DataEntryDataRow["reganagdare"]) == (int)csCommonGui.enuTipoCliFor.Cliente)
                     {
                         dataRET = SalvaRegistrazionePrimaNota_Cliente();
                     }
-                    else if (Convert.ToInt32(reg.DataEntryDataRow["reganagavere"]) == (int)E_McConti.Fornitore)
+                    else if (Convert.ToInt32(reg.DataEntryDataRow["reganagavere"]) == (int)csCommonGui.enuTipoCliFor.Fornitore)
                     {
                         dataRET = SalvaRegistrazionePrimaNota_Fornitore();
                     }

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using BusinessMagazzino;
 using CSGroupBoxControl;
 using SharedMagazzino;
-using Configuration = SharedMagazzino.Configuration;
 
 #endregion
 

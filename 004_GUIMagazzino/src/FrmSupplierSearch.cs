@@ -4,13 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using QueryBuilder;
-using csCommon.Types;
-using csCommon.Types.DataTable;
-using csCommonLib;
-using csCommonLib.Types.Double;
-using csCommonLib.Types.String;
 using BusinessMagazzino;
-using GenericForm;
 
 namespace GUIMagazzino
 {

@@ -4,20 +4,14 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using QueryBuilder;
-using csCommon.Types;
-using csCommon.Types.DataTable;
-using csCommonLib;
-using csCommonLib.Types.Double;
-using csCommonLib.Types.String;
 using BusinessMagazzino;
-using GenericForm;
 
 namespace GUIMagazzino
 {
 	/// <summary>
 	/// Descrizione di riepilogo per FrmUnityOMeasures.
 	/// </summary>
-	public class FrmUnityOMeasures : GenericForm.FrmContent
+	public class FrmUnityOMeasures : FrmContent
 	{
 		protected System.Windows.Forms.Label label2;
 		private System.Windows.Forms.TextBox txtCod;

@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using csCommon.Types.DataTable;
-using csCommonLib;
-using csCommonLib.Types.String;
 using BusinessMagazzino;
 
 
@@ -16,7 +13,7 @@ namespace GUIMagazzino
 	/// <summary>
 	/// Descrizione di riepilogo per FrmUnityOfMeasure.
 	/// </summary>
-	public class FrmUnityOfMeasure : GenericForm.FrmEntryDialog
+	public class FrmUnityOfMeasure : FrmEntryDialog
 	{
 		/// <summary>
 		/// Set by Init. OnSave writes the entry through it.

@@ -54,6 +54,9 @@ namespace GUIMagazzino
         public const string C_MOV_SUPP = "Movimenti Fornitore";
 
         public const string C_PRIMA_NOTA = "Prima Nota";
+
+        // Values of reganagdare/reganagavere: the side of a registration is a customer or a supplier.
+        public enum enuTipoCliFor { Cliente = 1, Fornitore = 2 }
         #endregion
 
         #region Properties

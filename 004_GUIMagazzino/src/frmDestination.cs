@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Drawing.Text;
 using BusinessMagazzino;
 using SharedMagazzino;
-using SharedMagazzino.Enum;
 
 namespace GUIMagazzino
 {

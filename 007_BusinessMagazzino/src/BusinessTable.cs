@@ -52,6 +52,7 @@ namespace BusinessMagazzino
 		public ManageDataEntry GetEntry(bool lockRecord, SqlTransaction tr, params object[] keys)
 		{
 			DataTable dt = GetSchema(tr).Clone();
+			AllowNulls(dt);
 			DataColumn[] keyColumns = dt.PrimaryKey;
 			object[] values = new object[keyColumns.Length];
 			bool found = true;
@@ -88,7 +89,7 @@ namespace BusinessMagazzino
 			{
 				object key = i < keys.Length ? keys[i] : null;
 				if (keyColumns[i].DataType == typeof(Guid))
-					dr[keyColumns[i]] = values[i] == null || (Guid)values[i] == Guid.Empty ? Guid.NewGuid() : values[i];
+					dr[keyColumns[i]] = values[i] ?? Guid.NewGuid();
 				else if (values[i] != null)
 					dr[keyColumns[i]] = values[i];
 				else if (key != null && key != DBNull.Value && keyColumns[i].DataType == typeof(string))
@@ -119,7 +120,17 @@ namespace BusinessMagazzino
 			da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
 			da.Fill(dt);
 			SetPrimaryKey(dt, tr);
+			AllowNulls(dt);
 			return dt;
+		}
+
+		/// <summary>
+		/// Rows added by the forms are checked by the database when saved, not by the DataTable.
+		/// </summary>
+		internal static void AllowNulls(DataTable dt)
+		{
+			foreach (DataColumn col in dt.Columns)
+				if (Array.IndexOf(dt.PrimaryKey, col) < 0) col.AllowDBNull = true;
 		}
 
 		public virtual int GetCountValue()
@@ -128,11 +139,11 @@ namespace BusinessMagazzino
 		}
 
 		/// <summary>
-		/// Gives dt the key of this table when it has none yet and holds all the key columns.
+		/// Gives dt the key of this table when it holds all the key columns (a joined SELECT may
+		/// come back with another key or none); otherwise dt keeps its own.
 		/// </summary>
 		internal void SetPrimaryKey(DataTable dt, SqlTransaction tr)
 		{
-			if (dt.PrimaryKey.Length > 0) return;
 			List<DataColumn> key = new List<DataColumn>();
 			foreach (DataColumn col in GetSchema(tr).PrimaryKey)
 			{
@@ -194,7 +205,7 @@ namespace BusinessMagazzino
 				object value = Convert.ChangeType(key, col.DataType);
 				return value is string && (string)value == "" ? null : value;
 			}
-			catch (FormatException)
+			catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException)
 			{
 				return null;
 			}

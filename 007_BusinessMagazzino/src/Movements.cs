@@ -71,7 +71,7 @@ namespace BusinessMagazzino
         /// </summary>
         public DataTable GetMovementsByArticleAndMagazzino(Guid articleId, string storeId)
         {
-            SqlCommand cmd = new SqlCommand("", SqlConnection);
+            SqlCommand cmd = CreateCommand(null, "", null);
             string where = "";
             if (articleId != Guid.Empty)
             {

@@ -26,7 +26,7 @@ namespace BusinessMagazzino
             dr["Id_Magazzino"] = Id_Magazzino;
             dr["Giacenza"] = giacenza;
 
-            SqlCommand cmd = new SqlCommand("SELECT ScortaMinima FROM TArticoli WHERE Id_Art = @articolo", SqlConnection, tr);
+            SqlCommand cmd = CreateCommand(tr, "SELECT ScortaMinima FROM TArticoli WHERE Id_Art = @articolo", null);
             cmd.Parameters.AddWithValue("@articolo", Id_Articolo);
             object scorta = cmd.ExecuteScalar();
             dr["SottoScorta"] = scorta != null && scorta != DBNull.Value && giacenza < Convert.ToDecimal(scorta);
@@ -37,21 +37,17 @@ namespace BusinessMagazzino
         /// </summary>
         public void ClearAll(SqlTransaction tr, string Id_Magazzino)
         {
-            SqlCommand cmd = new SqlCommand("UPDATE TGiacenze SET Giacenza = 0 WHERE Id_Magazzino = @magazzino", SqlConnection, tr);
+            SqlCommand cmd = CreateCommand(tr, "UPDATE TGiacenze SET Giacenza = 0 WHERE Id_Magazzino = @magazzino", null);
             cmd.Parameters.AddWithValue("@magazzino", Id_Magazzino);
             cmd.ExecuteNonQuery();
         }
 
         /// <summary>
-        /// Giacenza attuale dell'articolo nel magazzino, 0 se non c'è la riga. FrmInventory passa anche
-        /// la transazione di un salvataggio già concluso: una transazione chiusa vale come nessuna.
+        /// Giacenza attuale dell'articolo nel magazzino, 0 se non c'è la riga.
         /// </summary>
         public decimal GetStockValue(SqlTransaction tr, Guid Id_Articolo, string Id_Magazzino)
         {
-            if (tr != null && tr.Connection == null)
-                tr = null;
-            SqlCommand cmd = new SqlCommand("SELECT Giacenza FROM TGiacenze WHERE Id_Articolo = @articolo AND Id_Magazzino = @magazzino",
-                SqlConnection, tr);
+            SqlCommand cmd = CreateCommand(tr, "SELECT Giacenza FROM TGiacenze WHERE Id_Articolo = @articolo AND Id_Magazzino = @magazzino", null);
             cmd.Parameters.AddWithValue("@articolo", Id_Articolo);
             cmd.Parameters.AddWithValue("@magazzino", Id_Magazzino);
             object giacenza = cmd.ExecuteScalar();
@@ -63,11 +59,11 @@ namespace BusinessMagazzino
         /// </summary>
         public DataTable GetStockValuesBySupplier(string supplierCode)
         {
-            SqlCommand cmd = new SqlCommand("SELECT TGiacenze.*, TArticoli.CodArt, TArticoli.Descrizione, "
+            SqlCommand cmd = CreateCommand(null, "SELECT TGiacenze.*, TArticoli.CodArt, TArticoli.Descrizione, "
                 + "View_Bolle_X_Articolo.Prezzo_totale_vendita_Medio, View_Bolle_X_Articolo.Prezzo_totale_acquisto_Medio "
                 + "FROM TGiacenze INNER JOIN TArticoli ON TArticoli.Id_Art = TGiacenze.Id_Articolo "
                 + "LEFT OUTER JOIN View_Bolle_X_Articolo ON View_Bolle_X_Articolo.Id_CodArticolo = TGiacenze.Id_Articolo "
-                + "WHERE TArticoli.Id_Fornitore = @fornitore", SqlConnection);
+                + "WHERE TArticoli.Id_Fornitore = @fornitore", null);
             cmd.Parameters.AddWithValue("@fornitore", supplierCode);
             DataTable dt = new DataTable(TableName);
             new SqlDataAdapter(cmd).Fill(dt);
