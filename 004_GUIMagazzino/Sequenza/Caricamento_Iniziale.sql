@@ -79,5 +79,5 @@ GO
 INSERT INTO [TCausaliPN] ([gCausalePN], [caudescr], [caudare], [cauavere], [cau_emessa_fattura], [cau_ricezione_fattura], [Annullato]) VALUES ('ef852300-3efe-4703-bc63-89e5b93c5344', 'Pagamento RiBa', 2, 0, 0, 0, 0)
 GO
 
-INSERT INTO [TEsercizi] ([gEsercizio], [esenote], [eseanno], [esedefault], [Annullato]) VALUES ('4f1c2a9e-7d3b-4c55-9a61-0e2b8d5f3c17', 'Esercizio predefinito', 2026, 1, 0)
+INSERT INTO [TEsercizi] ([gEsercizio], [esenote], [eseanno], [esedefault], [Annullato]) VALUES ('4f1c2a9e-7d3b-4c55-9a61-0e2b8d5f3c17', 'Esercizio predefinito', YEAR(GETDATE()), 1, 0)
 GO

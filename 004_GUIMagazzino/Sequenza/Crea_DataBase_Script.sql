@@ -1197,6 +1197,12 @@ GO
 
 -- == views ==
 
+-- Report layout tables the report window loads with every document print (columns beyond the key unknown).
+CREATE TABLE [dbo].[TReports] ([gCodReport] uniqueidentifier NOT NULL, [cDescrizione] nvarchar(100) NULL, [Annullato] bit NOT NULL DEFAULT 0, [cQltUtentiCode] nvarchar(50) NULL, [cQltUtentiCodeCorrente] nvarchar(50) NULL, CONSTRAINT [PK_TReports] PRIMARY KEY ([gCodReport]))
+GO
+CREATE TABLE [dbo].[TDettaglioReports] ([gCodReport] uniqueidentifier NOT NULL, [Riga] int NOT NULL, [cTesto] nvarchar(max) NULL, [Annullato] bit NOT NULL DEFAULT 0, [cQltUtentiCode] nvarchar(50) NULL, [cQltUtentiCodeCorrente] nvarchar(50) NULL, CONSTRAINT [PK_TDettaglioReports] PRIMARY KEY ([gCodReport], [Riga]))
+GO
+
 -- Average net price of each article over unload (Segno -1, sales) and load (Segno 1, purchases)
 -- movement rows; every article has a row, so the stock list keeps articles never moved.
 CREATE VIEW [dbo].[View_Bolle_X_Articolo] AS

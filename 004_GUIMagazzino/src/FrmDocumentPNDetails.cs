@@ -2,8 +2,6 @@ using System.Data;
 using System.ComponentModel;
 using System.Windows.Forms;
 using BusinessMagazzino;
-using SharedMagazzino.Enum;
-using SharedMagazzino.Class;
 using SharedMagazzino;
 
 namespace GUIMagazzino

@@ -319,13 +319,15 @@ namespace SharedMagazzino
             linkColumn.Name = columnName;
             linkColumn.HeaderText = captionName;
             linkColumn.DataPropertyName = DataPropertyName;
+            // Added before the link colours are set: under Mono setting them on a column outside a
+            // grid throws.
+            dgv.Columns.Add(linkColumn);
             linkColumn.DefaultCellStyle.SelectionForeColor = Color.White;
             linkColumn.ActiveLinkColor = Color.White;
             linkColumn.LinkColor = Color.DodgerBlue;
             // Visited links keep LinkColor, so a link looks the same after a click.
             linkColumn.TrackVisitedState = false;
             linkColumn.DefaultCellStyle.SelectionForeColor = Color.White;
-            dgv.Columns.Add(linkColumn);
         }
         public static void ApplicationFormatNumericUpDown(NumericUpDown numericUpDown)
         {

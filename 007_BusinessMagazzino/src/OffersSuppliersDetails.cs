@@ -3,8 +3,8 @@ using System.Data.SqlClient;
 namespace BusinessMagazzino
 {
 	/// <summary>
-	/// Righe delle offerte fornitori (TDettaglioOfferteFornitori), chiave (gCodOfferta, Riga). Le righe sono scritte con OffersCustomersDetails.InsertUpdate
-	/// (FrmOfferSupplier), che ha le stesse colonne.
+	/// Righe delle offerte fornitori (TDettaglioOfferteFornitori), chiave (gCodOfferta, Riga).
+	/// FrmOfferSupplier le scrive con OffersCustomersDetails.InsertUpdate: le due tabelle hanno le stesse colonne.
 	/// </summary>
 	public class OffersSuppliersDetails : BusinessTable
 	{

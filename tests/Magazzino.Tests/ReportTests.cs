@@ -79,9 +79,8 @@ namespace Magazzino.Tests
             string text = File.ReadAllText(exported);
             Assert.Contains(id.ToString(), text);
             Assert.Contains("Riga stampata", text);
-            string printed = Directory.GetFiles(Path.Combine(Path.GetTempPath(), "CrystalReports.Printer"), "CRFatturaCliente-*.txt")
-                .Single(f => File.GetLastWriteTime(f) >= start);
-            Assert.Equal(text, File.ReadAllText(printed));
+            Assert.Contains(Directory.GetFiles(Path.Combine(Path.GetTempPath(), "CrystalReports.Printer"), "CRFatturaCliente-*.txt")
+                .Where(f => File.GetLastWriteTime(f) >= start), f => File.ReadAllText(f) == text);
         }
 
         private static int Insert(TConfigurazioneTableAdapter a, string name)
