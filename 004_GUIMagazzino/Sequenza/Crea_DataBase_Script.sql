@@ -99,7 +99,7 @@ CREATE TABLE [dbo].[TAppuntamenti] (
 GO
 
 CREATE TABLE [dbo].[TClienti] (
-    [CodCliente] nvarchar(50) NOT NULL,
+    [codCliente] nvarchar(50) NOT NULL,
     [gCliente] uniqueidentifier NOT NULL,
     [RagSoc] nvarchar(100) NULL,
     [Cognome] nvarchar(100) NULL,
@@ -122,7 +122,7 @@ CREATE TABLE [dbo].[TClienti] (
     [Annullato] bit NOT NULL DEFAULT 0,
     [cQltUtentiCode] nvarchar(50) NULL,
     [cQltUtentiCodeCorrente] nvarchar(50) NULL,
-    CONSTRAINT [PK_TClienti] PRIMARY KEY ([CodCliente])
+    CONSTRAINT [PK_TClienti] PRIMARY KEY ([codCliente])
 )
 GO
 
@@ -147,7 +147,7 @@ CREATE TABLE [dbo].[TDestinazioniClienti] (
 GO
 
 CREATE TABLE [dbo].[TFornitori] (
-    [CodForn] nvarchar(50) NOT NULL,
+    [codForn] nvarchar(50) NOT NULL,
     [gFornitore] uniqueidentifier NOT NULL,
     [RagSoc] nvarchar(100) NULL,
     [CodiceFiscale] nvarchar(16) NULL,
@@ -168,7 +168,7 @@ CREATE TABLE [dbo].[TFornitori] (
     [Annullato] bit NOT NULL DEFAULT 0,
     [cQltUtentiCode] nvarchar(50) NULL,
     [cQltUtentiCodeCorrente] nvarchar(50) NULL,
-    CONSTRAINT [PK_TFornitori] PRIMARY KEY ([CodForn])
+    CONSTRAINT [PK_TFornitori] PRIMARY KEY ([codForn])
 )
 GO
 
@@ -211,7 +211,7 @@ GO
 CREATE TABLE [dbo].[TVettori] (
     [gCodVettore] uniqueidentifier NOT NULL,
     [cNome] nvarchar(80) NULL,
-    [Annullato] bit NOT NULL DEFAULT 0,
+    [annullato] bit NOT NULL DEFAULT 0,
     [cQltUtentiCode] nvarchar(50) NULL,
     [cQltUtentiCodeCorrente] nvarchar(50) NULL,
     CONSTRAINT [PK_TVettori] PRIMARY KEY ([gCodVettore])
@@ -224,7 +224,7 @@ CREATE TABLE [dbo].[TBanche] (
     [cCin] nvarchar(1) NULL,
     [cAbi] nvarchar(5) NULL,
     [cCab] nvarchar(5) NULL,
-    [Annullato] bit NOT NULL DEFAULT 0,
+    [annullato] bit NOT NULL DEFAULT 0,
     [cQltUtentiCode] nvarchar(50) NULL,
     [cQltUtentiCodeCorrente] nvarchar(50) NULL,
     CONSTRAINT [PK_TBanche] PRIMARY KEY ([gCodBanca])
@@ -236,9 +236,9 @@ CREATE TABLE [dbo].[TCAP] (
     [cCapcap] nvarchar(5) NULL,
     [cCapcity] nvarchar(50) NULL,
     [ccapprefix] nvarchar(5) NULL,
-    [CodProvincia] nvarchar(5) NULL,
-    [DescrizioneProv] nvarchar(50) NULL,
-    [Annullato] bit NOT NULL DEFAULT 0,
+    [codprovincia] nvarchar(5) NULL,
+    [descrizioneProv] nvarchar(50) NULL,
+    [annullato] bit NOT NULL DEFAULT 0,
     [cQltUtentiCode] nvarchar(50) NULL,
     [cQltUtentiCodeCorrente] nvarchar(50) NULL,
     CONSTRAINT [PK_TCAP] PRIMARY KEY ([gCodPkCap])
@@ -246,30 +246,30 @@ CREATE TABLE [dbo].[TCAP] (
 GO
 
 CREATE TABLE [dbo].[TCodiciIva] (
-    [CodiceIva] nvarchar(5) NOT NULL,
+    [codiceIva] nvarchar(5) NOT NULL,
     [Descrizione] nvarchar(50) NULL,
     [Aliquota] int NOT NULL DEFAULT 0,
     [Predefinito] bit NOT NULL DEFAULT 0,
     [Annullato] bit NOT NULL DEFAULT 0,
     [cQltUtentiCode] nvarchar(50) NULL,
     [cQltUtentiCodeCorrente] nvarchar(50) NULL,
-    CONSTRAINT [PK_TCodiciIva] PRIMARY KEY ([CodiceIva])
+    CONSTRAINT [PK_TCodiciIva] PRIMARY KEY ([codiceIva])
 )
 GO
 
 CREATE TABLE [dbo].[TUnitaMisura] (
-    [CodSigla] nvarchar(5) NOT NULL,
+    [codSigla] nvarchar(5) NOT NULL,
     [Descrizione] nvarchar(50) NULL,
     [Predefinito] bit NOT NULL DEFAULT 0,
     [Annullato] bit NOT NULL DEFAULT 0,
     [cQltUtentiCode] nvarchar(50) NULL,
     [cQltUtentiCodeCorrente] nvarchar(50) NULL,
-    CONSTRAINT [PK_TUnitaMisura] PRIMARY KEY ([CodSigla])
+    CONSTRAINT [PK_TUnitaMisura] PRIMARY KEY ([codSigla])
 )
 GO
 
 CREATE TABLE [dbo].[TPagamenti] (
-    [CodPagamento] nvarchar(5) NOT NULL,
+    [codPagamento] nvarchar(5) NOT NULL,
     [Descrizione] nvarchar(50) NULL,
     [lCoordinateBancarie] bit NOT NULL DEFAULT 0,
     [lCoordinateBancarieCliente] bit NOT NULL DEFAULT 0,
@@ -277,7 +277,7 @@ CREATE TABLE [dbo].[TPagamenti] (
     [Annullato] bit NOT NULL DEFAULT 0,
     [cQltUtentiCode] nvarchar(50) NULL,
     [cQltUtentiCodeCorrente] nvarchar(50) NULL,
-    CONSTRAINT [PK_TPagamenti] PRIMARY KEY ([CodPagamento])
+    CONSTRAINT [PK_TPagamenti] PRIMARY KEY ([codPagamento])
 )
 GO
 
@@ -294,9 +294,9 @@ GO
 
 CREATE TABLE [dbo].[TPorto] (
     [Id_Porto] uniqueidentifier NOT NULL,
-    [Descrizione] nvarchar(50) NULL,
+    [descrizione] nvarchar(50) NULL,
     [Predefinito] bit NOT NULL DEFAULT 0,
-    [Annullato] bit NOT NULL DEFAULT 0,
+    [annullato] bit NOT NULL DEFAULT 0,
     [cQltUtentiCode] nvarchar(50) NULL,
     [cQltUtentiCodeCorrente] nvarchar(50) NULL,
     CONSTRAINT [PK_TPorto] PRIMARY KEY ([Id_Porto])
@@ -305,9 +305,9 @@ GO
 
 CREATE TABLE [dbo].[TAspettoBeni] (
     [Id_AspettoBeni] uniqueidentifier NOT NULL,
-    [Descrizione] nvarchar(50) NULL,
+    [descrizione] nvarchar(50) NULL,
     [Predefinito] bit NOT NULL DEFAULT 0,
-    [Annullato] bit NOT NULL DEFAULT 0,
+    [annullato] bit NOT NULL DEFAULT 0,
     [cQltUtentiCode] nvarchar(50) NULL,
     [cQltUtentiCodeCorrente] nvarchar(50) NULL,
     CONSTRAINT [PK_TAspettoBeni] PRIMARY KEY ([Id_AspettoBeni])
@@ -348,7 +348,7 @@ CREATE TABLE [dbo].[TbNmrDoc] (
     [lNmrDocFFo] bit NOT NULL DEFAULT 0,
     [lNmrDocOffCli] bit NOT NULL DEFAULT 0,
     [lNmrDocOffFor] bit NOT NULL DEFAULT 0,
-    [Annullato] bit NOT NULL DEFAULT 0,
+    [annullato] bit NOT NULL DEFAULT 0,
     [cQltUtentiCode] nvarchar(50) NULL,
     [cQltUtentiCodeCorrente] nvarchar(50) NULL,
     CONSTRAINT [PK_TbNmrDoc] PRIMARY KEY ([gCodNmrDoc])
@@ -380,7 +380,7 @@ GO
 
 CREATE TABLE [dbo].[TArticoli] (
     [Id_Art] uniqueidentifier NOT NULL,
-    [CodArt] nvarchar(50) NULL,
+    [codArt] nvarchar(50) NULL,
     [CodiceABarre] nvarchar(50) NULL,
     [Descrizione] nvarchar(max) NULL,
     [Id_Fornitore] nvarchar(50) NULL,
@@ -439,7 +439,7 @@ CREATE TABLE [dbo].[TDistinta] (
 GO
 
 CREATE TABLE [dbo].[TMagazzini] (
-    [CodMagazzino] nvarchar(5) NOT NULL,
+    [codMagazzino] nvarchar(5) NOT NULL,
     [Descrizione] nvarchar(100) NULL,
     [Contatto] nvarchar(100) NULL,
     [Indirizzo] nvarchar(70) NULL,
@@ -454,7 +454,7 @@ CREATE TABLE [dbo].[TMagazzini] (
     [Annullato] bit NOT NULL DEFAULT 0,
     [cQltUtentiCode] nvarchar(50) NULL,
     [cQltUtentiCodeCorrente] nvarchar(50) NULL,
-    CONSTRAINT [PK_TMagazzini] PRIMARY KEY ([CodMagazzino])
+    CONSTRAINT [PK_TMagazzini] PRIMARY KEY ([codMagazzino])
 )
 GO
 
@@ -994,7 +994,7 @@ CREATE TABLE [dbo].[TEsercizi] (
     [esenov] bit NOT NULL DEFAULT 0,
     [esedic] bit NOT NULL DEFAULT 0,
     [esedefault] bit NULL,
-    [Annullato] bit NOT NULL DEFAULT 0,
+    [annullato] bit NOT NULL DEFAULT 0,
     [cQltUtentiCode] nvarchar(50) NULL,
     [cQltUtentiCodeCorrente] nvarchar(50) NULL,
     CONSTRAINT [PK_TEsercizi] PRIMARY KEY ([gEsercizio])
@@ -1004,7 +1004,7 @@ GO
 CREATE TABLE [dbo].[TIntestatariCausaliPN] (
     [ID_IntestatariCausaliPN] int NOT NULL,
     [Descrizione] nvarchar(250) NULL,
-    [Annullato] bit NOT NULL DEFAULT 0,
+    [annullato] bit NOT NULL DEFAULT 0,
     [cQltUtentiCode] nvarchar(50) NULL,
     [cQltUtentiCodeCorrente] nvarchar(50) NULL,
     CONSTRAINT [PK_TIntestatariCausaliPN] PRIMARY KEY ([ID_IntestatariCausaliPN])
@@ -1028,7 +1028,7 @@ CREATE TABLE [dbo].[TCausaliPN] (
     [cau_pag_inc] bit NULL,
     [cau_ricezione_fattura] bit NULL,
     [cau_emessa_fattura] bit NULL,
-    [Annullato] bit NOT NULL DEFAULT 0,
+    [annullato] bit NOT NULL DEFAULT 0,
     [cQltUtentiCode] nvarchar(50) NULL,
     [cQltUtentiCodeCorrente] nvarchar(50) NULL,
     CONSTRAINT [PK_TCausaliPN] PRIMARY KEY ([gCausalePN])
@@ -1113,7 +1113,7 @@ CREATE TABLE [dbo].[TBanchePN] (
     [bansaldoini] decimal(18,4) NOT NULL DEFAULT 0,
     [bansegnosaldoini] nvarchar(1) NULL,
     [banflagpn] bit NOT NULL DEFAULT 0,
-    [Annullato] bit NOT NULL DEFAULT 0,
+    [annullato] bit NOT NULL DEFAULT 0,
     [cQltUtentiCode] nvarchar(50) NULL,
     [cQltUtentiCodeCorrente] nvarchar(50) NULL,
     CONSTRAINT [PK_TBanchePN] PRIMARY KEY ([gCodBancaPN])
@@ -1127,7 +1127,7 @@ CREATE TABLE [dbo].[TCasse] (
     [casstato] bit NOT NULL DEFAULT 0,
     [cassaldoini] decimal(18,4) NOT NULL DEFAULT 0,
     [casflagpn] bit NOT NULL DEFAULT 0,
-    [Annullato] bit NOT NULL DEFAULT 0,
+    [annullato] bit NOT NULL DEFAULT 0,
     [cQltUtentiCode] nvarchar(50) NULL,
     [cQltUtentiCodeCorrente] nvarchar(50) NULL,
     CONSTRAINT [PK_TCasse] PRIMARY KEY ([gCodCassa])

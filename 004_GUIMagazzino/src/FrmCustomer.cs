@@ -304,7 +304,7 @@ namespace GUIMagazzino
 		#endregion Common methods
 		protected override void OnLoad(EventArgs e)
 		{
-			string[] vColumns = new string[] { "RagSoc", "Indirizzo", "Citta", "Cap", "Provincia", "Telefono", "Email", "Fax", "Annullato" };
+			string[] vColumns = new string[] { "RagSoc", "Indirizzo", "Citta", "CAP", "Provincia", "Telefono", "EMail", "Fax", "Annullato" };
 			string[] vHeader = new string[] { "Ragione Sociale", "Indirizzo", "Città", "Cap", "Provincia", "Telefono", "Email", "Fax", "Annullato" };
 			Common.SetVisibleColumn( detailsGridDestinations.theGrid, vColumns, vHeader );
 

@@ -162,9 +162,15 @@ namespace GUIMagazzino
             return value != DBNull.Value && Convert.ToBoolean(value);
         }
 
-        private static Guid SelectedGuid(ComboBox cbo)
+        /// <summary>
+        /// The chosen account; with none chosen the stored one is kept, as registrations made by
+        /// the instalment dialogs hold accounts that the lists do not show.
+        /// </summary>
+        private static Guid SelectedGuid(ComboBox cbo, object stored)
         {
-            return cbo.SelectedValue is Guid ? (Guid)cbo.SelectedValue : Guid.Empty;
+            if (cbo.SelectedValue is Guid)
+                return (Guid)cbo.SelectedValue;
+            return stored is Guid ? (Guid)stored : Guid.Empty;
         }
 
         protected override void OnSave()
@@ -185,7 +191,7 @@ namespace GUIMagazzino
 
                 m_RegistrationsPN.InsertUpdate(registration, m_IdRegistrazione, esercizio, (Guid)causale["gCausalePN"],
                     dtpDataDoc.Value.Date, dtpDataReg.Value.Date, txtNumDoc.Text, txtDescr.Text, numImporto.Value,
-                    SelectedGuid(cboDare), SelectedGuid(cboAvere), Convert.ToInt32(causale["caudare"]), Convert.ToInt32(causale["cauavere"]), padre);
+                    SelectedGuid(cboDare, registration.DataEntryDataRow["regciadare"]), SelectedGuid(cboAvere, registration.DataEntryDataRow["regciaavere"]), Convert.ToInt32(causale["caudare"]), Convert.ToInt32(causale["cauavere"]), padre);
                 registration.save();
                 registration.UnlockRecord();
 

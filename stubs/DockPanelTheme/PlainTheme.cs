@@ -2,6 +2,7 @@
 // DockPanelSuite 3.1.1 refuses to show a DockContent until DockPanel.Theme is set, and it refuses its own
 // internal DefaultTheme; this theme takes the factories and services of that internal theme instead.
 using System;
+using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace DockPanelTheme
@@ -23,7 +24,7 @@ namespace DockPanelTheme
             PaintingService = theme.PaintingService;
 
             DockPanelExtender from = theme.Extender;
-            Extender.AutoHideStripFactory = from.AutoHideStripFactory;
+            Extender.AutoHideStripFactory = new MonoAutoHideStripFactory(from.AutoHideStripFactory);
             Extender.AutoHideWindowFactory = from.AutoHideWindowFactory;
             Extender.DockIndicatorFactory = from.DockIndicatorFactory;
             Extender.DockOutlineFactory = from.DockOutlineFactory;
@@ -36,6 +37,35 @@ namespace DockPanelTheme
             Extender.PaneIndicatorFactory = from.PaneIndicatorFactory;
             Extender.PanelIndicatorFactory = from.PanelIndicatorFactory;
             Extender.WindowSplitterControlFactory = from.WindowSplitterControlFactory;
+        }
+    }
+
+    /// <summary>
+    /// Mono draws a child control over all of its bounds, ignoring its Region: the auto-hide strip (as large as
+    /// the panel, cut down to its tabs by a Region) would hide every docked window, and under SystemMdi the panel
+    /// (cut around the documents) would hide the MdiClient. The strip is kept hidden (the program docks, it does
+    /// not auto-hide) and the MdiClient is kept in front of the panel.
+    /// </summary>
+    internal class MonoAutoHideStripFactory : DockPanelExtender.IAutoHideStripFactory
+    {
+        private readonly DockPanelExtender.IAutoHideStripFactory m_From;
+
+        public MonoAutoHideStripFactory(DockPanelExtender.IAutoHideStripFactory from)
+        {
+            m_From = from;
+        }
+
+        public AutoHideStripBase CreateAutoHideStrip(DockPanel panel)
+        {
+            AutoHideStripBase strip = m_From.CreateAutoHideStrip(panel);
+            strip.Visible = false;
+            panel.Layout += (s, e) =>
+            {
+                if (panel.DocumentStyle == DocumentStyle.SystemMdi && panel.Parent != null)
+                    foreach (Control c in panel.Parent.Controls)
+                        if (c is MdiClient) c.BringToFront();
+            };
+            return strip;
         }
     }
 }

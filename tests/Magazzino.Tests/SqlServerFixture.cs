@@ -97,6 +97,22 @@ namespace Magazzino.Tests
             }
         }
 
+        /// <summary>
+        /// Runs create (the program's own first start, which runs CreaDb itself) in place of the call above when
+        /// MAGAZZINO is not made yet; returns whether it ran. Later CreateMagazzino calls then find it made.
+        /// </summary>
+        public bool CreateMagazzino(Action create)
+        {
+            lock (m_Lock)
+            {
+                if (m_MagazzinoCreated) return false;
+                CheckInstanceResolvesHere();
+                create();
+                m_MagazzinoCreated = true;
+                return true;
+            }
+        }
+
         // CreaDb's ".\sqlexpress" is resolved through UDP 1434, which only one stand-in on the machine can hold.
         private void CheckInstanceResolvesHere()
         {
