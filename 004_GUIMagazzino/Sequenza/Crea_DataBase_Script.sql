@@ -178,10 +178,10 @@ CREATE TABLE [dbo].[TDestinazioniFornitori] (
     [RagSoc] nvarchar(50) NULL,
     [Indirizzo] nvarchar(70) NULL,
     [Citta] nvarchar(50) NULL,
-    [CAP] nvarchar(50) NULL,
+    [Cap] nvarchar(50) NULL,
     [Provincia] nvarchar(5) NULL,
     [Telefono] nvarchar(30) NULL,
-    [EMail] nvarchar(50) NULL,
+    [Email] nvarchar(50) NULL,
     [Fax] nvarchar(30) NULL,
     [CodiceFiscale] nvarchar(16) NULL,
     [PIva] nvarchar(11) NULL,
@@ -459,7 +459,7 @@ CREATE TABLE [dbo].[TMagazzini] (
 GO
 
 CREATE TABLE [dbo].[TCausali] (
-    [CodCausale] nvarchar(5) NOT NULL,
+    [codCausale] nvarchar(5) NOT NULL,
     [Descrizione] nvarchar(50) NULL,
     [Segno] int NOT NULL DEFAULT 1,
     [Intestatario] nvarchar(1) NULL,
@@ -469,7 +469,7 @@ CREATE TABLE [dbo].[TCausali] (
     [Annullato] bit NOT NULL DEFAULT 0,
     [cQltUtentiCode] nvarchar(50) NULL,
     [cQltUtentiCodeCorrente] nvarchar(50) NULL,
-    CONSTRAINT [PK_TCausali] PRIMARY KEY ([CodCausale])
+    CONSTRAINT [PK_TCausali] PRIMARY KEY ([codCausale])
 )
 GO
 
@@ -492,7 +492,7 @@ CREATE TABLE [dbo].[TMovimenti] (
     [bDataMovimentoVisibile] bit NOT NULL DEFAULT 0,
     [cTMovMaAnno] nvarchar(5) NULL,
     [cTMovMaSerie] nvarchar(50) NULL,
-    [Id_Movimento] int NOT NULL DEFAULT 0,
+    [id_movimento] int NOT NULL DEFAULT 0,
     [CodDestinazione] uniqueidentifier NULL,
     [Destinazione_Manuale] nvarchar(max) NULL,
     [Id_Pagamento] nvarchar(50) NULL,
@@ -1143,7 +1143,7 @@ CREATE TABLE [dbo].[TCarte] (
     [carnote] nvarchar(250) NULL,
     [cardtfine] datetime NOT NULL,
     [carstato] bit NOT NULL DEFAULT 0,
-    [Annullato] bit NOT NULL DEFAULT 0,
+    [annullato] bit NOT NULL DEFAULT 0,
     [cQltUtentiCode] nvarchar(50) NULL,
     [cQltUtentiCodeCorrente] nvarchar(50) NULL,
     CONSTRAINT [PK_TCarte] PRIMARY KEY ([gCodCarta])

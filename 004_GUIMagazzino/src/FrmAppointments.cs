@@ -96,10 +96,6 @@ namespace GUIMagazzino
 		
 		#endregion Public Methods
 		// --------------------------------------------------------------------------------
-		#region Protected Methods
-
-		#endregion Protected Methods
-		// --------------------------------------------------------------------------------
 		#region Private Methods
 
 		private void txt_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)

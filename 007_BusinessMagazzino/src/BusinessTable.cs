@@ -93,7 +93,7 @@ namespace BusinessMagazzino
 				else if (values[i] != null)
 					dr[keyColumns[i]] = values[i];
 				else if (key != null && key != DBNull.Value && keyColumns[i].DataType == typeof(string))
-					dr[keyColumns[i]] = key.ToString();
+					dr[keyColumns[i]] = key is Guid ? "" : key.ToString();
 			}
 			dt.Rows.Add(dr);
 			return new ManageDataEntry(this, dr, tr, true, false);
@@ -194,7 +194,8 @@ namespace BusinessMagazzino
 		/// </summary>
 		private static object ToColumnValue(DataColumn col, object key)
 		{
-			if (key == null || key == DBNull.Value) return null;
+			// Guid.Empty (a new entry) is no key for a column of any type
+			if (key == null || key == DBNull.Value || Guid.Empty.Equals(key)) return null;
 			try
 			{
 				if (col.DataType == typeof(Guid))
