@@ -1,5 +1,3 @@
-using System;
-using System.Data;
 using System.Data.SqlClient;
 
 namespace BusinessMagazzino
@@ -7,32 +5,8 @@ namespace BusinessMagazzino
 	/// <summary>
 	/// Righe delle fatture accompagnatorie clienti (TDettaglioFattureAccompagnatorieClienti), chiave (gCodFattura, Riga)
 	/// </summary>
-	public class FatAccompagnatorieCustomersDetails : BusinessTable
+	public class FatAccompagnatorieCustomersDetails : DocumentDetails
 	{
-		public FatAccompagnatorieCustomersDetails(SqlConnection connection) : base("TDettaglioFattureAccompagnatorieClienti", connection) { }
-
-		/// <summary>
-		/// Scrive i valori solo nella riga dell'entry: FrmOfferSupplier riempie con questo metodo anche
-		/// una riga di un'altra tabella di dettaglio, che ha le stesse colonne.
-		/// </summary>
-		public void InsertUpdate(ManageDataEntry entry, int Riga, Guid gCodFattura, Guid Id_CodArticolo, decimal Quantita,
-			string Id_UnitaMisura, string Id_CodiceIva, decimal Prezzo_Lordo, decimal Prezzo_Netto, int Sconto,
-			string Note, string cDescrizione, string cDTipoRiga, bool Annullato)
-		{
-			DataRow dr = entry.DataEntryDataRow;
-			dr["Riga"] = Riga;
-			dr["gCodFattura"] = gCodFattura;
-			dr["Id_CodArticolo"] = Id_CodArticolo;
-			dr["Quantita"] = Quantita;
-			dr["Id_UnitaMisura"] = Id_UnitaMisura;
-			dr["Id_CodiceIva"] = Id_CodiceIva;
-			dr["Prezzo_Lordo"] = Prezzo_Lordo;
-			dr["Prezzo_Netto"] = Prezzo_Netto;
-			dr["Sconto"] = Sconto;
-			dr["Note"] = Note;
-			dr["cDescrizione"] = cDescrizione;
-			dr["cDTipoRiga"] = cDTipoRiga;
-			dr["Annullato"] = Annullato;
-		}
+		public FatAccompagnatorieCustomersDetails(SqlConnection connection) : base("TDettaglioFattureAccompagnatorieClienti", "gCodFattura", connection) { }
 	}
 }
