@@ -1,5 +1,3 @@
-using System;
-using System.Data;
 using System.Data.SqlClient;
 
 namespace BusinessMagazzino
@@ -7,42 +5,8 @@ namespace BusinessMagazzino
 	/// <summary>
 	/// Offerte clienti (TOfferteClienti), chiave gCodOfferta
 	/// </summary>
-	public class Offers : BusinessTable
+	public class Offers : SubjectOffers
 	{
-		public Offers(SqlConnection connection) : base("TOfferteClienti", connection) { }
-
-		public void InsertUpdate(ManageDataEntry entry, Guid gCodOfferta, DateTime dData_Inserimento, string cTofferOggetto,
-			string cTofferIntest, string cTofferPiede, string cClientCode, decimal ScontoPerc, decimal ScontoImporto,
-			decimal QtaTotale, decimal PrezzoTotaleLordo, decimal PrezzoTotaleNetto, decimal PrezzoFinale, string Note,
-			bool suspend, string cTOffClAnno, string cTOffClSerie, int nId_Offerta, Guid CodDestinazione, string Id_Pagamento,
-			string cPathAllegato)
-		{
-			DataRow dr = entry.DataEntryDataRow;
-			dr["gCodOfferta"] = gCodOfferta;
-			dr["dData_Inserimento"] = dData_Inserimento;
-			// la lista delle offerte filtra le date su Data_Inserimento
-			dr["Data_Inserimento"] = dData_Inserimento;
-			dr["cTofferOggetto"] = cTofferOggetto;
-			dr["cTofferIntest"] = cTofferIntest;
-			dr["cTofferPiede"] = cTofferPiede;
-			dr["cClientCode"] = cClientCode;
-			dr["ScontoPerc"] = ScontoPerc;
-			dr["ScontoImporto"] = ScontoImporto;
-			dr["QtaTotale"] = QtaTotale;
-			dr["PrezzoTotaleLordo"] = PrezzoTotaleLordo;
-			dr["PrezzoTotaleNetto"] = PrezzoTotaleNetto;
-			dr["PrezzoFinale"] = PrezzoFinale;
-			dr["Note"] = Note;
-			dr["suspend"] = suspend;
-			// the form reads dDataConferma of every offer that is not suspended; the first confirmation stays
-			if (!suspend && dr["dDataConferma"] == DBNull.Value)
-				dr["dDataConferma"] = DateTime.Now;
-			dr["cTOffClAnno"] = cTOffClAnno;
-			dr["cTOffClSerie"] = cTOffClSerie;
-			dr["nId_Offerta"] = nId_Offerta;
-			dr["CodDestinazione"] = CodDestinazione;
-			dr["Id_Pagamento"] = Id_Pagamento;
-			dr["cPathAllegato"] = cPathAllegato;
-		}
+		public Offers(SqlConnection connection) : base("TOfferteClienti", "cClientCode", connection) { }
 	}
 }
