@@ -77,9 +77,9 @@ namespace GUIMagazzino
             // Keeping the row's id makes OnSave update this record instead of creating a new one.
             m_IdPNCauses = (Guid)editRow["gCausalePN"];
             txtDescrizione.Text = editRow["caudescr"].ToString();
-            cboDare.SelectedValue = editRow["caudare"].ToString();
-            cboAvere.SelectedValue = editRow["cauavere"].ToString();
-            cboCausaleCorr.SelectedValue = editRow["cauciacorr"].ToString();
+            cboDare.SelectedValue = editRow["caudare"];
+            cboAvere.SelectedValue = editRow["cauavere"];
+            cboCausaleCorr.SelectedValue = editRow["cauciacorr"];
             chkPF.Checked = Convert.ToBoolean(editRow["caupf"]);
             chkObbNumDoc.Checked = Convert.ToBoolean(editRow["cauobbdoc"]);
             chkUnicaRimDirScad.Checked = Convert.ToBoolean(editRow["cauobbscad"]);
