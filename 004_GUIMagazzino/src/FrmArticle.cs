@@ -376,6 +376,20 @@ namespace GUIMagazzino {
 				dtrow.Cells["ValoreParametro"] = dataGridViewComboBoxCell;
 			}
 			dtgParameterProduct.Columns["IDDettGuid"].Visible = false;
+			dtgParameterProduct.CellFormatting -= ShowParameterValue;
+			dtgParameterProduct.CellFormatting += ShowParameterValue;
+		}
+
+		// Mono shows a combo cell's value as it is: a stored value's Guid is shown as its description.
+		private static void ShowParameterValue(object sender, DataGridViewCellFormattingEventArgs e)
+		{
+			DataGridViewComboBoxCell cell = ((DataGridView)sender)[e.ColumnIndex, e.RowIndex] as DataGridViewComboBoxCell;
+			DataRow value = cell != null && e.Value is Guid ? ((DataView)cell.DataSource).Table.Rows.Find(e.Value) : null;
+			if (value != null)
+			{
+				e.Value = value["Descrizione"];
+				e.FormattingApplied = true;
+			}
 		}
 
 		public static void LoadParameterProductDetailsXArt(System.Windows.Forms.DataGridView dtgParameterProduct, System.Guid id_Art)
@@ -419,7 +433,10 @@ namespace GUIMagazzino {
 					else
 						cod = (Guid)c.ConvertFromString(dtrow.Cells["IDDettGuid"].Value.ToString());
 					ManageDataEntry dataEntryCausale = SingleTonInstance.BusinessManager.ArticlesXParameterProducts.GetEntry(m_Transaction, cod);
-					SingleTonInstance.BusinessManager.ArticlesXParameterProducts.InsertUpdate(dataEntryCausale, cod, this.m_IdArt, dtrow.Cells["Codice"].Value.ToString(), (Guid)c.ConvertFromString(dtrow.Cells["ValoreParametro"].Value.ToString()));
+					// A value chosen in the combo may be held as its shown text: the sorted list gives its Guid.
+					DataView values = (DataView)((DataGridViewComboBoxCell)dtrow.Cells["ValoreParametro"]).DataSource;
+					object value = dtrow.Cells["ValoreParametro"].Value is Guid ? dtrow.Cells["ValoreParametro"].Value : values[values.Find(dtrow.Cells["ValoreParametro"].Value)]["Codice"];
+					SingleTonInstance.BusinessManager.ArticlesXParameterProducts.InsertUpdate(dataEntryCausale, cod, this.m_IdArt, dtrow.Cells["Codice"].Value.ToString(), (Guid)c.ConvertFromString(value.ToString()));
 					dataEntryCausale.save();
 					dataEntryCausale.UnlockRecord();
 				}

@@ -402,7 +402,7 @@ namespace GUIMagazzino
                 // The combo is rebound so that an article created inside the search form is in the
                 // list before it is selected.
                 setArticlesToCombo();
-                cboArticle.SelectedValue = frm.ArticleIdAsString;
+                cboArticle.SelectedValue = frm.ArticleId;
                 res = DialogResult.OK;
             }
             frm.Close();
@@ -468,7 +468,7 @@ namespace GUIMagazzino
                         if (csCommonGui.ShowFormDetailOnNew(new FrmArticle(), SingleTonInstance.BusinessManager.Articles, out dataEntryNew) == DialogResult.OK)
                         {
                             setArticlesToCombo();
-                            cboArticle.SelectedValue = dataEntryNew.DataEntryDataRow["Id_Art"].ToString();
+                            cboArticle.SelectedValue = dataEntryNew.DataEntryDataRow["Id_Art"];
                         }
                     }
 

@@ -61,10 +61,10 @@ namespace GUIMagazzino
             // When several entries are marked Predefinito, the first one wins. With none, the
             // combo stays unselected as set in setPortoToCombo.
             dtTemp = SingleTonInstance.BusinessManager.Porto.GetEntrys("Predefinito='True'");
-            if (dtTemp.Rows.Count > 0) cboPorto.SelectedValue = dtTemp.Rows[0]["Id_Porto"].ToString();
+            if (dtTemp.Rows.Count > 0) cboPorto.SelectedValue = dtTemp.Rows[0]["Id_Porto"];
 
             dtTemp = SingleTonInstance.BusinessManager.AspettoBeni.GetEntrys("Predefinito='True'");
-            if (dtTemp.Rows.Count > 0) cboAspetto.SelectedValue = dtTemp.Rows[0]["Id_AspettoBeni"].ToString();
+            if (dtTemp.Rows.Count > 0) cboAspetto.SelectedValue = dtTemp.Rows[0]["Id_AspettoBeni"];
 
             // This is the default for new invoices. LoadData replaces it whenever the stored value
             // is a string.
@@ -130,7 +130,7 @@ namespace GUIMagazzino
 
             m_Loading = true;
             cboSerie.SelectedValue = m_DataEntry.DataEntryDataRow["cTFatClSerie"].ToString();
-            cboDestination.SelectedValue = m_DataEntry.DataEntryDataRow["CodDestinazione"].ToString();
+            cboDestination.SelectedValue = m_DataEntry.DataEntryDataRow["CodDestinazione"];
             m_Loading = false;
         }
 

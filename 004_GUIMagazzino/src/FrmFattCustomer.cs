@@ -97,7 +97,7 @@ namespace GUIMagazzino
             m_Loading = true;
 
             cboSerie.SelectedValue = m_DataEntry.DataEntryDataRow["cTFatClSerie"].ToString();
-            cboDestination.SelectedValue = m_DataEntry.DataEntryDataRow["CodDestinazione"].ToString();
+            cboDestination.SelectedValue = m_DataEntry.DataEntryDataRow["CodDestinazione"];
 
             m_Loading = false;
         }

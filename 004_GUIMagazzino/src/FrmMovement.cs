@@ -93,12 +93,12 @@ namespace GUIMagazzino
                 GetEntrys("Predefinito='True'");
             // If several rows are marked Predefinito, the first one returned becomes the default.
             if (dt.Rows.Count > 0)
-                cboPorto.SelectedValue = dt.Rows[0]["Id_Porto"].ToString();
+                cboPorto.SelectedValue = dt.Rows[0]["Id_Porto"];
 
             dt = BusinessMagazzino.SingleTonInstance.BusinessManager.AspettoBeni.
                 GetEntrys("Predefinito='True'");
             if (dt.Rows.Count > 0)
-                cboAspetto.SelectedValue = dt.Rows[0]["Id_AspettoBeni"].ToString();
+                cboAspetto.SelectedValue = dt.Rows[0]["Id_AspettoBeni"];
             // Default shown for a new movement. LoadData replaces it only when the stored column
             // holds a string.
             txtDestinazioneManuale.Text = "IDEM";
@@ -307,8 +307,8 @@ namespace GUIMagazzino
             // The combos are restored after the base has loaded the entry. The series is then
             // locked, because changing it would not move the number already taken.
             cboSerie.SelectedValue = m_DataEntry.DataEntryDataRow["cTMovMaSerie"].ToString();
-            cboDestination.SelectedValue = m_DataEntry.DataEntryDataRow["CodDestinazione"].ToString();
-            cboVettore.SelectedValue = m_DataEntry.DataEntryDataRow["CodVettore"].ToString();
+            cboDestination.SelectedValue = m_DataEntry.DataEntryDataRow["CodDestinazione"];
+            cboVettore.SelectedValue = m_DataEntry.DataEntryDataRow["CodVettore"];
             cboSerie.Enabled = false;
             m_Loading = false;
         }

@@ -144,7 +144,7 @@ namespace GUIMagazzino
             // m_Loading is held true while the saved destination and series are put back into the
             // combos.
             m_Loading = true;
-            cboDestination.SelectedValue = m_DataEntry.DataEntryDataRow["CodDestinazione"].ToString(); ;
+            cboDestination.SelectedValue = m_DataEntry.DataEntryDataRow["CodDestinazione"]; ;
             cboSerie.SelectedValue = m_DataEntry.DataEntryDataRow["cTOrdClSerie"].ToString();
             m_Loading = false;
         }

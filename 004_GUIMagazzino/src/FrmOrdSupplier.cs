@@ -137,7 +137,7 @@ namespace GUIMagazzino
 
 			// Set while the combos are filled from the stored row, as in Init and LoadData.
 			m_Loading = true;
-			cboDestination.SelectedValue = m_DataEntry.DataEntryDataRow["CodDestinazione"].ToString();
+			cboDestination.SelectedValue = m_DataEntry.DataEntryDataRow["CodDestinazione"];
 			cboSerie.SelectedValue = m_DataEntry.DataEntryDataRow["cTOrdClSerie"].ToString();
 			m_Loading = false;
 		}

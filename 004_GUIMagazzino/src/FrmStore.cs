@@ -189,7 +189,7 @@ namespace GUIMagazzino
 			if (ofrmSearch.CountryCode != "")
 			{
 				// Carico dalla combobox il codice preso dalla ricerca
-				cboLocalita.SelectedValue = ofrmSearch.CountryCode;			
+				cboLocalita.SelectedValue = new Guid(ofrmSearch.CountryCode);			
 			}
 
 			ofrmSearch.Close ();

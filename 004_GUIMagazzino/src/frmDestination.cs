@@ -148,7 +148,7 @@ namespace GUIMagazzino
 			// An empty code means the search window gave no choice, so the current town is kept.
 			if ( frm.CountryCode != string.Empty )
 			{
-				this.cboLocalita.SelectedValue = frm.CountryCode;
+				this.cboLocalita.SelectedValue = new Guid(frm.CountryCode);
 			}
 
 			frm.Close();

@@ -22,5 +22,19 @@ namespace BusinessMagazzino
 			dr["Descrizione"] = Descrizione;
 			dr["Annullato"] = Annullato;
 		}
+
+		/// <summary>
+		/// The values of one parameter, the cancelled ones too, with the table's key.
+		/// </summary>
+		public DataTable GetValues(string CodParametroProd)
+		{
+			SqlDataAdapter da = new SqlDataAdapter(CreateCommand(null, "SELECT * FROM TDettaglioParametriProdotto WHERE CodParametroProd = @k0", new object[] { CodParametroProd }));
+			DataTable dt = new DataTable(TableName);
+			da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
+			da.Fill(dt);
+			SetPrimaryKey(dt, null);
+			AllowNulls(dt);
+			return dt;
+		}
 	}
 }
