@@ -48,6 +48,10 @@ namespace GUIMagazzino
 		{
 			if(table is BusinessMagazzino.CreditCards)
 				m_CsCreditCards = (BusinessMagazzino.CreditCards)table;	
+			cboBanksPN.DataSource = new DataView(SingleTonInstance.BusinessManager.BanksPN.GetEntrys("Annullato=0"), "", "banagenzia", DataViewRowState.CurrentRows);
+			cboBanksPN.DisplayMember = "banagenzia";
+			cboBanksPN.ValueMember = "gCodBancaPN";
+			cboBanksPN.SelectedIndex = -1;
 			base.Init (table);
 		}
 
@@ -69,6 +73,7 @@ namespace GUIMagazzino
 
 			m_IdCreditCards = (Guid)getRow["gCodCarta"];
 			cboBanksPN.SelectedValue = getRow["gCodBancaPN"];
+			txtDescrizione.Text = getRow["cardescr"].ToString();
 			txtNumeroCarta.Text = getRow["carnumero"].ToString();
 			txtSigla.Text = getRow["carsigla"].ToString();
 			dtFineValidita.Value = Convert.ToDateTime(getRow["cardtfine"]);
@@ -94,7 +99,7 @@ namespace GUIMagazzino
 			// sigla one string literal inside the filter expression.
 			if(!m_IsEntryModifyMode)
 			{
-				DataTable getTable =	SingleTonInstance.BusinessManager.Banks.GetEntrys("carsigla='" + txtSigla.Text.Replace("'", "''") + "'");
+				DataTable getTable =	SingleTonInstance.BusinessManager.CreditCards.GetEntrys("carsigla='" + txtSigla.Text.Replace("'", "''") + "'");
 				if(getTable.Rows.Count > 0)
 				{
 					csCommonGui.ShowBalloon(txtSigla, "La banca specificata esiste già nel database.");
@@ -223,7 +228,7 @@ namespace GUIMagazzino
             // txtNumeroCarta
             // 
             this.txtNumeroCarta.Location = new System.Drawing.Point(127, 66);
-            this.txtNumeroCarta.MaxLength = 1;
+            this.txtNumeroCarta.MaxLength = 50;
             this.txtNumeroCarta.Name = "txtNumeroCarta";
             this.txtNumeroCarta.Size = new System.Drawing.Size(124, 20);
             this.txtNumeroCarta.TabIndex = 1;
