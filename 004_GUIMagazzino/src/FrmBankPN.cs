@@ -111,8 +111,8 @@ namespace GUIMagazzino
 			txtContoCorrente.Text = dr["bancc"].ToString();
 			txtTelefono.Text = dr["bantel"].ToString();
 			txtRiferimento.Text = dr["banrif"].ToString();
-			// The value must lie in the control's range, 0 to 100 by default, or the assignment
-			// throws; a null field becomes "" and fails to convert.
+			// The value must lie in the control's range, that of the decimal(18,4) columns, or the
+			// assignment throws; a null field becomes "" and fails to convert.
 			numImportoFido.Value = Convert.ToDecimal(dr["banfido"].ToString());
 			chkBloccoFido.Checked = Convert.ToBoolean(dr["banflagfidoattivo"].ToString());
 			numSaldoIniziale.Value = Convert.ToDecimal(dr["bansaldoini"].ToString());
@@ -165,7 +165,7 @@ namespace GUIMagazzino
 			if (m_IdBankPN == Guid.Empty)
 				m_IdBankPN = Guid.NewGuid();
 
-			m_CsBanksPN.InsertUpdate(m_DataEntry, m_IdBankPN, (Guid)cboBanks.SelectedValue, txtNomeAgenzia.Text, txtDigit.Text, txtCINEur.Text, txtContoCorrente.Text, txtTelefono.Text, txtRiferimento.Text, Convert.ToDecimal(numImportoFido.Value), chkBloccoFido.Checked, true, Convert.ToDecimal(numSaldoIniziale.Value), true, true);
+			m_CsBanksPN.InsertUpdate(m_DataEntry, m_IdBankPN, (Guid)cboBanks.SelectedValue, txtNomeAgenzia.Text, txtDigit.Text, txtCINEur.Text, txtContoCorrente.Text, txtTelefono.Text, txtRiferimento.Text, Convert.ToDecimal(numImportoFido.Value), chkBloccoFido.Checked, true, Convert.ToDecimal(numSaldoIniziale.Value), cboSegnoSaldoIniziale.Text == "DARE", true);
 
 			base.OnSave();
 		}
@@ -471,7 +471,10 @@ namespace GUIMagazzino
 			// 
 			// numImportoFido
 			// 
+			this.numImportoFido.DecimalPlaces = 2;
 			this.numImportoFido.Location = new System.Drawing.Point(20, 184);
+			this.numImportoFido.Maximum = 99999999999999.9999m;
+			this.numImportoFido.Minimum = -99999999999999.9999m;
 			this.numImportoFido.Name = "numImportoFido";
 			this.numImportoFido.Size = new System.Drawing.Size(102, 20);
 			this.numImportoFido.TabIndex = 102;
@@ -498,7 +501,10 @@ namespace GUIMagazzino
 			// 
 			// numSaldoIniziale
 			// 
+			this.numSaldoIniziale.DecimalPlaces = 2;
 			this.numSaldoIniziale.Location = new System.Drawing.Point(278, 184);
+			this.numSaldoIniziale.Maximum = 99999999999999.9999m;
+			this.numSaldoIniziale.Minimum = -99999999999999.9999m;
 			this.numSaldoIniziale.Name = "numSaldoIniziale";
 			this.numSaldoIniziale.Size = new System.Drawing.Size(102, 20);
 			this.numSaldoIniziale.TabIndex = 105;

@@ -63,9 +63,7 @@ namespace GUIMagazzino
 			txtSigla.Text = getRow["cassigla"].ToString();
 			// The value is turned into text and parsed, so it must read as "True" or "False".
 			chkBloccoCassa.Checked = Convert.ToBoolean(getRow["casstato"].ToString());
-			// The text is parsed with the current culture. The designer leaves the control's
-			// default range of 0 to 100, so a stored balance such as 150 or -5 makes this
-			// assignment throw.
+			// The text is parsed with the current culture.
 			numSaldoIniziale.Value = Convert.ToDecimal(getRow["cassaldoini"].ToString());
 			base.LoadData (dataEntry);
 		}
@@ -231,7 +229,10 @@ namespace GUIMagazzino
 			// 
 			// numSaldoIniziale
 			// 
+			this.numSaldoIniziale.DecimalPlaces = 2;
 			this.numSaldoIniziale.Location = new System.Drawing.Point(18, 94);
+			this.numSaldoIniziale.Maximum = 99999999999999.9999m;
+			this.numSaldoIniziale.Minimum = -99999999999999.9999m;
 			this.numSaldoIniziale.Name = "numSaldoIniziale";
 			this.numSaldoIniziale.Size = new System.Drawing.Size(102, 20);
 			this.numSaldoIniziale.TabIndex = 105;
