@@ -83,8 +83,12 @@ namespace GUIMagazzino
             chkPF.Checked = Convert.ToBoolean(editRow["caupf"]);
             chkObbNumDoc.Checked = Convert.ToBoolean(editRow["cauobbdoc"]);
             chkUnicaRimDirScad.Checked = Convert.ToBoolean(editRow["cauobbscad"]);
-            // These two columns can hold DBNull, which Convert.ToBoolean rejects. In that case the
+            // These four columns can hold DBNull, which Convert.ToBoolean rejects. In that case the
             // checkbox keeps its current state.
+            if (editRow["cau_pag_inc"] != null && editRow["cau_pag_inc"] != DBNull.Value)
+                chkPag_inc.Checked = Convert.ToBoolean(editRow["cau_pag_inc"]);
+            if (editRow["cau_rd_eff_riba"] != null && editRow["cau_rd_eff_riba"] != DBNull.Value)
+                chkRd_eff_riba.Checked = Convert.ToBoolean(editRow["cau_rd_eff_riba"]);
             if (editRow["cau_emessa_fattura"] != null && editRow["cau_emessa_fattura"] != DBNull.Value)
                 chkEmessaFatt.Checked = Convert.ToBoolean(editRow["cau_emessa_fattura"]);
             if (editRow["cau_ricezione_fattura"] != null && editRow["cau_ricezione_fattura"] != DBNull.Value)
