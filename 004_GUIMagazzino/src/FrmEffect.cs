@@ -55,6 +55,7 @@ namespace GUIMagazzino
         public override void LoadData(ManageDataEntry dataEntry)
         {
             DataRow dr = dataEntry.DataEntryDataRow;
+            LoadData(dr);
             IsDataRowInMemory = false;
             m_DrDocumentDetails = dr;
             base.LoadData(dataEntry);
@@ -85,13 +86,13 @@ namespace GUIMagazzino
             // A new instalment gets its key on the first save only; later saves keep the same
             // Guid.
             if (m_IdEffect == Guid.Empty) m_IdEffect = Guid.NewGuid();
-            // Only rows loaded through LoadData(DataRow) are written back here.
-            if (IsDataRowInMemory)
-            {
-                m_DrDocumentDetails["gEffetti"] = m_IdEffect;
-                m_DrDocumentDetails["effdtdoc"] = dtDataRata.Value;
-                m_DrDocumentDetails["effimporto"] = numImporto.Value;
-            }
+            // A registration's line is written back into its row and saved with the registration;
+            // an effect opened from the Effetti list is its entry's own row, saved here.
+            m_DrDocumentDetails["gEffetti"] = m_IdEffect;
+            m_DrDocumentDetails["effdtdoc"] = dtDataRata.Value;
+            m_DrDocumentDetails["effimporto"] = numImporto.Value;
+            if (!IsDataRowInMemory)
+                base.OnSave();
         }
 
         public override void OnNewEntry()

@@ -46,10 +46,13 @@ namespace GUIMagazzino
             this.detailsGridBanca = new GUIMagazzino.detailsGrid();
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.detailsGridScadenze = new GUIMagazzino.detailsGrid();
+            this.tabPage5 = new System.Windows.Forms.TabPage();
+            this.detailsGridEffetti = new GUIMagazzino.detailsGrid();
             this.tabPage1.SuspendLayout();
             this.tabPage2.SuspendLayout();
             this.tabPage3.SuspendLayout();
             this.tabPage4.SuspendLayout();
+            this.tabPage5.SuspendLayout();
             this.tabControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numImporto)).BeginInit();
             this.SuspendLayout();
@@ -59,6 +62,7 @@ namespace GUIMagazzino
             this.tabControl1.Controls.Add(this.tabPage2);
             this.tabControl1.Controls.Add(this.tabPage3);
             this.tabControl1.Controls.Add(this.tabPage4);
+            this.tabControl1.Controls.Add(this.tabPage5);
             this.tabControl1.Size = new System.Drawing.Size(580, 270);
             // 
             // tabPage1
@@ -260,6 +264,25 @@ namespace GUIMagazzino
             this.detailsGridScadenze.OnModifyRow += new System.EventHandler<RowEventArgs>(this.detailsGridScadenze_OnModifyRow);
             this.detailsGridScadenze.NuovoClickEvent += new GUIMagazzino.detailsGrid.NuovoClickEventHandler(this.detailsGridScadenze_NuovoClickEvent);
             // 
+            // tabPage5
+            // 
+            this.tabPage5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(214)))), ((int)(((byte)(223)))), ((int)(((byte)(230)))));
+            this.tabPage5.Controls.Add(this.detailsGridEffetti);
+            this.tabPage5.Location = new System.Drawing.Point(4, 22);
+            this.tabPage5.Name = "tabPage5";
+            this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage5.Size = new System.Drawing.Size(572, 244);
+            this.tabPage5.TabIndex = 4;
+            this.tabPage5.Text = "Effetti";
+            // 
+            // detailsGridEffetti
+            // 
+            this.detailsGridEffetti.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.detailsGridEffetti.Name = "detailsGridEffetti";
+            this.detailsGridEffetti.TabIndex = 0;
+            this.detailsGridEffetti.OnModifyRow += new System.EventHandler<RowEventArgs>(this.detailsGridEffetti_OnModifyRow);
+            this.detailsGridEffetti.NuovoClickEvent += new GUIMagazzino.detailsGrid.NuovoClickEventHandler(this.detailsGridEffetti_NuovoClickEvent);
+            // 
             // btnStampa
             // 
             this.btnStampa.Location = new System.Drawing.Point(247, 279);
@@ -290,6 +313,7 @@ namespace GUIMagazzino
             this.tabPage2.ResumeLayout(false);
             this.tabPage3.ResumeLayout(false);
             this.tabPage4.ResumeLayout(false);
+            this.tabPage5.ResumeLayout(false);
             this.tabControl1.ResumeLayout(false);
             this.ResumeLayout(false);
         }
@@ -318,5 +342,7 @@ namespace GUIMagazzino
         private GUIMagazzino.detailsGrid detailsGridBanca;
         private System.Windows.Forms.TabPage tabPage4;
         private GUIMagazzino.detailsGrid detailsGridScadenze;
+        private System.Windows.Forms.TabPage tabPage5;
+        private GUIMagazzino.detailsGrid detailsGridEffetti;
     }
 }

@@ -8,8 +8,8 @@ namespace GUIMagazzino
 {
     /// <summary>
     /// Registrazione di prima nota with its lines: cash movements (FrmMacas), bank movements
-    /// (FrmMaBan) and instalments (FrmExpiryDoc). The lines are edited in memory and saved with the
-    /// registration in one transaction. The causale decides whether the dare and avere accounts
+    /// (FrmMaBan), instalments (FrmExpiryDoc) and effects (FrmEffect). The lines are edited in memory
+    /// and saved with the registration in one transaction. The causale decides whether the dare and avere accounts
     /// are a customer (1) or a supplier (2), as TIntestatariCausaliPN numbers them.
     /// </summary>
     public partial class FrmRegistrationPN : FrmEntryDialog
@@ -28,6 +28,7 @@ namespace GUIMagazzino
         private DataTable m_DtCassa;
         private DataTable m_DtBanca;
         private DataTable m_DtScadenze;
+        private DataTable m_DtEffetti;
         private bool m_Loading = false;
 
         public FrmRegistrationPN()
@@ -94,6 +95,8 @@ namespace GUIMagazzino
             detailsGridBanca.SetGrid(m_DtBanca);
             m_DtScadenze = SingleTonInstance.BusinessManager.ExpiryDocPayments.GetEntrys(m_IdRegistrazione == Guid.Empty ? "1=2" : "gRegistrazione='" + m_IdRegistrazione + "'");
             detailsGridScadenze.SetGrid(m_DtScadenze);
+            m_DtEffetti = SingleTonInstance.BusinessManager.Effects.GetEntrys(where);
+            detailsGridEffetti.SetGrid(m_DtEffetti);
         }
 
         /// <summary>
@@ -198,6 +201,7 @@ namespace GUIMagazzino
                 SaveLines(m_Macas, m_DtCassa, "gMacas", "regcia");
                 SaveLines(m_Maban, m_DtBanca, "gMaban", "regcia");
                 SaveLines(SingleTonInstance.BusinessManager.ExpiryDocPayments, m_DtScadenze, "gCodScadenzeDocPag", "gRegistrazione");
+                SaveLines(SingleTonInstance.BusinessManager.Effects, m_DtEffetti, "gEffetti", "regcia");
 
                 m_Transaction.Commit();
                 m_DataEntry = registration;
@@ -290,6 +294,16 @@ namespace GUIMagazzino
             ModifyLine(new FrmExpiryDoc(), SingleTonInstance.BusinessManager.ExpiryDocPayments, m_DtScadenze, "gCodScadenzeDocPag", e);
         }
 
+        private void detailsGridEffetti_NuovoClickEvent(object sender, EventArgs e)
+        {
+            AddLine(new FrmEffect(), SingleTonInstance.BusinessManager.Effects, m_DtEffetti);
+        }
+
+        private void detailsGridEffetti_OnModifyRow(object sender, RowEventArgs e)
+        {
+            ModifyLine(new FrmEffect(), SingleTonInstance.BusinessManager.Effects, m_DtEffetti, "gEffetti", e);
+        }
+
         #endregion
 
         protected override void OnLoad(EventArgs e)
@@ -301,6 +315,8 @@ namespace GUIMagazzino
                 new string[] { "Data", "Dare", "Avere", "Annullato" });
             Common.SetVisibleColumn(detailsGridScadenze.theGrid, new string[] { "dDataDocPag", "nImporto", "ratpagata", "Annullato" },
                 new string[] { "Data", "Importo", "Pagata", "Annullato" });
+            Common.SetVisibleColumn(detailsGridEffetti.theGrid, new string[] { "effdtdoc", "effimporto", "Annullato" },
+                new string[] { "Data", "Importo", "Annullato" });
 
             base.OnLoad(e);
         }
