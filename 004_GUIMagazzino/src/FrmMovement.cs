@@ -50,6 +50,7 @@ namespace GUIMagazzino
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.ComboBox cboTrasportoACuraDel;
         private System.Windows.Forms.CheckBox chkVisualizzaPrezziInBolla;
+        private System.Windows.Forms.Button btnImpostaAppuntamento;
         private System.ComponentModel.IContainer components = null;
 
         #endregion
@@ -1124,6 +1125,7 @@ namespace GUIMagazzino
             this.label5 = new System.Windows.Forms.Label();
             this.cboTrasportoACuraDel = new System.Windows.Forms.ComboBox();
             this.chkVisualizzaPrezziInBolla = new System.Windows.Forms.CheckBox();
+            this.btnImpostaAppuntamento = new System.Windows.Forms.Button();
             this.gbInfo.SuspendLayout();
             this.gbDati.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numScontoPerc)).BeginInit();
@@ -1517,10 +1519,22 @@ namespace GUIMagazzino
             this.chkVisualizzaPrezziInBolla.Text = "Visualizza prezzi in bolla";
             this.chkVisualizzaPrezziInBolla.UseVisualStyleBackColor = true;
             // 
+            // btnImpostaAppuntamento
+            // 
+            this.btnImpostaAppuntamento.BackColor = System.Drawing.Color.Snow;
+            this.btnImpostaAppuntamento.Location = new System.Drawing.Point(12, 584);
+            this.btnImpostaAppuntamento.Name = "btnImpostaAppuntamento";
+            this.btnImpostaAppuntamento.Size = new System.Drawing.Size(140, 23);
+            this.btnImpostaAppuntamento.TabIndex = 112;
+            this.btnImpostaAppuntamento.Text = "Imposta appuntamento";
+            this.btnImpostaAppuntamento.UseVisualStyleBackColor = false;
+            this.btnImpostaAppuntamento.Click += new System.EventHandler(this.btnImpostaAppuntamento_Click);
+            // 
             // FrmMovement
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.ClientSize = new System.Drawing.Size(843, 619);
+            this.Controls.Add(this.btnImpostaAppuntamento);
             this.Name = "FrmMovement";
             this.gbInfo.ResumeLayout(false);
             this.gbInfo.PerformLayout();

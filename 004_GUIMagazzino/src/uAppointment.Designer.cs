@@ -115,7 +115,7 @@ namespace GUIMagazzino
             // uAppointment
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.lblCliente);
             this.Controls.Add(this.lblClienteAuto);
             this.Controls.Add(this.lblInizio);
