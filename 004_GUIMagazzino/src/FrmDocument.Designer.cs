@@ -117,7 +117,6 @@ namespace GUIMagazzino
             // btnStampa
             // 
             this.btnStampa.Location = new System.Drawing.Point(503, 584);
-            this.btnStampa.Click += new System.EventHandler(this.btnStampa_Click);
             // 
             // btnSalva
             // 

@@ -495,7 +495,7 @@ namespace GUIMagazzino
         /// <summary>
         /// Shows the saved document in the report viewer.
         /// </summary>
-        private void btnStampa_Click(object sender, EventArgs e)
+        protected override void btnStampa_Click(object sender, EventArgs e)
         {
             if (m_DataEntry == null || m_DataEntry.IsNewEntry)
             {

@@ -60,6 +60,7 @@ namespace GUIMagazzino
             this.btnStampa.TabIndex = 1;
             this.btnStampa.Text = "Stam&pa";
             this.btnStampa.UseVisualStyleBackColor = false;
+            this.btnStampa.Click += new System.EventHandler(this.btnStampa_Click);
             // 
             // btnSalva
             // 

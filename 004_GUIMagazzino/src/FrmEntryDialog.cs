@@ -147,5 +147,25 @@ namespace GUIMagazzino
         {
             ValidateAndSave();
         }
+
+        /// <summary>
+        /// Shows the saved entry in the report window, as a list's report button shows its rows:
+        /// the entry's row in a table named as the database table, which picks the report.
+        /// </summary>
+        protected virtual void btnStampa_Click(object sender, EventArgs e)
+        {
+            if (m_DataEntry == null || m_DataEntry.IsNewEntry)
+            {
+                csCommonGui.ShowBalloon(btnStampa, "Salvare i dati prima di stamparli.");
+                return;
+            }
+            DataTable entry = m_DataEntry.DataEntryDataRow.Table.Clone();
+            entry.ImportRow(m_DataEntry.DataEntryDataRow);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(entry);
+            csCommonGui.FrmReport.LoadData(SingleTonInstance.BusinessManager, ds, entry.TableName);
+            csCommonGui.FrmReport.ShowDialog();
+            csCommonGui.FrmReport.Hide();
+        }
     }
 }
