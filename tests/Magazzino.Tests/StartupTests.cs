@@ -77,6 +77,9 @@ namespace Magazzino.Tests
                 }
                 // the new invoices' empty payments grid says "Errore colonne" as the first commit's code does
                 Assert.Empty(m_Messages.Where(m => !m.StartsWith("Fatture") || !m.Contains("/Nuovo: Errore colonne")));
+                // Strumenti > Centro Estetico starts CentroEstetico\BeltadeManager.exe (its stand-in) from the working folder
+                ((ToolStripMenuItem)Field(main, "centroEsteticoToolStripMenuItem")).PerformClick();
+                KillChild("BeltadeManager.exe");
                 Sql("UPDATE TMagazzini SET cQltUtentiCodeCorrente = 'ADMIN'");
             }
             finally
@@ -141,6 +144,29 @@ namespace Magazzino.Tests
             using (var cp = System.Diagnostics.Process.Start("cp", "-r \"" + gui + "\" \"" + dir + "\"")) cp.WaitForExit();
             foreach (string file in Directory.GetFiles(dir, "Configuration*.xml")) File.Delete(file);
             return dir;
+        }
+
+        /// <summary>Waits for the program this process started with exe on its command line and ends it.</summary>
+        private static void KillChild(string exe)
+        {
+            string me = System.Diagnostics.Process.GetCurrentProcess().Id.ToString();
+            for (int i = 0; i < 50; i++)
+            {
+                foreach (string proc in Directory.GetDirectories("/proc").Where(d => Path.GetFileName(d).All(char.IsDigit)))
+                {
+                    try
+                    {
+                        if (File.ReadAllText(proc + "/stat").Split(')')[1].Split(' ')[2] == me && File.ReadAllText(proc + "/cmdline").Contains(exe))
+                        {
+                            System.Diagnostics.Process.GetProcessById(int.Parse(Path.GetFileName(proc))).Kill();
+                            return;
+                        }
+                    }
+                    catch (IOException) { }
+                }
+                System.Threading.Thread.Sleep(100);
+            }
+            throw new Xunit.Sdk.XunitException(exe + " was not started");
         }
 
         private string Sql(string sql)
