@@ -214,10 +214,13 @@ namespace SharedMagazzino
        public static void LoadPersistentDataGridView(string containerUniqueName, DataGridView theGrid)
         {
             // Restores order, width and sort saved by ConfigurationManager.InsertOrUpdateGrid;
-            // with no saved node the grid keeps its current layout.
+            // with no saved node the grid keeps its current layout. Only visible columns are
+            // saved, so the columns a saved layout does not hold are hidden.
             XmlNode nodeGrid = Config.GetGridNode(containerUniqueName, theGrid.Name);
             if (nodeGrid != null)
             {
+                foreach (DataGridViewColumn column in theGrid.Columns)
+                    column.Visible = false;
                 XmlNode nodeColumns = nodeGrid.SelectSingleNode("Columns");
                 // DisplayIndex is applied in ascending saved position, so each assignment shifts
                 // the later columns least.

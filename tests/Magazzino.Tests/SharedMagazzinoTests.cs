@@ -46,6 +46,7 @@ namespace Magazzino.Tests
             var restored = Grid();
             Common.LoadPersistentDataGridView("FrmTest", restored);
             Assert.Equal(77, restored.Columns["A"].Width);
+            Assert.False(restored.Columns["B"].Visible);
             Assert.Equal(SortOrder.Descending, restored.SortOrder);
             Assert.Equal("A", restored.SortedColumn.Name);
             Assert.Equal("20", Common.Config.GetFormNode("FrmTest").Attributes["Y"].Value);
