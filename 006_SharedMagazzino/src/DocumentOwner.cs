@@ -23,6 +23,7 @@ namespace SharedMagazzino
         // Names the callers use for the same owners; each alias carries its member's code.
         [Description("F")] Supplier = C_INTSUPPLIER,
         [Description("F")] Fornitore = C_INTSUPPLIER,
+        [Description("F")] Azienda = C_INTSUPPLIER, // the supplier of a supplier offer
         [Description("C")] Customer = C_INTCUSTOMER,
         [Description("C")] Cliente = C_INTCUSTOMER,
         [Description("C")] Clienti = C_INTCUSTOMER,
@@ -33,8 +34,5 @@ namespace SharedMagazzino
         [Description("")] Nessuno = C_INTNOBODY,
         [Description("")] Other = C_INTNOBODY,
         [Description("")] Rettifica = C_INTNOBODY, // la causale di rettifica inventario non ha intestatario
-
-        [Description("A")] // Identifica l'Azienda (offerte fornitori)
-        Azienda
     }
 }
