@@ -591,6 +591,8 @@ namespace GUIMagazzino
             this.detailsGridPayments.Size = new System.Drawing.Size(807, 160);
             this.detailsGridPayments.TabIndex = 2;
             this.detailsGridPayments.Visible = false;
+            this.detailsGridPayments.OnModifyRow += new System.EventHandler<RowEventArgs>(this.detailsGridPayments_OnModifyRow);
+            this.detailsGridPayments.NuovoClickEvent += new GUIMagazzino.detailsGrid.NuovoClickEventHandler(this.detailsGridPayments_NuovoClickEvent);
             // 
             // groupBox3
             // 
@@ -705,7 +707,6 @@ namespace GUIMagazzino
             // 
             // FrmDocument
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.ClientSize = new System.Drawing.Size(843, 618);
             this.Controls.Add(this.btnIncludiDoc);
             this.Controls.Add(this.btnSendDoc);

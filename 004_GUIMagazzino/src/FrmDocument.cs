@@ -22,10 +22,24 @@ namespace GUIMagazzino
         protected DataTable m_DtDocPayments = null;
 
         private BusinessTable m_DocumentTable = null;
+        private bool m_Scaled = false;
 
+        /// <summary>
+        /// The sizes set here and in the subclass's designer are in 6x13 font units and are scaled
+        /// once: by the subclass's designer when it sets AutoScaleDimensions (scaling there also
+        /// scales all that was set before), otherwise on Load.
+        /// </summary>
         public FrmDocument()
         {
             InitializeComponent();
+            // FrmEntryDialog's designer has scaled its own values already.
+            m_Scaled = false;
+        }
+
+        protected override void ScaleControl(System.Drawing.SizeF factor, BoundsSpecified specified)
+        {
+            m_Scaled = true;
+            base.ScaleControl(factor, specified);
         }
 
         /// <summary>
@@ -121,6 +135,11 @@ namespace GUIMagazzino
 
             dtpDataMovimento.Value = m_MovementDate;
             SetCboSerie();
+
+            // A new document has no instalments: an empty table with their columns ("1=2" matches
+            // no row), until the document's own LoadDetails reads the stored ones.
+            m_DtDocPayments = SingleTonInstance.BusinessManager.ExpiryDocPayments.GetEntrys("1=2");
+            detailsGridPayments.SetGrid(m_DtDocPayments);
 
             base.Init(table);
             m_Loading = loading;
@@ -467,6 +486,36 @@ namespace GUIMagazzino
 
         #endregion
 
+        #region Instalments
+
+        /// <summary>
+        /// A new instalment is edited in memory by FrmExpiryDoc and added on OK with the next
+        /// number; the document writes its instalments when it is saved.
+        /// </summary>
+        private void detailsGridPayments_NuovoClickEvent(object sender, EventArgs e)
+        {
+            FrmExpiryDoc frm = new FrmExpiryDoc();
+            frm.Init(SingleTonInstance.BusinessManager.ExpiryDocPayments);
+            DataRow dr = m_DtDocPayments.NewRow();
+            frm.InitNewDataRow(dr);
+            if (Common.ShowWindow(frm) == DialogResult.OK)
+            {
+                dr["nNumDocPag"] = m_DtDocPayments.Rows.Count + 1;
+                dr["Annullato"] = false;
+                m_DtDocPayments.Rows.Add(dr);
+            }
+            frm.Close();
+        }
+
+        private void detailsGridPayments_OnModifyRow(object sender, RowEventArgs e)
+        {
+            DataRow dr = m_DtDocPayments.Rows.Find(e.gridRow.Cells["gCodScadenzeDocPag"].Value);
+            if (dr != null)
+                csCommonGui.ShowFormDetail(new FrmExpiryDoc(), SingleTonInstance.BusinessManager.ExpiryDocPayments, dr);
+        }
+
+        #endregion
+
         #region Printing
 
         /// <summary>
@@ -537,6 +586,8 @@ namespace GUIMagazzino
 
         private void FrmDocument_Load(object sender, EventArgs e)
         {
+            if (!m_Scaled)
+                this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             if (!this.DesignMode)
                 OnFormLoad();
         }

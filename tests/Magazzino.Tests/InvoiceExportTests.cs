@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -11,8 +13,9 @@ using Xunit;
 namespace Magazzino.Tests
 {
     /// <summary>
-    /// FrmFattCustomer's electronic-invoice export and RiBa file on an invoice loaded as FrmFattCustomers loads it
-    /// (Init, LoadData). A timer answers the folder dialog with the test's folder and closes a message box, keeping its text.
+    /// FrmFattCustomer: a new invoice with its instalments saved through the form; the electronic-invoice export and RiBa
+    /// file on an invoice loaded as FrmFattCustomers loads it (Init, LoadData). A timer answers the folder dialog with the
+    /// test's folder and closes a message box, keeping its text.
     /// </summary>
     [Collection("Database")]
     public class InvoiceExportTests
@@ -96,6 +99,58 @@ namespace Magazzino.Tests
         private static string[] Values(XDocument xml, string name)
         {
             return xml.Descendants(name).Select(e => e.Value).ToArray();
+        }
+
+        [Fact]
+        public void NewInvoiceSavedWithInstalmentsEnteredInItsPaymentsGrid()
+        {
+            const BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
+            string customer = "EX" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Put(m_Bm.Customers, customer, "gCliente", Guid.NewGuid(), "RagSoc", "Bianchi Srl");
+            // FrmExpiryDoc, opened by each Nuovo of the payments grid, gets the next amount and OK; a message box is closed.
+            Queue<decimal> amounts = new Queue<decimal>(new[] { 30m, 31m });
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.DialogResult == DialogResult.None).ToList())
+                {
+                    if (form is FrmExpiryDoc)
+                    {
+                        ((NumericUpDown)typeof(FrmExpiryDoc).GetField("numImporto", hidden).GetValue(form)).Value = amounts.Dequeue();
+                        ((Button)typeof(FrmEntryDialog).GetField("btnOk", hidden).GetValue(form)).PerformClick();
+                    }
+                    else if (form.GetType().GetField("msgbox_text", hidden) != null)
+                    {
+                        m_Message = (string)form.GetType().GetField("msgbox_text", hidden).GetValue(form);
+                        form.DialogResult = DialogResult.OK;
+                    }
+                }
+            };
+            timer.Start();
+
+            FrmFattCustomer frm = new FrmFattCustomer();
+            frm.Init(m_Bm.FattCustomers);
+            frm.setNewDocument(SharedMagazzino.DocumentOwner.Customer, customer);
+            frm.Show();
+            ((ComboBox)typeof(FrmDocument).GetField("cboSerie", hidden).GetValue(frm)).SelectedValue = "A";
+            // A row as "Aggiungi altro" leaves it on OK.
+            DataTable rows = (DataTable)typeof(FrmDocument).GetField("m_DtDetailsDocument", hidden).GetValue(frm);
+            rows.Rows.Add(Guid.Empty, 1, Guid.Empty, 1m, "", "", 0m, 61m, 0, 0, "", "", "Consulenza", "S", false);
+            detailsGrid payments = (detailsGrid)typeof(FrmDocument).GetField("detailsGridPayments", hidden).GetValue(frm);
+            payments.tsNuovo.PerformClick();
+            payments.tsNuovo.PerformClick();
+            try { ((Button)typeof(FrmEntryDialog).GetField("btnOk", hidden).GetValue(frm)).PerformClick(); }
+            finally { timer.Dispose(); frm.Close(); }
+
+            Assert.Null(m_Message);
+            Guid id = (Guid)m_Bm.FattCustomers.GetEntrys("cClientCode='" + customer + "'").Rows.Cast<DataRow>().Single()["gCodFatturaCliente"];
+            frm = new FrmFattCustomer();
+            frm.Init(m_Bm.FattCustomers);
+            frm.LoadData(m_Bm.FattCustomers.GetEntry(id));
+            DataTable reopened = (DataTable)typeof(FrmDocument).GetField("m_DtDocPayments", hidden).GetValue(frm);
+            frm.Close();
+            Assert.Equal(new[] { "1 30 FC", "2 31 FC" }, reopened.Rows.Cast<DataRow>()
+                .Select(r => r["nNumDocPag"] + " " + Convert.ToDecimal(r["nImporto"]).ToString("0") + " " + r["cTipoDoc"]).OrderBy(x => x));
         }
 
         [Fact]
