@@ -75,8 +75,7 @@ namespace Magazzino.Tests
                     m_Key = icon.Key + "/Nuovo";
                     newButton.PerformClick();
                 }
-                // the new invoices' empty payments grid says "Errore colonne" as the first commit's code does
-                Assert.Empty(m_Messages.Where(m => !m.StartsWith("Fatture") || !m.Contains("/Nuovo: Errore colonne")));
+                Assert.Empty(m_Messages);
                 // Strumenti > Centro Estetico starts CentroEstetico\BeltadeManager.exe (its stand-in) from the working folder
                 ((ToolStripMenuItem)Field(main, "centroEsteticoToolStripMenuItem")).PerformClick();
                 KillChild("BeltadeManager.exe");
