@@ -51,6 +51,12 @@ namespace GUIMagazzino
             this.txtSocCF = new System.Windows.Forms.TextBox();
             this.lblSocIban = new System.Windows.Forms.Label();
             this.txtSocIban = new System.Windows.Forms.TextBox();
+            this.lblSocRegimeFiscale = new System.Windows.Forms.Label();
+            this.txtSocRegimeFiscale = new System.Windows.Forms.TextBox();
+            this.lblSocCodiceSia = new System.Windows.Forms.Label();
+            this.txtSocCodiceSia = new System.Windows.Forms.TextBox();
+            this.lblSocNumeroAutorizzazione = new System.Windows.Forms.Label();
+            this.txtSocNumeroAutorizzazione = new System.Windows.Forms.TextBox();
             this.lblcDocOggetto = new System.Windows.Forms.Label();
             this.txtcDocOggetto = new System.Windows.Forms.TextBox();
             this.lblcDocIntest = new System.Windows.Forms.Label();
@@ -126,6 +132,12 @@ namespace GUIMagazzino
             this.tabPage1.Controls.Add(this.txtSocCF);
             this.tabPage1.Controls.Add(this.lblSocIban);
             this.tabPage1.Controls.Add(this.txtSocIban);
+            this.tabPage1.Controls.Add(this.lblSocRegimeFiscale);
+            this.tabPage1.Controls.Add(this.txtSocRegimeFiscale);
+            this.tabPage1.Controls.Add(this.lblSocCodiceSia);
+            this.tabPage1.Controls.Add(this.txtSocCodiceSia);
+            this.tabPage1.Controls.Add(this.lblSocNumeroAutorizzazione);
+            this.tabPage1.Controls.Add(this.txtSocNumeroAutorizzazione);
             this.tabPage1.Size = new System.Drawing.Size(572, 372);
             this.tabPage1.Text = "Azienda";
             // 
@@ -365,6 +377,45 @@ namespace GUIMagazzino
             this.txtSocIban.Location = new System.Drawing.Point(110, 309);
             this.txtSocIban.Name = "txtSocIban";
             this.txtSocIban.Size = new System.Drawing.Size(200, 20);
+            // 
+            // lblSocRegimeFiscale
+            // 
+            this.lblSocRegimeFiscale.AutoSize = true;
+            this.lblSocRegimeFiscale.Location = new System.Drawing.Point(330, 258);
+            this.lblSocRegimeFiscale.Name = "lblSocRegimeFiscale";
+            this.lblSocRegimeFiscale.Text = "Regime fiscale:";
+            // 
+            // txtSocRegimeFiscale
+            // 
+            this.txtSocRegimeFiscale.Location = new System.Drawing.Point(430, 255);
+            this.txtSocRegimeFiscale.Name = "txtSocRegimeFiscale";
+            this.txtSocRegimeFiscale.Size = new System.Drawing.Size(130, 20);
+            // 
+            // lblSocCodiceSia
+            // 
+            this.lblSocCodiceSia.AutoSize = true;
+            this.lblSocCodiceSia.Location = new System.Drawing.Point(330, 285);
+            this.lblSocCodiceSia.Name = "lblSocCodiceSia";
+            this.lblSocCodiceSia.Text = "Codice SIA:";
+            // 
+            // txtSocCodiceSia
+            // 
+            this.txtSocCodiceSia.Location = new System.Drawing.Point(430, 282);
+            this.txtSocCodiceSia.Name = "txtSocCodiceSia";
+            this.txtSocCodiceSia.Size = new System.Drawing.Size(130, 20);
+            // 
+            // lblSocNumeroAutorizzazione
+            // 
+            this.lblSocNumeroAutorizzazione.AutoSize = true;
+            this.lblSocNumeroAutorizzazione.Location = new System.Drawing.Point(330, 312);
+            this.lblSocNumeroAutorizzazione.Name = "lblSocNumeroAutorizzazione";
+            this.lblSocNumeroAutorizzazione.Text = "N. autorizzazione:";
+            // 
+            // txtSocNumeroAutorizzazione
+            // 
+            this.txtSocNumeroAutorizzazione.Location = new System.Drawing.Point(430, 309);
+            this.txtSocNumeroAutorizzazione.Name = "txtSocNumeroAutorizzazione";
+            this.txtSocNumeroAutorizzazione.Size = new System.Drawing.Size(130, 20);
             // 
             // lblcDocOggetto
             // 
@@ -650,6 +701,12 @@ namespace GUIMagazzino
         private System.Windows.Forms.TextBox txtSocCF;
         private System.Windows.Forms.Label lblSocIban;
         private System.Windows.Forms.TextBox txtSocIban;
+        private System.Windows.Forms.Label lblSocRegimeFiscale;
+        private System.Windows.Forms.TextBox txtSocRegimeFiscale;
+        private System.Windows.Forms.Label lblSocCodiceSia;
+        private System.Windows.Forms.TextBox txtSocCodiceSia;
+        private System.Windows.Forms.Label lblSocNumeroAutorizzazione;
+        private System.Windows.Forms.TextBox txtSocNumeroAutorizzazione;
         private System.Windows.Forms.Label lblcDocOggetto;
         private System.Windows.Forms.TextBox txtcDocOggetto;
         private System.Windows.Forms.Label lblcDocIntest;

@@ -589,12 +589,7 @@ namespace GUIMagazzino
             if (!m_Scaled)
                 this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             if (!this.DesignMode)
-            {
-                // The payments grid lies on a later tab: when that tab is first shown, the grid binds
-                // its rows again and Mono makes new columns, so the columns are set again then.
-                detailsGridPayments.Load += delegate { OnFormLoad(); };
                 OnFormLoad();
-            }
         }
 
         #endregion

@@ -223,6 +223,7 @@ namespace GUIMagazzino
             if (dr["Peso_Kg"] is Decimal) numPesoKg.Value = Convert.ToDecimal(dr["Peso_Kg"].ToString());
             if (dr["AspettoBeni"] is Guid) cboAspetto.SelectedValue = (Guid)dr["AspettoBeni"];
             if (dr["Porto"] is Guid) cboPorto.SelectedValue = (Guid)dr["Porto"];
+            if (dr["CodVettore"] is Guid) cboVettore.SelectedValue = (Guid)dr["CodVettore"];
             if (dr["TrasportoACuraDel"] is int) cboTrasportoACuraDel.SelectedIndex = Convert.ToInt32(dr["TrasportoACuraDel"]);
 
             // A missing transport date shows the current time.
@@ -432,6 +433,7 @@ namespace GUIMagazzino
             // The saved header becomes the form's current entry, and LoadDetails then reloads both
             // grids and the totals from the database.
             m_DataEntry = dr;
+            m_IsEntryModifyMode = true;
             
             LoadDetails();
         }

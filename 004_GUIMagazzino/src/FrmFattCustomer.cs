@@ -378,6 +378,7 @@ namespace GUIMagazzino
 
                 m_Transaction.Commit();
                 m_DataEntry = mngFattCustomer;
+                m_IsEntryModifyMode = true;
 
                 // Reloads rows and installments from the database so the grids show the saved
                 // state.

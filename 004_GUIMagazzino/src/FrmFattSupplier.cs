@@ -243,6 +243,7 @@ namespace GUIMagazzino
                 // from the database so they show the stored rows.
                 m_Transaction.Commit();
                 m_DataEntry = RowData;
+                m_IsEntryModifyMode = true;
                 LoadDetails();
             }
             catch (Exception e)

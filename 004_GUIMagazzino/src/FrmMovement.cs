@@ -1522,7 +1522,7 @@ namespace GUIMagazzino
             // btnImpostaAppuntamento
             // 
             this.btnImpostaAppuntamento.BackColor = System.Drawing.Color.Snow;
-            this.btnImpostaAppuntamento.Location = new System.Drawing.Point(12, 584);
+            this.btnImpostaAppuntamento.Location = new System.Drawing.Point(107, 584);
             this.btnImpostaAppuntamento.Name = "btnImpostaAppuntamento";
             this.btnImpostaAppuntamento.Size = new System.Drawing.Size(140, 23);
             this.btnImpostaAppuntamento.TabIndex = 112;

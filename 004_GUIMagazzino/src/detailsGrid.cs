@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
+using System.Collections.Generic;
 using SharedMagazzino;
 using BusinessMagazzino;
 
@@ -27,6 +28,34 @@ namespace GUIMagazzino
         public detailsGrid()
         {
             InitializeComponent();
+            theGrid.HandleCreated += delegate { KeepColumns(); };
+            theGrid.DataBindingComplete += theGrid_DataBindingComplete;
+        }
+
+        // Mono makes new columns each time the grid binds, and again when its handle is created,
+        // so the settings of the columns are kept just before and put back once the binding is
+        // complete, when the new columns are the same.
+        private List<object[]> m_KeptColumns;
+
+        private void KeepColumns()
+        {
+            m_KeptColumns = theGrid.Columns.Cast<DataGridViewColumn>().Select(c => new object[] { c.Name, c.Visible, c.HeaderText, c.Width, c.DisplayIndex }).ToList();
+        }
+
+        private void theGrid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            List<object[]> kept = m_KeptColumns;
+            m_KeptColumns = null;
+            if (kept == null || kept.Count != theGrid.Columns.Count || !kept.All(c => theGrid.Columns.Contains((string)c[0])))
+                return;
+            foreach (object[] c in kept.OrderBy(c => (int)c[4]))
+            {
+                DataGridViewColumn column = theGrid.Columns[(string)c[0]];
+                column.Visible = (bool)c[1];
+                column.HeaderText = (string)c[2];
+                column.Width = (int)c[3];
+                column.DisplayIndex = (int)c[4];
+            }
         }
 
           public event EventHandler<RowEventArgs> OnModifyRow;
@@ -199,6 +228,7 @@ namespace GUIMagazzino
 
             SetFormatGrid();
             SetBindingSourceGrid(dtSource);
+            KeepColumns();
             theGrid.DataSource = m_BindingSource;
 
             // All widths are reset first, so any saved widths loaded next take precedence.
@@ -234,6 +264,8 @@ namespace GUIMagazzino
                     // "Annullato=0", and "1 - Annullati" gives "Annullato=1". "Entrambi" has no
                     // "-", so it splits into one part and the whole table stays bound.
                     m_BindingSource.DataSource = new DataView(dtSource, "Annullato=" + ViewArray[0].Trim(), "", DataViewRowState.CurrentRows);
+                    // Mono's BindingSource gives the view its own Filter, so the filter is set there too.
+                    m_BindingSource.Filter = "Annullato=" + ViewArray[0].Trim();
                 }
             }
         }

@@ -13,7 +13,7 @@ using Xunit;
 namespace Magazzino.Tests
 {
     /// <summary>
-    /// FrmFattCustomer: a new invoice with its instalments saved through the form; the electronic-invoice export and RiBa
+    /// FrmFattCustomer: a new invoice with its instalments saved through the form, and one posted before Ok; the electronic-invoice export and RiBa
     /// file on an invoice loaded as FrmFattCustomers loads it (Init, LoadData). A timer answers the folder dialog with the
     /// test's folder and closes a message box, keeping its text.
     /// </summary>
@@ -151,6 +151,35 @@ namespace Magazzino.Tests
             frm.Close();
             Assert.Equal(new[] { "1 30 FC", "2 31 FC" }, reopened.Rows.Cast<DataRow>()
                 .Select(r => r["nNumDocPag"] + " " + Convert.ToDecimal(r["nImporto"]).ToString("0") + " " + r["cTipoDoc"]).OrderBy(x => x));
+        }
+
+        [Fact]
+        public void NewInvoicePostedThenConfirmedIsSavedOnceUnderOneNumber()
+        {
+            const BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
+            string customer = "EX" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Put(m_Bm.Customers, customer, "gCliente", Guid.NewGuid(), "RagSoc", "Verdi Snc");
+            string counter = "cNmrDocAnno='" + DateTime.Today.Year + "' AND cNmrDocSerie='A' AND lNmrDocFattureClienti=1";
+            int number = Convert.ToInt32(m_Bm.NmrDoc.GetEntrys(counter).Rows[0]["nNmrDocPKeyword"]) + 1;
+
+            FrmFattCustomer frm = new FrmFattCustomer();
+            frm.Init(m_Bm.FattCustomers);
+            frm.setNewDocument(SharedMagazzino.DocumentOwner.Customer, customer);
+            frm.Show();
+            ((ComboBox)typeof(FrmDocument).GetField("cboSerie", hidden).GetValue(frm)).SelectedValue = "A";
+            DataTable rows = (DataTable)typeof(FrmDocument).GetField("m_DtDetailsDocument", hidden).GetValue(frm);
+            rows.Rows.Add(Guid.Empty, 1, Guid.Empty, 1m, "", "", 0m, 61m, 0, 0, "", "", "Consulenza", "S", false);
+            try
+            {
+                // Contabilizza saves and posts the invoice; Ok then saves it again.
+                ((Button)typeof(FrmFattCustomer).GetField("btnContabilizza", hidden).GetValue(frm)).PerformClick();
+                ((Button)typeof(FrmEntryDialog).GetField("btnOk", hidden).GetValue(frm)).PerformClick();
+            }
+            finally { frm.Close(); }
+
+            DataRow invoice = m_Bm.FattCustomers.GetEntrys("cClientCode='" + customer + "'").Rows.Cast<DataRow>().Single();
+            Assert.Equal(number, Convert.ToInt32(invoice["nTFatClNDoc"]));
+            Assert.Equal(number, Convert.ToInt32(m_Bm.NmrDoc.GetEntrys(counter).Rows[0]["nNmrDocPKeyword"]));
         }
 
         [Fact]
