@@ -48,6 +48,9 @@ namespace GUIMagazzino
             m_KeptColumns = null;
             if (kept == null || kept.Count != theGrid.Columns.Count || !kept.All(c => theGrid.Columns.Contains((string)c[0])))
                 return;
+            // The layout is saved only once it is whole again.
+            bool onInitSet = m_OnInitSet;
+            m_OnInitSet = true;
             foreach (object[] c in kept.OrderBy(c => (int)c[4]))
             {
                 DataGridViewColumn column = theGrid.Columns[(string)c[0]];
@@ -56,6 +59,7 @@ namespace GUIMagazzino
                 column.Width = (int)c[3];
                 column.DisplayIndex = (int)c[4];
             }
+            m_OnInitSet = onInitSet;
         }
 
           public event EventHandler<RowEventArgs> OnModifyRow;
