@@ -101,6 +101,20 @@ namespace Magazzino.Tests
             return xml.Descendants(name).Select(e => e.Value).ToArray();
         }
 
+        /// <summary>A new invoice of series A for the customer, shown, with one row at 61 as "Aggiungi altro" leaves it on OK.</summary>
+        private FrmFattCustomer NewInvoice(string customer)
+        {
+            const BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
+            FrmFattCustomer frm = new FrmFattCustomer();
+            frm.Init(m_Bm.FattCustomers);
+            frm.setNewDocument(SharedMagazzino.DocumentOwner.Customer, customer);
+            frm.Show();
+            ((ComboBox)typeof(FrmDocument).GetField("cboSerie", hidden).GetValue(frm)).SelectedValue = "A";
+            DataTable rows = (DataTable)typeof(FrmDocument).GetField("m_DtDetailsDocument", hidden).GetValue(frm);
+            rows.Rows.Add(Guid.Empty, 1, Guid.Empty, 1m, "", "", 0m, 61m, 0, 0, "", "", "Consulenza", "S", false);
+            return frm;
+        }
+
         [Fact]
         public void NewInvoiceSavedWithInstalmentsEnteredInItsPaymentsGrid()
         {
@@ -128,14 +142,7 @@ namespace Magazzino.Tests
             };
             timer.Start();
 
-            FrmFattCustomer frm = new FrmFattCustomer();
-            frm.Init(m_Bm.FattCustomers);
-            frm.setNewDocument(SharedMagazzino.DocumentOwner.Customer, customer);
-            frm.Show();
-            ((ComboBox)typeof(FrmDocument).GetField("cboSerie", hidden).GetValue(frm)).SelectedValue = "A";
-            // A row as "Aggiungi altro" leaves it on OK.
-            DataTable rows = (DataTable)typeof(FrmDocument).GetField("m_DtDetailsDocument", hidden).GetValue(frm);
-            rows.Rows.Add(Guid.Empty, 1, Guid.Empty, 1m, "", "", 0m, 61m, 0, 0, "", "", "Consulenza", "S", false);
+            FrmFattCustomer frm = NewInvoice(customer);
             detailsGrid payments = (detailsGrid)typeof(FrmDocument).GetField("detailsGridPayments", hidden).GetValue(frm);
             payments.tsNuovo.PerformClick();
             payments.tsNuovo.PerformClick();
@@ -162,13 +169,7 @@ namespace Magazzino.Tests
             string counter = "cNmrDocAnno='" + DateTime.Today.Year + "' AND cNmrDocSerie='A' AND lNmrDocFattureClienti=1";
             int number = Convert.ToInt32(m_Bm.NmrDoc.GetEntrys(counter).Rows[0]["nNmrDocPKeyword"]) + 1;
 
-            FrmFattCustomer frm = new FrmFattCustomer();
-            frm.Init(m_Bm.FattCustomers);
-            frm.setNewDocument(SharedMagazzino.DocumentOwner.Customer, customer);
-            frm.Show();
-            ((ComboBox)typeof(FrmDocument).GetField("cboSerie", hidden).GetValue(frm)).SelectedValue = "A";
-            DataTable rows = (DataTable)typeof(FrmDocument).GetField("m_DtDetailsDocument", hidden).GetValue(frm);
-            rows.Rows.Add(Guid.Empty, 1, Guid.Empty, 1m, "", "", 0m, 61m, 0, 0, "", "", "Consulenza", "S", false);
+            FrmFattCustomer frm = NewInvoice(customer);
             try
             {
                 // Contabilizza saves and posts the invoice; Ok then saves it again.
