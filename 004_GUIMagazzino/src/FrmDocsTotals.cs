@@ -6,8 +6,8 @@ namespace GUIMagazzino
 {
     /// <summary>
     /// Totals of the documents loaded in a list (the invoice lists turn the "Totali" button on):
-    /// how many documents, and the sums of their net, gross and final prices. Cancelled documents
-    /// are left out.
+    /// how many documents, and the sums of their net, gross and final prices, credit notes
+    /// subtracted. Cancelled documents are left out.
     /// </summary>
     public partial class FrmDocsTotals : Form
     {
@@ -28,9 +28,11 @@ namespace GUIMagazzino
                 if (loadedRows.Columns.Contains("Annullato") && dr["Annullato"] is bool && (bool)dr["Annullato"])
                     continue;
                 count++;
-                netto += Sum(dr, "PrezzoTotaleNetto");
-                lordo += Sum(dr, "PrezzoTotaleLordo");
-                finale += Sum(dr, "PrezzoFinale");
+                // A credit note (any type but "F") counts with sign -1, as posting records it.
+                int sign = loadedRows.Columns.Contains("cTFatClTipo") && dr["cTFatClTipo"] != DBNull.Value && dr["cTFatClTipo"].ToString() != "F" ? -1 : 1;
+                netto += sign * Sum(dr, "PrezzoTotaleNetto");
+                lordo += sign * Sum(dr, "PrezzoTotaleLordo");
+                finale += sign * Sum(dr, "PrezzoFinale");
             }
 
             lblNumeroValue.Text = count.ToString();

@@ -8,7 +8,7 @@ namespace GUIMagazzino
 {
     /// <summary>
     /// Registrazione di prima nota with its lines: cash movements (FrmMacas), bank movements
-    /// (FrmMaBan), instalments (FrmExpiryDoc) and effects (FrmEffect). The lines are edited in memory
+    /// (FrmMaBan), instalments (FrmExpiryDocPN) and effects (FrmEffect). The lines are edited in memory
     /// and saved with the registration in one transaction. The causale decides whether the dare and avere accounts
     /// are a customer (1) or a supplier (2), as TIntestatariCausaliPN numbers them.
     /// </summary>
@@ -34,6 +34,27 @@ namespace GUIMagazzino
         public FrmRegistrationPN()
         {
             InitializeComponent();
+            JoinDeleteRestore(detailsGridCassa, "gMacas");
+            JoinDeleteRestore(detailsGridBanca, "gMaban");
+            JoinDeleteRestore(detailsGridScadenze, "gCodScadenzeDocPag");
+            JoinDeleteRestore(detailsGridEffetti, "gEffetti");
+        }
+
+        /// <summary>
+        /// F5 annuls and F6 restores the selected line, as in every window with a details grid.
+        /// </summary>
+        private static void JoinDeleteRestore(detailsGrid grid, string keyColumn)
+        {
+            grid.toolCancella.Click += delegate
+            {
+                if (grid.theGrid.SelectedRows.Count > 0)
+                    grid.DeleteRow(grid.theGrid.SelectedRows[0].Cells[keyColumn].Value);
+            };
+            grid.toolRipristina.Click += delegate
+            {
+                if (grid.theGrid.SelectedRows.Count > 0)
+                    grid.RestoreRow(grid.theGrid.SelectedRows[0].Cells[keyColumn].Value);
+            };
         }
 
         public override void Init(BusinessTable table)
@@ -93,7 +114,7 @@ namespace GUIMagazzino
             detailsGridCassa.SetGrid(m_DtCassa);
             m_DtBanca = m_Maban.GetEntrys(where);
             detailsGridBanca.SetGrid(m_DtBanca);
-            m_DtScadenze = SingleTonInstance.BusinessManager.ExpiryDocPayments.GetEntrys(m_IdRegistrazione == Guid.Empty ? "1=2" : "gRegistrazione='" + m_IdRegistrazione + "'");
+            m_DtScadenze = SingleTonInstance.BusinessManager.ExpiryDocPaymentsPN.GetEntrys(where);
             detailsGridScadenze.SetGrid(m_DtScadenze);
             m_DtEffetti = SingleTonInstance.BusinessManager.Effects.GetEntrys(where);
             detailsGridEffetti.SetGrid(m_DtEffetti);
@@ -200,7 +221,7 @@ namespace GUIMagazzino
 
                 SaveLines(m_Macas, m_DtCassa, "gMacas", "regcia");
                 SaveLines(m_Maban, m_DtBanca, "gMaban", "regcia");
-                SaveLines(SingleTonInstance.BusinessManager.ExpiryDocPayments, m_DtScadenze, "gCodScadenzeDocPag", "gRegistrazione");
+                SaveLines(SingleTonInstance.BusinessManager.ExpiryDocPaymentsPN, m_DtScadenze, "gCodScadenzeDocPag", "regcia");
                 SaveLines(SingleTonInstance.BusinessManager.Effects, m_DtEffetti, "gEffetti", "regcia");
 
                 m_Transaction.Commit();
@@ -231,9 +252,9 @@ namespace GUIMagazzino
                     dr[col.ColumnName] = line[col];
                 }
                 dr[linkColumn] = m_IdRegistrazione;
-                // An instalment is also filed under the registration as its document.
-                if (dr.Table.Columns.Contains("gCodDoc") && dr["gCodDoc"] == DBNull.Value)
-                    dr["gCodDoc"] = m_IdRegistrazione;
+                // An instalment falls due on its date, as posting writes it.
+                if (dr.Table.Columns.Contains("ratdtscad") && dr["ratdtscad"] == DBNull.Value)
+                    dr["ratdtscad"] = dr["dDataDocPag"];
                 entry.save();
                 entry.UnlockRecord();
             }
@@ -242,12 +263,14 @@ namespace GUIMagazzino
         #region Lines
 
         /// <summary>
-        /// The new row is added to its table only on OK.
+        /// The new row is added to its table only on OK. It names the registration at once, as an
+        /// instalment's dialog reads the registration from it when the line is opened again.
         /// </summary>
         private void AddLine(FrmDocumentPNDetails frm, BusinessTable table, DataTable lines)
         {
             frm.Init(table);
             DataRow dr = lines.NewRow();
+            dr["regcia"] = m_IdRegistrazione;
             frm.InitNewDataRow(dr);
             if (Common.ShowWindow(frm) == DialogResult.OK)
             {
@@ -286,12 +309,12 @@ namespace GUIMagazzino
 
         private void detailsGridScadenze_NuovoClickEvent(object sender, EventArgs e)
         {
-            AddLine(new FrmExpiryDoc(), SingleTonInstance.BusinessManager.ExpiryDocPayments, m_DtScadenze);
+            AddLine(new FrmExpiryDocPN(), SingleTonInstance.BusinessManager.ExpiryDocPaymentsPN, m_DtScadenze);
         }
 
         private void detailsGridScadenze_OnModifyRow(object sender, RowEventArgs e)
         {
-            ModifyLine(new FrmExpiryDoc(), SingleTonInstance.BusinessManager.ExpiryDocPayments, m_DtScadenze, "gCodScadenzeDocPag", e);
+            ModifyLine(new FrmExpiryDocPN(), SingleTonInstance.BusinessManager.ExpiryDocPaymentsPN, m_DtScadenze, "gCodScadenzeDocPag", e);
         }
 
         private void detailsGridEffetti_NuovoClickEvent(object sender, EventArgs e)
