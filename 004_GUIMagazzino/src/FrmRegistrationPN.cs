@@ -237,12 +237,15 @@ namespace GUIMagazzino
 
         /// <summary>
         /// Writes every line, new or changed, into its stored row; the editors leave the other
-        /// columns of a new row to the table's defaults.
+        /// columns of a new row to the table's defaults. An unchanged line is left as stored, so
+        /// an instalment marked paid from its dialog keeps that flag.
         /// </summary>
         private void SaveLines(BusinessTable table, DataTable lines, string keyColumn, string linkColumn)
         {
             foreach (DataRow line in lines.Rows)
             {
+                if (line.RowState == DataRowState.Unchanged)
+                    continue;
                 ManageDataEntry entry = table.GetEntry(m_Transaction, line[keyColumn]);
                 DataRow dr = entry.DataEntryDataRow;
                 foreach (DataColumn col in lines.Columns)
