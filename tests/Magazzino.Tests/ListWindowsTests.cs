@@ -24,7 +24,7 @@ namespace Magazzino.Tests
             m_Bm = BusinessTestDatabase.Open(fixture);
         }
 
-        private static T Open<T>(T frm, BusinessTable table) where T : FrmContent
+        internal static T Open<T>(T frm, BusinessTable table) where T : FrmContent
         {
             frm.Init(table);
             frm.BeforeContentShow();
@@ -32,7 +32,7 @@ namespace Magazzino.Tests
             return frm;
         }
 
-        private static T Find<T>(Form frm, string name) where T : Control
+        internal static T Find<T>(Form frm, string name) where T : Control
         {
             return (T)frm.Controls.Find(name, true)[0];
         }

@@ -163,14 +163,11 @@ namespace Magazzino.Tests
             Guid id = (Guid)reg.DataEntry.DataEntryDataRow["gRegistrazione"];
             object effect = ((DataRow)Assert.Single(m_Bm.Effects.GetEntrys("regcia='" + id + "'").Rows))["gEffetti"];
 
-            FrmEffects list = new FrmEffects();
-            list.Init(m_Bm.Effects);
-            list.BeforeContentShow();
-            list.Show();
-            DataGridView grid = (DataGridView)list.Controls.Find("theGrid", true)[0];
+            FrmEffects list = ListWindowsTests.Open(new FrmEffects(), m_Bm.Effects);
+            DataGridView grid = ListWindowsTests.Find<DataGridView>(list, "theGrid");
             grid.ClearSelection();
             grid.Rows.Cast<DataGridViewRow>().Single(r => effect.Equals(r.Cells["gEffetti"].Value)).Selected = true;
-            ((BindingNavigator)list.Controls.Find("bindingNavigatorGrid", true)[0]).Items["tsModifica"].PerformClick();
+            ListWindowsTests.Find<BindingNavigator>(list, "bindingNavigatorGrid").Items["tsModifica"].PerformClick();
             FrmEffect opened = Application.OpenForms.OfType<FrmEffect>().Last();
             Assert.Equal(new DateTime(2026, 3, 31), opened.dtDataRata.Value);
             Assert.Equal(300m, Field<NumericUpDown>(opened, "numImporto").Value);
