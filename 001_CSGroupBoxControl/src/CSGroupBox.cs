@@ -387,6 +387,7 @@ namespace CSGroupBoxControl
         /// </summary>
         protected override void OnMouseLeave(EventArgs e)
         {
+            base.OnMouseLeave(e);
             Cursor.Current = Cursors.Default;
             _IsCaptionHighlighted = false;
             this.Invalidate();
@@ -397,6 +398,7 @@ namespace CSGroupBoxControl
         /// </summary>
         protected override void OnMouseMove(MouseEventArgs e)
         {
+            base.OnMouseMove(e);
             // The caption band includes the row at Y equal to CaptionHeight, matching the click
             // test in OnMouseDown.
             if (e.Y <= _CaptionHeight)
@@ -417,6 +419,7 @@ namespace CSGroupBoxControl
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            base.OnMouseDown(e);
             if (e.Button != MouseButtons.Left) { return; }
             if (e.Y > _CaptionHeight) { return; }
             if (this.allowExpandingCollapse)
@@ -433,7 +436,10 @@ namespace CSGroupBoxControl
                 // Layout stays suspended from the start of a collapse until the next expand
                 // resumes it, so docked children are not laid out again while the panel is at
                 // caption height.
-                this.SuspendLayout();
+                if (_GroupState != GroupState.Collapsing)
+                {
+                    this.SuspendLayout();
+                }
                 // During a collapse _Expanded is still true, so another click restarts collapsing
                 // instead of reversing it. Keeping the height captured at the start stops the
                 // partly collapsed height from becoming the height to restore.
