@@ -477,7 +477,7 @@ namespace GUIMagazzino {
             // 
             this.groupBox4.Controls.Add(this.label15);
             this.groupBox4.Controls.Add(this.txtNote);
-            this.groupBox4.Location = new System.Drawing.Point(7, 337);
+            this.groupBox4.Location = new System.Drawing.Point(7, 237);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Size = new System.Drawing.Size(700, 73);
             this.groupBox4.TabIndex = 58;
