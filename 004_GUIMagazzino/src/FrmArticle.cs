@@ -254,6 +254,10 @@ namespace GUIMagazzino {
 		public override void ResetPrimaryKeyData() {
 			this.txtCodArt.Enabled = true;
 			m_IdArt = Guid.Empty;
+			foreach (DataRow dr in this.m_DtDetailsDistinta.Rows)
+				dr["Id_Distinta"] = Guid.NewGuid();
+			foreach (DataGridViewRow dtrow in this.dtgParameterProduct.Rows)
+				dtrow.Cells["IDDettGuid"].Value = Guid.Empty;
 			// Clearing the entry makes OnNewEntry fetch a fresh one instead of reusing the loaded
 			// record.
 			m_DataEntry = null;
