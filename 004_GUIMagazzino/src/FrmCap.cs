@@ -145,7 +145,7 @@ namespace GUIMagazzino
 				m_IdCap  = Guid.NewGuid();
 
 			// Tramite il Business andremo a aggiornare il nostro valore
-			m_CsCap.InsertUpdate(m_DataEntry,m_IdCap,this.txtCap.Text, this.txtCitta.Text,this.txtCapPrefix.Text, this.txtCodProvincia.Text,this.txtDescrizioneProv.Text,!txtCodProvincia.Enabled);
+			m_CsCap.InsertUpdate(m_DataEntry,m_IdCap,this.txtCap.Text, this.txtCitta.Text,this.txtCapPrefix.Text, this.txtCodProvincia.Text,this.txtDescrizioneProv.Text,!txtCap.Enabled);
 			
 			// After the first save the dialog acts as a modify: the cap is locked, m_IdCap is
 			// kept, and a later save updates the same row.
