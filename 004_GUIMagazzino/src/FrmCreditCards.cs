@@ -60,6 +60,7 @@ namespace GUIMagazzino
 			// Condizioni
 			if (! rbEntrambi.Checked)
 				WQ.AddWhere(new WhereClause("Annullato", Comparison.Equals, rbAnnullati.Checked ? "true" : "false"));
+			WQ.AddWhere(new WhereClause("cardescr", Comparison.Like, txtDescrizione.Text));
 
 			// Esegui la query
 			Filter(WQ);
