@@ -39,6 +39,7 @@ namespace GUIMagazzino
         protected Label label3;
         private TextBox txtAutorizzazione;
         private Guid m_gCodDip = Guid.Empty;
+        private byte[] m_imgFoto = null;
         private System.ComponentModel.IContainer components = null;
 
         public FrmEmployee()
@@ -85,6 +86,7 @@ namespace GUIMagazzino
             txtNome.Text = row["nome"].ToString();
             txtCognome.Text = row["cognome"].ToString();
             txtAttachment.Text = row["foto"].ToString();
+            m_imgFoto = row["foto"] as byte[];
             // Setting the customer code fires TextChanged, which rebinds the destination list with
             // no selection. The destination must therefore be set after this line, or it would be
             // cleared.
@@ -111,8 +113,8 @@ namespace GUIMagazzino
 
         protected override bool OnFinalValidate()
         {
-            // The attachment path must not be blank. If no file exists at that path, OnSave stores
-            // an empty byte array.
+            // The attachment path must not be blank. If no file exists at that path, OnSave keeps
+            // the loaded photo, or stores an empty byte array when none was loaded.
             Control[] tbctrls = new Control[]{txtCognome,txtNome, txtAttachment};
             for(int i=0;i<tbctrls.Length;i++)
             {
@@ -131,7 +133,7 @@ namespace GUIMagazzino
             // record it created.
             if (m_gCodDip == Guid.Empty) m_gCodDip = Guid.NewGuid();
             Guid CodDestinazione = Guid.Empty;
-            byte[] imgBin = new byte[0];
+            byte[] imgBin = m_imgFoto ?? new byte[0];
             // With no destination selected, Guid.Empty is passed.
             if (cboDestination.SelectedValue != null)
                 CodDestinazione = (Guid)cboDestination.SelectedValue;
