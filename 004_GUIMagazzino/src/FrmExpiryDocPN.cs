@@ -145,7 +145,7 @@ namespace GUIMagazzino
                 // from the loaded row. The row conversions throw on DBNull, which rolls the
                 // transaction back.
                 this.m_CsExpiryDocPaymentsPN.InsertUpdate(mdeTmp,
-                    ((Guid)m_DrDocumentDetails["gCodScadenzeDocPag"]),
+                    m_IdExpiryDoc,
                     this.numImporto.Value,
                     Convert.ToBoolean(m_DrDocumentDetails["Annullato"]),
                     ((Guid)m_DrDocumentDetails["regcia"]),
@@ -220,7 +220,16 @@ namespace GUIMagazzino
             // flag.
             this.chkSaldato.Checked = true;
             btnSaldaRata.Enabled = false;
-            SaveRata(true);
+            try
+            {
+                SaveRata(true);
+            }
+            catch
+            {
+                this.chkSaldato.Checked = false;
+                btnSaldaRata.Enabled = true;
+                throw;
+            }
         }
 
         /// <summary>
