@@ -287,6 +287,8 @@ namespace GUIMagazzino
             // instalments, the customer flag and the included movements are therefore committed
             // together.
             m_Transaction = SingleTonInstance.BusinessManager.Connection.BeginTransaction();
+            try
+            {
 
             if (m_IdFattCustomer == System.Guid.Empty)
                 m_IdFattCustomer = System.Guid.NewGuid();
@@ -434,6 +436,12 @@ namespace GUIMagazzino
             // grids and the totals from the database.
             m_DataEntry = dr;
             m_IsEntryModifyMode = true;
+            }
+            catch
+            {
+                m_Transaction.Rollback();
+                throw;
+            }
             
             LoadDetails();
         }
@@ -698,8 +706,8 @@ namespace GUIMagazzino
             {
                 if (gIdDoc == Guid.Empty) continue;
 
-                // The id is recorded before the customer check, and saveFattCustomer later flags
-                // the recorded ids as invoiced.
+                // The id is recorded before the customer check and taken out again when the check
+                // rejects it. saveFattCustomer later flags the recorded ids as invoiced.
                 gId_DocsMovIncluded.Add(gIdDoc);
 
                 ManageDataEntry doc = SingleTonInstance.BusinessManager.Movements.GetEntry(false, new object[] { gIdDoc });
@@ -710,6 +718,7 @@ namespace GUIMagazzino
                     if (doc.DataEntryDataRow["CodiceIntestatario"].ToString() != m_CodOwner)
                     {
                         csCommonGui.ShowBalloon(btnIncludiDoc, "Impossibile inserire il movimento. Il cliente и differente.");
+                        gId_DocsMovIncluded.Remove(gIdDoc);
                         return;
                     }
                 }
@@ -719,6 +728,7 @@ namespace GUIMagazzino
                     if (doc1.DataEntryDataRow["cClientCode"].ToString() != m_CodOwner)
                     {
                         csCommonGui.ShowBalloon(btnIncludiDoc, "Impossibile inserire l'ordine. Il cliente и differente.");
+                        gId_DocsMovIncluded.Remove(gIdDoc);
                         return;
                     }
                 }
