@@ -474,6 +474,11 @@ namespace GUIMagazzino
             // numNumeroDal
             // 
             this.numNumeroDal.Location = new System.Drawing.Point(102, 75);
+            this.numNumeroDal.Maximum = new decimal(new int[] {
+                    1000000,
+                    0,
+                    0,
+                    0});
             this.numNumeroDal.Name = "numNumeroDal";
             this.numNumeroDal.Size = new System.Drawing.Size(52, 20);
             this.numNumeroDal.TabIndex = 71;
