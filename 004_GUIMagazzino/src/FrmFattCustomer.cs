@@ -663,7 +663,6 @@ namespace GUIMagazzino
             foreach (System.Guid gId_Doc in gId_Docs)
             {
                 if (gId_Doc == System.Guid.Empty) continue;
-                this.gId_DocsMovIncluded.Add(gId_Doc);
                 ManageDataEntry mngMov = BusinessMagazzino.SingleTonInstance.BusinessManager.Movements.GetEntry(false, new object[] { gId_Doc });
                 ManageDataEntry mngOrd = BusinessMagazzino.SingleTonInstance.BusinessManager.OrdCustomers.GetEntry(false, new object[] { gId_Doc });
                 if (!mngMov.IsNewEntry)
@@ -682,11 +681,15 @@ namespace GUIMagazzino
                         return;
                     }
                 }
-                // Discount, notes and payment type are copied from each document in turn, so the
-                // last document wins.
-                this.numScontoPerc.Value = Convert.ToDecimal(mngMov.DataEntryDataRow["ScontoPerc"]);
-                this.txtNote.Text = mngMov.DataEntryDataRow["Note"].ToString();
-                this.cboPayments.SelectedValue = mngMov.DataEntryDataRow["Id_Pagamento"].ToString();
+                this.gId_DocsMovIncluded.Add(gId_Doc);
+                // Discount, notes and payment type are copied from each delivery note in turn, so
+                // the last delivery note wins.
+                if (!mngMov.IsNewEntry)
+                {
+                    this.numScontoPerc.Value = Convert.ToDecimal(mngMov.DataEntryDataRow["ScontoPerc"]);
+                    this.txtNote.Text = mngMov.DataEntryDataRow["Note"].ToString();
+                    this.cboPayments.SelectedValue = mngMov.DataEntryDataRow["Id_Pagamento"].ToString();
+                }
 
                 System.Data.DataTable dt = null;
 
@@ -926,10 +929,11 @@ namespace GUIMagazzino
                 datiRiepilogo.ImponibileImporto = q.ToList().Sum(s => s.PrezzoTotale);
                 if (q.Key != 0)
                 {
-                    datiRiepilogo.EsigibilitaIVA = "S";
+                    datiRiepilogo.EsigibilitaIVA = chkFattPAPubblica.Checked ? "S" : "I";
                     // Tax is taxable/100*rate. For example, 250 at 22 gives 55. Zero-rate groups
                     // get no Imposta and no EsigibilitaIVA. Every non-zero rate is declared with
-                    // "S", which is split payment in the FatturaPA code list.
+                    // "S", split payment, for a public administration and "I", immediate
+                    // chargeability, otherwise, as the FatturaPA code list names them.
                     datiRiepilogo.Imposta = datiRiepilogo.ImponibileImporto / 100 * datiRiepilogo.AliquotaIVA;
                 }
 
@@ -976,15 +980,15 @@ namespace GUIMagazzino
         /// </summary>
         private int GetAbiFromIban(string iban)
         {
-            return Convert.ToInt32(iban.Substring(5, 5));
+            return Convert.ToInt32(iban.Replace(" ", string.Empty).Substring(5, 5));
         }
         private int GetCabFromIban(string iban)
         {
-            return Convert.ToInt32(iban.Substring(10, 5));
+            return Convert.ToInt32(iban.Replace(" ", string.Empty).Substring(10, 5));
         }
         private string GetContoFromIban(string iban)
         {
-            return iban.Substring(15);
+            return iban.Replace(" ", string.Empty).Substring(15);
         }
         /// <summary>
         /// Checks a valid bank account according to the Mod-97-10 standard.
