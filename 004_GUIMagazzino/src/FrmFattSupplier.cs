@@ -172,6 +172,7 @@ namespace GUIMagazzino
             if (cboPayments.SelectedValue != null)
                 sCodPayment = cboPayments.SelectedValue.ToString();
 
+            Guid idBeforeSave = m_IdFattSupplier;
             m_Transaction = SingleTonInstance.BusinessManager.Connection.BeginTransaction();
             try
             {
@@ -249,6 +250,7 @@ namespace GUIMagazzino
             catch (Exception e)
             {
                 m_Transaction.Rollback();
+                m_IdFattSupplier = idBeforeSave;
                 throw e;
             }
         }
