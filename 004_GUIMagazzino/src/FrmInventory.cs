@@ -1,5 +1,6 @@
 #region Using
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
@@ -271,6 +272,7 @@ namespace GUIMagazzino
             bool insertDataMovement = false;
             Guid newIDMovement = Guid.Empty;
             int movementDetailRowNumber = 0;
+            Dictionary<Guid, decimal> stockBefore = new Dictionary<Guid, decimal>();
 
             m_Transaction = SingleTonInstance.BusinessManager.Connection.BeginTransaction();
 
@@ -284,10 +286,17 @@ namespace GUIMagazzino
                     strIDMagazzino = cboStores.SelectedValue.ToString();
 
                 // Se l'utente ha deciso di chiudere l'inventario azzero le giacenze del magazzino
-                if (chkChiudiInventario.Checked)
+                if (chkChiudiInventario.Checked && !inventario_già_chiuso)
                 {
-                    // The store's stock is cleared before the loop. Each differing line then
-                    // writes its difference through StockValues.InsertUpdate.
+                    // Stock is read for every line before it is cleared, so movements carry the
+                    // difference from the stock held before closing.
+                    foreach (DataRow detail in m_DtDetailsInventory.Rows)
+                    {
+                        ArticleID = (Guid)new GuidConverter().ConvertFromString(detail["Id_CodArticolo"].ToString());
+                        stockBefore[ArticleID] = SingleTonInstance.BusinessManager.StockValues.GetStockValue(m_Transaction, ArticleID, strIDMagazzino);
+                    }
+                    // The store's stock is cleared before the loop. Each line that is not cancelled
+                    // then writes its counted quantity through StockValues.InsertUpdate.
                     SingleTonInstance.BusinessManager.StockValues.ClearAll(m_Transaction, strIDMagazzino);
                 }
 
@@ -316,7 +325,8 @@ namespace GUIMagazzino
                     // the quantity of the last row.
                     qtaNew = Convert.ToDecimal(dr["Quantita"]);
 
-                    qtaOld = SingleTonInstance.BusinessManager.StockValues.GetStockValue(m_Transaction, ArticleID, strIDMagazzino);
+                    if (!stockBefore.TryGetValue(ArticleID, out qtaOld))
+                        qtaOld = SingleTonInstance.BusinessManager.StockValues.GetStockValue(m_Transaction, ArticleID, strIDMagazzino);
 
                     inventoryDetailRow = SingleTonInstance.BusinessManager.DetailsInventory.GetEntry(m_Transaction,
                                                                                     m_IdInventory,
@@ -334,9 +344,9 @@ namespace GUIMagazzino
                     // Nel caso di salvataggio del dettaglio inventario verifico che SE chiudo l'inventario e SE il dettaglio non è annullato e SE vi sono delle rettifiche di inventario vado a creare i relativi movimenti e dettagli di movimento
                     if (chkChiudiInventario.Checked && !inventario_già_chiuso)
                     {
-                        // Cancelled lines and lines with no difference update neither stock nor
-                        // movements.
-                        if (!Convert.ToBoolean(dr["Annullato"]) && qtaNew != qtaOld)
+                        // Cancelled lines update neither stock nor movements; lines with no
+                        // difference post no movement.
+                        if (!Convert.ToBoolean(dr["Annullato"]))
                         {
                             int sign;
                             if (qtaNew < qtaOld)
@@ -357,10 +367,12 @@ namespace GUIMagazzino
                                                                                         false,
                                                                                         stockRow,
                                                                                         ArticleID,
-                                                                                        qtaDiff,
+                                                                                        qtaNew,
                                                                                         strIDMagazzino);
                             stockRow.save();
                             stockRow.UnlockRecord();
+                            if (qtaNew == qtaOld)
+                                continue;
                             
                             // Only one movement header is written per save, on the first differing
                             // line, so the header's Segno_Causale comes from that line. Later
@@ -368,6 +380,8 @@ namespace GUIMagazzino
                             if(!insertDataMovement)
                             {
                                 // Inserisco/Modifco i valori di testata del movimento di magazzino
+                                if (m_IsEntryModifyMode)
+                                    UpdateRowSourceTbNmrDoc();
                                 newIDMovement = Guid.NewGuid();
                                 movementRow = SingleTonInstance.BusinessManager.Movements.GetEntry(m_Transaction, newIDMovement);
                                 SingleTonInstance.BusinessManager.Movements.InsertUpdate(
