@@ -98,8 +98,8 @@ namespace GUIMagazzino
             numImporto.Value = Convert.ToDecimal(drN["mbadare"]);
             numImportoAvere.Value = Convert.ToDecimal(drN["mbaAvere"]);
 
-            // bancia must hold a Guid, because a null column throws on the cast.
-            cboBancaPN.SelectedValue = (Guid)drN["bancia"];
+            // A bancia without a Guid leaves the bank empty.
+            if (drN["bancia"] is Guid) cboBancaPN.SelectedValue = (Guid)drN["bancia"]; else cboBancaPN.SelectedIndex = -1;
 
 
             this.IsDataRowInMemory = true;
