@@ -122,6 +122,7 @@ namespace GUIMagazzino
         private FrmEffects m_FrmEffects;
         private FrmRibas m_FrmRibas;
         private OutlookBar.ZOutlookBar m_ZOutlookBar;
+        private List<Image> m_BarImages = new List<Image>();
         private FrmFinancialYears m_FrmFinancialYears;
         private FrmEmployees m_FrmEmployees;
         /// <summary>
@@ -473,6 +474,11 @@ namespace GUIMagazzino
             // The previous bar is removed before a new one is added, so repeated resizes leave
             // only one bar in the toolbox.
             m_Toolbox.Controls.Remove(m_ZOutlookBar);
+            if (m_ZOutlookBar != null)
+                m_ZOutlookBar.Dispose();
+            foreach (Image img in m_BarImages)
+                img.Dispose();
+            m_BarImages.Clear();
             m_ZOutlookBar = new OutlookBar.ZOutlookBar();
             m_ZOutlookBar.Dock = DockStyle.Fill;
             m_ZOutlookBar.BorderStyle = BorderStyle.FixedSingle;
@@ -509,73 +515,80 @@ namespace GUIMagazzino
             // The third argument is the key passed to ShowContent on a click, and it must match a
             // case there. The first argument is only the caption. Image.FromFile throws if an icon
             // file is missing under Images\32x32.
-            panelAnagrafica.AddIcon(C_CUSTOMERS, Image.FromFile(C_BASEPATHIMAGES + @"32x32\Cliente.gif"), C_CUSTOMERS, new EventHandler(PanelEvent));
-            panelAnagrafica.AddIcon(C_ARTICLES, Image.FromFile(C_BASEPATHIMAGES + @"32x32\Prodotti.gif"), C_ARTICLES, new EventHandler(PanelEvent));
-            panelAnagrafica.AddIcon(C_SUPPLIERS, Image.FromFile(C_BASEPATHIMAGES + @"32x32\Fornitore.gif"), C_SUPPLIERS, new EventHandler(PanelEvent));
-            panelAnagrafica.AddIcon(C_STORES, Image.FromFile(C_BASEPATHIMAGES + @"32x32\Magazzino.gif"), C_STORES, new EventHandler(PanelEvent));
-            panelAnagrafica.AddIcon(C_DIP, Image.FromFile(C_BASEPATHIMAGES + @"32x32\Cliente.gif"), C_DIP, new EventHandler(PanelEvent));
+            panelAnagrafica.AddIcon(C_CUSTOMERS, LoadBarImage(C_BASEPATHIMAGES + @"32x32\Cliente.gif"), C_CUSTOMERS, new EventHandler(PanelEvent));
+            panelAnagrafica.AddIcon(C_ARTICLES, LoadBarImage(C_BASEPATHIMAGES + @"32x32\Prodotti.gif"), C_ARTICLES, new EventHandler(PanelEvent));
+            panelAnagrafica.AddIcon(C_SUPPLIERS, LoadBarImage(C_BASEPATHIMAGES + @"32x32\Fornitore.gif"), C_SUPPLIERS, new EventHandler(PanelEvent));
+            panelAnagrafica.AddIcon(C_STORES, LoadBarImage(C_BASEPATHIMAGES + @"32x32\Magazzino.gif"), C_STORES, new EventHandler(PanelEvent));
+            panelAnagrafica.AddIcon(C_DIP, LoadBarImage(C_BASEPATHIMAGES + @"32x32\Cliente.gif"), C_DIP, new EventHandler(PanelEvent));
             #endregion
 
             #region Magazzino
-            panelMagazzino.AddIcon("Movimenti (DDT)", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Movimenti.gif"), C_MOVEMENTS, new EventHandler(PanelEvent));
-            panelMagazzino.AddIcon(C_STOCKVALUES, Image.FromFile(C_BASEPATHIMAGES + @"32x32\Giacenza.gif"), C_STOCKVALUES, new EventHandler(PanelEvent));
-            panelMagazzino.AddIcon("Inventario", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Inventario.gif"), C_INVENTORIES, new EventHandler(PanelEvent));
+            panelMagazzino.AddIcon("Movimenti (DDT)", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Movimenti.gif"), C_MOVEMENTS, new EventHandler(PanelEvent));
+            panelMagazzino.AddIcon(C_STOCKVALUES, LoadBarImage(C_BASEPATHIMAGES + @"32x32\Giacenza.gif"), C_STOCKVALUES, new EventHandler(PanelEvent));
+            panelMagazzino.AddIcon("Inventario", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Inventario.gif"), C_INVENTORIES, new EventHandler(PanelEvent));
             #endregion
 
             #region Impostazioni
-            panelImpostazioni.AddIcon(C_UNITYOFMEASURES, Image.FromFile(C_BASEPATHIMAGES + @"32x32\UnitaMisura.gif"), C_UNITYOFMEASURES, new EventHandler(PanelEvent));
-            panelImpostazioni.AddIcon("Codice Iva", Image.FromFile(C_BASEPATHIMAGES + @"32x32\CodiciIva.gif"), C_IVACODES, new EventHandler(PanelEvent));
-            panelImpostazioni.AddIcon("Parametri Prodotti", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Categorie.gif"), C_PARAMETERSPRODUCTS, new EventHandler(PanelEvent));
-            panelImpostazioni.AddIcon(C_PAYMENTS, Image.FromFile(C_BASEPATHIMAGES + @"32x32\Tipi pagamento.gif"), C_PAYMENTS, new EventHandler(PanelEvent));
-            panelImpostazioni.AddIcon(C_CAP, Image.FromFile(C_BASEPATHIMAGES + @"32x32\Province.gif"), C_CAP, new EventHandler(PanelEvent));
-            panelImpostazioni.AddIcon("Causali magazzino", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Causale magazzino.gif"), C_WAREHOUSECAUSES, new EventHandler(PanelEvent));
-            panelImpostazioni.AddIcon(C_BANCHE, Image.FromFile(C_BASEPATHIMAGES + @"32x32\Province.gif"), C_BANCHE, new EventHandler(PanelEvent));
-            panelImpostazioni.AddIcon(C_VETTORI, Image.FromFile(C_BASEPATHIMAGES + @"32x32\Province.gif"), C_VETTORI, new EventHandler(PanelEvent));
-            panelImpostazioni.AddIcon(C_PORTO, Image.FromFile(C_BASEPATHIMAGES + @"32x32\Province.gif"), C_PORTO, new EventHandler(PanelEvent));
-            panelImpostazioni.AddIcon("Aspetto Beni", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Province.gif"), C_ASPETTOBENI, new EventHandler(PanelEvent));
+            panelImpostazioni.AddIcon(C_UNITYOFMEASURES, LoadBarImage(C_BASEPATHIMAGES + @"32x32\UnitaMisura.gif"), C_UNITYOFMEASURES, new EventHandler(PanelEvent));
+            panelImpostazioni.AddIcon("Codice Iva", LoadBarImage(C_BASEPATHIMAGES + @"32x32\CodiciIva.gif"), C_IVACODES, new EventHandler(PanelEvent));
+            panelImpostazioni.AddIcon("Parametri Prodotti", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Categorie.gif"), C_PARAMETERSPRODUCTS, new EventHandler(PanelEvent));
+            panelImpostazioni.AddIcon(C_PAYMENTS, LoadBarImage(C_BASEPATHIMAGES + @"32x32\Tipi pagamento.gif"), C_PAYMENTS, new EventHandler(PanelEvent));
+            panelImpostazioni.AddIcon(C_CAP, LoadBarImage(C_BASEPATHIMAGES + @"32x32\Province.gif"), C_CAP, new EventHandler(PanelEvent));
+            panelImpostazioni.AddIcon("Causali magazzino", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Causale magazzino.gif"), C_WAREHOUSECAUSES, new EventHandler(PanelEvent));
+            panelImpostazioni.AddIcon(C_BANCHE, LoadBarImage(C_BASEPATHIMAGES + @"32x32\Province.gif"), C_BANCHE, new EventHandler(PanelEvent));
+            panelImpostazioni.AddIcon(C_VETTORI, LoadBarImage(C_BASEPATHIMAGES + @"32x32\Province.gif"), C_VETTORI, new EventHandler(PanelEvent));
+            panelImpostazioni.AddIcon(C_PORTO, LoadBarImage(C_BASEPATHIMAGES + @"32x32\Province.gif"), C_PORTO, new EventHandler(PanelEvent));
+            panelImpostazioni.AddIcon("Aspetto Beni", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Province.gif"), C_ASPETTOBENI, new EventHandler(PanelEvent));
             #endregion
 
             #region Amministrazione
-            panelAmministrazione.AddIcon(C_UTENTI, Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_UTENTI, new EventHandler(PanelEvent));
-            panelAmministrazione.AddIcon(C_LOG, Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_LOG, new EventHandler(PanelEvent));
-            panelAmministrazione.AddIcon("Progressivi", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_NMRDOC, new EventHandler(PanelEvent));
+            panelAmministrazione.AddIcon(C_UTENTI, LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_UTENTI, new EventHandler(PanelEvent));
+            panelAmministrazione.AddIcon(C_LOG, LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_LOG, new EventHandler(PanelEvent));
+            panelAmministrazione.AddIcon("Progressivi", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_NMRDOC, new EventHandler(PanelEvent));
             #endregion 
 
             #region Documenti Vendite
-            panelDocVendite.AddIcon("Preventivi", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_OFFERS, new EventHandler(PanelEvent));
-            panelDocVendite.AddIcon("Ordini", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_ORDCUSTOMERS, new EventHandler(PanelEvent));
-            panelDocVendite.AddIcon("Fatture", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_FATTCUSTOMERS, new EventHandler(PanelEvent));
-            panelDocVendite.AddIcon("Fatture Accompagnatorie", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_FATTACCOMCUSTOMERS, new EventHandler(PanelEvent));
+            panelDocVendite.AddIcon("Preventivi", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_OFFERS, new EventHandler(PanelEvent));
+            panelDocVendite.AddIcon("Ordini", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_ORDCUSTOMERS, new EventHandler(PanelEvent));
+            panelDocVendite.AddIcon("Fatture", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_FATTCUSTOMERS, new EventHandler(PanelEvent));
+            panelDocVendite.AddIcon("Fatture Accompagnatorie", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_FATTACCOMCUSTOMERS, new EventHandler(PanelEvent));
             #endregion
 
             #region DocAcquisti
-            panelDocAcquisti.AddIcon("Preventivi", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_OFFERSSUPPLIERS, new EventHandler(PanelEvent));
-            panelDocAcquisti.AddIcon("Ordini", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_ORDSUPPLIERS, new EventHandler(PanelEvent));
-            panelDocAcquisti.AddIcon("Fatture", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_FATTSUPPLIERS, new EventHandler(PanelEvent));
+            panelDocAcquisti.AddIcon("Preventivi", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_OFFERSSUPPLIERS, new EventHandler(PanelEvent));
+            panelDocAcquisti.AddIcon("Ordini", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_ORDSUPPLIERS, new EventHandler(PanelEvent));
+            panelDocAcquisti.AddIcon("Fatture", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_FATTSUPPLIERS, new EventHandler(PanelEvent));
             #endregion 
 
             #region calendario
-            panelScadenziario.AddIcon(C_APPOINTMENT, Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_APPOINTMENT, new EventHandler(PanelEvent));
+            panelScadenziario.AddIcon(C_APPOINTMENT, LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_APPOINTMENT, new EventHandler(PanelEvent));
             #endregion
 
             #region PrimaNota
-            panelPrimaNota.AddIcon("Registrazioni", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_REGPRIMANOTA, new EventHandler(PanelEvent));
-            panelPrimaNota.AddIcon("Rate/Rimesse Dirette", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_EXPIRYDOC, new EventHandler(PanelEvent));
-            panelPrimaNota.AddIcon(C_EFFECTS, Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_EFFECTS, new EventHandler(PanelEvent));
-            panelPrimaNota.AddIcon(C_RIBA, Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_RIBA, new EventHandler(PanelEvent));
+            panelPrimaNota.AddIcon("Registrazioni", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_REGPRIMANOTA, new EventHandler(PanelEvent));
+            panelPrimaNota.AddIcon("Rate/Rimesse Dirette", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_EXPIRYDOC, new EventHandler(PanelEvent));
+            panelPrimaNota.AddIcon(C_EFFECTS, LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_EFFECTS, new EventHandler(PanelEvent));
+            panelPrimaNota.AddIcon(C_RIBA, LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_RIBA, new EventHandler(PanelEvent));
             #endregion
 
             #region ImpostazioniPrimaNota
-            panelImpostazioniPrimaNota.AddIcon("Esercizi", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_ESERCIZIIMPPRIMANOTA, new EventHandler(PanelEvent));
-            panelImpostazioniPrimaNota.AddIcon("Casse", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_CASSEIMPPRIMANOTA, new EventHandler(PanelEvent));
-            panelImpostazioniPrimaNota.AddIcon("Carte di credito", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_CARTEDICREDIMPPRIMANOTA, new EventHandler(PanelEvent));
-            panelImpostazioniPrimaNota.AddIcon("Banche PN", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_BANCHEIMPPRIMANOTA, new EventHandler(PanelEvent));
-            panelImpostazioniPrimaNota.AddIcon("Causali PN", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_CAUSALIIMPPRIMANOTA, new EventHandler(PanelEvent));
-            panelImpostazioniPrimaNota.AddIcon("Intestatari Causali PN", Image.FromFile(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_INTCAUSALIIMPPRIMANOTA, new EventHandler(PanelEvent));
+            panelImpostazioniPrimaNota.AddIcon("Esercizi", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_ESERCIZIIMPPRIMANOTA, new EventHandler(PanelEvent));
+            panelImpostazioniPrimaNota.AddIcon("Casse", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_CASSEIMPPRIMANOTA, new EventHandler(PanelEvent));
+            panelImpostazioniPrimaNota.AddIcon("Carte di credito", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_CARTEDICREDIMPPRIMANOTA, new EventHandler(PanelEvent));
+            panelImpostazioniPrimaNota.AddIcon("Banche PN", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_BANCHEIMPPRIMANOTA, new EventHandler(PanelEvent));
+            panelImpostazioniPrimaNota.AddIcon("Causali PN", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_CAUSALIIMPPRIMANOTA, new EventHandler(PanelEvent));
+            panelImpostazioniPrimaNota.AddIcon("Intestatari Causali PN", LoadBarImage(C_BASEPATHIMAGES + @"32x32\Utenti.gif"), C_INTCAUSALIIMPPRIMANOTA, new EventHandler(PanelEvent));
             #endregion
 
             // Band 0 is the first band added, Anagrafiche.
             m_ZOutlookBar.SelectBand(0);
+        }
+
+        private Image LoadBarImage(string path)
+        {
+            Image img = Image.FromFile(path);
+            m_BarImages.Add(img);
+            return img;
         }
 
         /// <summary>
