@@ -443,6 +443,7 @@ namespace GUIMagazzino
 
                 ManageDataEntry m = BusinessMagazzino.SingleTonInstance.BusinessManager.Movements.
                     GetEntry(m_Transaction, new Object[] { m_IdMovement });
+                Boolean createAssociate = m.IsNewEntry || Convert.ToBoolean(m.DataEntryDataRow["Chiuso"]);
                 m_CsMovement.InsertUpdate(
                     m, m_IdMovement, m_MovementDate, m_MovCause,
                     m_MovSign, m_MovWarehouse, m_CodOwner,
@@ -469,7 +470,7 @@ namespace GUIMagazzino
                 {
                     Boolean movMateriale = false;
                     decimal qtaIncrement = 0;
-                    idArticolo = new System.ComponentModel.GuidConverter().ConvertFromString(dr["Id_CodArticolo"].ToString()) as System.Guid? ?? Guid.Empty;
+                    idArticolo = dr["Id_CodArticolo"].ToString() == "" ? Guid.Empty : new System.ComponentModel.GuidConverter().ConvertFromString(dr["Id_CodArticolo"].ToString()) as System.Guid? ?? Guid.Empty;
                     // The stock delta for a row works like this. A new row moves its full
                     // quantity. A saved row with the same quantity moves nothing. A changed row
                     // moves only the difference: saved 10, now 7, gives -3.
@@ -551,9 +552,9 @@ namespace GUIMagazzino
                 }
 
                 // A movement whose owner is another warehouse gets its counterpart movement, but
-                // only when not suspended. It is created in the same transaction, so both
-                // movements commit together or neither does.
-                if (!suspend && m_MovOwner == DocumentOwner.Stock)
+                // only on the save that first stores it as not suspended. It is created in the
+                // same transaction, so both movements commit together or neither does.
+                if (!suspend && m_MovOwner == DocumentOwner.Stock && createAssociate)
                     // si crea un movimento associato
                     createAssociateMovement();
 
@@ -681,7 +682,7 @@ namespace GUIMagazzino
             foreach (DataRow dr in m_DtDetailsDocument.Rows)
             {
                 Boolean movMateriale = false;
-                idArticolo = new System.ComponentModel.GuidConverter().ConvertFromString(dr["Id_CodArticolo"].ToString()) as System.Guid? ?? Guid.Empty;
+                idArticolo = dr["Id_CodArticolo"].ToString() == "" ? Guid.Empty : new System.ComponentModel.GuidConverter().ConvertFromString(dr["Id_CodArticolo"].ToString()) as System.Guid? ?? Guid.Empty;
                 qta = Convert.ToDecimal(dr["Quantita"]);
                 movDetails = BusinessMagazzino.SingleTonInstance.BusinessManager.MovementsDetails.GetEntry(m_Transaction,
                     IdDoc, Convert.ToInt32(dr["Riga"]));
@@ -699,6 +700,20 @@ namespace GUIMagazzino
                 movDetails.UnlockRecord();
                 
                 // solo se è un bene materiale
+                if (movMateriale)
+                {
+                    ManageDataEntry movArt = BusinessMagazzino.SingleTonInstance.BusinessManager.
+                        Articles.GetEntry(m_Transaction, new object[] { idArticolo });
+                    if (movArt.DataEntryDataRow["BeneMateriale"] != null &&
+                        movArt.DataEntryDataRow["BeneMateriale"] != DBNull.Value &&
+                        movArt.DataEntryDataRow["BeneMateriale"].ToString() != "")
+                    {
+                        movMateriale = Convert.ToBoolean(movArt.DataEntryDataRow["BeneMateriale"]);
+                    }
+
+                    movArt.UnlockRecord();
+                }
+
                 if (movMateriale && dr["cDTipoRiga"].ToString()=="A")
                 {
                     // Stock here is changed in the owner's warehouse, not in m_MovWarehouse.
