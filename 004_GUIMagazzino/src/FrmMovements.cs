@@ -377,7 +377,7 @@ namespace GUIMagazzino
             string selectString = "CASE WHEN TMovimenti.TipoIntestatario='W'"
                + " THEN TMagazzini.Descrizione" +
                " ELSE CASE WHEN TMovimenti.TipoIntestatario='C'"
-               + " THEN TClienti.Cognome + ' ' + TClienti.RagSoc" +
+               + " THEN isnull(TClienti.Cognome + ' ','') + TClienti.RagSoc" +
                " ELSE CASE WHEN TMovimenti.TipoIntestatario='F'"
                + " THEN TFornitori.RagSoc" +
                " ELSE '' END END END AS DesInt";
@@ -441,7 +441,7 @@ namespace GUIMagazzino
                 }
                 else if (e.ColumnIndex == theGrid.Columns["CodiceIntestatarioLink"].Index)
                 {
-                    m_Owner = e.Value.ToString();
+                    m_Owner = theGrid.Rows[e.RowIndex].Cells["TipoIntestatario"].Value.ToString();
 
                     switch (m_Owner)
                     {
@@ -661,6 +661,9 @@ namespace GUIMagazzino
             }
 
             strCodMovimenti = strCodMovimenti.TrimEnd(",".ToCharArray());
+
+            if (strCodMovimenti == "")
+                return;
 
             DataSet ds = new DataSet();
             SqlHelper.FillDataset(
