@@ -242,7 +242,7 @@ namespace GUIMagazzino
                     qtaTmp = Convert.ToDecimal(dr["Quantita"]);
                     //carico il detail dell'offerta corrente (se presente)
                     dataEntryTmp = SingleTonInstance.BusinessManager.OffersSuppliersDetails.GetEntry(m_Transaction, m_IdOffer, Convert.ToInt32(dr["Riga"]));
-                    SingleTonInstance.BusinessManager.OffersCustomersDetails.InsertUpdate(dataEntryTmp, Convert.ToInt32(dr["Riga"]),
+                    SingleTonInstance.BusinessManager.OffersSuppliersDetails.InsertUpdate(dataEntryTmp, Convert.ToInt32(dr["Riga"]),
                                     m_IdOffer, id_Codice, qtaTmp, dr["Id_UnitaMisura"].ToString(), dr["Id_CodiceIva"].ToString(), 0,
                                     Convert.ToDecimal(dr["Prezzo_Netto"]), Convert.ToInt32(dr["Sconto"]),
                                     dr["Note"].ToString(), dr["cDescrizione"].ToString(), dr["cDTipoRiga"].ToString(), Convert.ToBoolean(dr["Annullato"]));

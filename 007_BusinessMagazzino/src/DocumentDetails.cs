@@ -18,8 +18,7 @@ namespace BusinessMagazzino
 		}
 
 		/// <summary>
-		/// Scrive i valori solo nella riga dell'entry: FrmOfferSupplier riempie con questo metodo anche
-		/// una riga di un'altra tabella di dettaglio, che ha le stesse colonne.
+		/// Scrive i valori solo nella riga dell'entry.
 		/// </summary>
 		public void InsertUpdate(ManageDataEntry entry, int Riga, Guid documentId, Guid Id_CodArticolo, decimal Quantita,
 			string Id_UnitaMisura, string Id_CodiceIva, decimal Prezzo_Lordo, decimal Prezzo_Netto, int Sconto,

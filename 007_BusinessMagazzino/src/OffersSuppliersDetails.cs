@@ -3,11 +3,10 @@ using System.Data.SqlClient;
 namespace BusinessMagazzino
 {
 	/// <summary>
-	/// Righe delle offerte fornitori (TDettaglioOfferteFornitori), chiave (gCodOfferta, Riga).
-	/// FrmOfferSupplier le scrive con OffersCustomersDetails.InsertUpdate: le due tabelle hanno le stesse colonne.
+	/// Righe delle offerte fornitori (TDettaglioOfferteFornitori), chiave (gCodOfferta, Riga)
 	/// </summary>
-	public class OffersSuppliersDetails : BusinessTable
+	public class OffersSuppliersDetails : DocumentDetails
 	{
-		public OffersSuppliersDetails(SqlConnection connection) : base("TDettaglioOfferteFornitori", connection) { }
+		public OffersSuppliersDetails(SqlConnection connection) : base("TDettaglioOfferteFornitori", "gCodOfferta", connection) { }
 	}
 }
