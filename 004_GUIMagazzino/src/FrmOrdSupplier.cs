@@ -331,6 +331,7 @@ namespace GUIMagazzino
 				if (data.DataEntryDataRow["cFornCode"].ToString () != this.m_CodOwner)
 				{
 					csCommonGui.ShowBalloon (btnIncludiDoc, "Impossibile inserire l'offerta. Il fornitore è differente.");
+					calculatePrice ();
 					return;
 				}
 				// Each included offer overwrites discount, note and payment, so the last offer
