@@ -296,9 +296,10 @@ namespace GUIMagazzino
         //salvataggio del dettaglio
         ManageDataEntry dtManSave;
         // Every row in the table is written, changed or not, including rows marked cancelled. Each
-        // row is saved under the code stored in the row itself, not the one in the text box.
+        // row is first stamped with the code in the text box and saved under that code.
         foreach (DataRow drRow in m_DtDetailsPayments.Rows)
         {
+          drRow["CodPagamento"] = txtCodicePag.Text;
           dtManSave = SingleTonInstance.BusinessManager.DetailsPayments.GetEntry(m_Transaction, new object[] 
           { 
             drRow["CodPagamento"].ToString(), 
