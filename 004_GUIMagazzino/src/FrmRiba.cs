@@ -81,6 +81,7 @@ namespace GUIMagazzino
             dtDataRata.Value = Convert.ToDateTime(drN["ribdtscad"]);
             numImporto.Value = Convert.ToDecimal(drN["ribimporto"]);
             chkSaldato.Checked = Convert.ToBoolean(drN["ribincpag"]);
+            this.btnSaldaRata.Enabled = !chkSaldato.Checked;
 
             // This must be set before GetRegistration, which reads regcia from this row.
             m_DrDocumentDetails = drN;
