@@ -65,6 +65,11 @@ namespace GUIMagazzino
                 annullati = "False";
             else if (rbAnnullati.Checked)
                 annullati = "True";
+            string saldati = string.Empty;
+            if (rbNoSaldato.Checked)
+                saldati = "False";
+            else if (rbSaldato.Checked)
+                saldati = "True";
 
             QueryBuilder.SelectQueryBuilder selectQuery = new QueryBuilder.SelectQueryBuilder();
             selectQuery.SelectFromTable(m_Table.TableName);
@@ -117,6 +122,10 @@ namespace GUIMagazzino
             if (annullati != string.Empty)
             {
                 selectQuery.AddWhere(new WhereClause("TRiba.Annullato", QueryBuilder.Comparison.Equals, annullati));
+            }
+            if (saldati != string.Empty)
+            {
+                selectQuery.AddWhere(new WhereClause("TRiba.ribincpag", QueryBuilder.Comparison.Equals, saldati));
             }
 
             // Each picker adds its bound only when its check box is ticked. The designer leaves
