@@ -340,7 +340,7 @@ namespace GUIMagazzino
                 }
                 else if (e.ColumnIndex == theGridDetails.Columns["CodiceIntestatarioLink"].Index)
                 {
-                    m_Owner = e.Value.ToString().GetEnumFromCode<DocumentOwner>();
+                    m_Owner = theGridDetails.Rows[e.RowIndex].Cells["TipoIntestatario"].Value.ToString().GetEnumFromCode<DocumentOwner>();
                     switch (m_Owner)
                     {
                         case DocumentOwner.Customer:
