@@ -84,9 +84,9 @@ namespace GUIMagazzino
 			txtContatto.Text	= dr["Contatto"].ToString();
 			txtDesc.Text		= dr["Descrizione"].ToString();
 			txtIndirizzo.Text	= dr["Indirizzo"].ToString();
+			cboLocalita.Text	= dr["Citta"].ToString();
 			txtCAP.Text			= dr["CAP"].ToString();
 			txtProvincia.Text	= dr["Provincia"].ToString();
-			cboLocalita.Text	= dr["Citta"].ToString();
 			txtTelefono.Text	= dr["Telefono"].ToString();
 			txtCellulare.Text	= dr["Cellulare"].ToString();
 			txtFax.Text			= dr["Fax"].ToString();
@@ -118,6 +118,12 @@ namespace GUIMagazzino
 					csCommonGui.ShowBalloon(ControlArray[i], "Il valore non può essere vuoto.");
 					return false;
 				}
+			}
+
+			if (cboLocalita.SelectedItem == null)
+			{
+				csCommonGui.ShowBalloon(cboLocalita, "Selezionare una località dall'elenco.");
+				return false;
 			}
 
 			// Per un nuovo magazzino verifico che il codice
