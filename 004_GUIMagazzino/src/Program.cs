@@ -43,7 +43,14 @@ namespace GUIMagazzino
 
                 // UseShellExecute with the "runas" verb shows the UAC prompt; if the user
                 // declines, Process.Start throws instead of returning.
-                Process.Start(startInfo);
+                try
+                {
+                    Process.Start(startInfo);
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                    // The elevation prompt was declined; the non-elevated instance just ends.
+                }
 
 
 
