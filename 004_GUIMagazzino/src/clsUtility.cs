@@ -38,6 +38,7 @@ namespace GUIMagazzino
                 var ConnectionString = SharedMagazzino.Common.Config.GetConnectionString();
                 SqlConnection cnn = new SqlConnection(ConnectionString);
                 SqlCommand cmd = new SqlCommand(qry, cnn);
+                cmd.CommandTimeout = 0;
                 // A null database name is sent as an empty string, so the server rejects it
                 // instead of the call failing while building parameters.
                 cmd.Parameters.AddWithValue("@dbName", _dbName ?? "");
