@@ -135,15 +135,27 @@ namespace GUIMagazzino
                     this.Sort();
 
                     theGrid.SelectedRows[0].Selected = false;
-                    // Row numbers are 1-based and the grid is sorted by them, so number N sits at
-                    // index N-1. Moving row 3 up makes it 2, found at index 1.
-                    theGrid.Rows[Row - 2].Selected = true;
+                    // Rows hidden by the view shift grid indexes, so the moved row is found by
+                    // its bound DataRow.
+                    SelectGridRowOf(rowtoMove);
                 }
             }
         }
         public virtual void Sort()
         {
             theGrid.Sort(theGrid.Columns[m_ColumnNumberRowName], ListSortDirection.Ascending);
+        }
+        private void SelectGridRowOf(DataRow dataRow)
+        {
+            foreach (DataGridViewRow gridRow in theGrid.Rows)
+            {
+                DataRowView view = gridRow.DataBoundItem as DataRowView;
+                if (view != null && view.Row == dataRow)
+                {
+                    gridRow.Selected = true;
+                    return;
+                }
+            }
         }
         public virtual void MoveDownRow(int Row)
         {
@@ -173,8 +185,9 @@ namespace GUIMagazzino
                     this.Sort();
 
                     theGrid.SelectedRows[0].Selected = false;
-                    // Moving row 3 down makes it 4, found at index 3 (Row).
-                    theGrid.Rows[Row].Selected = true;
+                    // Rows hidden by the view shift grid indexes, so the moved row is found by
+                    // its bound DataRow.
+                    SelectGridRowOf(rowtoMove);
                 }
             }
         }
