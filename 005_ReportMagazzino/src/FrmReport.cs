@@ -244,8 +244,8 @@ namespace ReportMagazzino
 						crystalReportViewer1.ReportSource=crMovimenti1;
 					break;
 				case "TDIPENDENTI" :
-					SqlHelper.FillDataset(businessManager.Connection,System.Data.CommandType.Text,"SELECT * FROM TDIPENDENTI WHERE ANNULLATO=0" ,ds,new string[]{"TDETTAGLIOMOVIMENTI"});
-					SqlHelper.FillDataset(businessManager.Connection,System.Data.CommandType.Text,"SELECT * FROM TCONFIGURAZIONE WHERE ANNULLATO=0" ,ds,new string[]{"TMAGAZZINI"});
+					SqlHelper.FillDataset(businessManager.Connection,System.Data.CommandType.Text,"SELECT * FROM TDIPENDENTI WHERE ANNULLATO=0" ,ds,new string[]{"TDETTAGLIOOFFERTECLIENTI"});
+					SqlHelper.FillDataset(businessManager.Connection,System.Data.CommandType.Text,"SELECT * FROM TCONFIGURAZIONE WHERE ANNULLATO=0" ,ds,new string[]{"TCONFIGURAZIONE"});
 					SqlHelper.FillDataset(businessManager.Connection,System.Data.CommandType.Text,"SELECT * FROM TCLIENTI WHERE ANNULLATO=0" ,ds,new string[]{"TCLIENTI"});
 					SqlHelper.FillDataset(businessManager.Connection,System.Data.CommandType.Text,"SELECT * FROM TDESTINAZIONICLIENTI WHERE ANNULLATO=0" ,ds,new string[]{"TDESTINAZIONICLIENTI"});
 					crDipendenteCantiere1.SetDataSource(ds);
