@@ -162,8 +162,8 @@ namespace SharedMagazzino
         public static void SetVisibleColumnAndRemoveLink(DataGridView theGrid, IList<string> columnToVis, IList<string> columnHeader)
         {
             // For every column named "XLink", removes the plain column "X" so only the link
-            // version remains. Removing an earlier column shifts indexes while the loop keeps
-            // counting up.
+            // version remains. Removing an earlier column shifts indexes, so the loop index is
+            // stepped back to match.
             for (int I = 0; I < theGrid.Columns.Count; I++)
             {
                 if (theGrid.Columns[I].Name.EndsWith("Link"))
@@ -172,7 +172,10 @@ namespace SharedMagazzino
                     sNome = sNome.Substring(0, sNome.Length - "Link".Length);
                     if (theGrid.Columns.Contains(sNome))
                     {
+                        int removedIndex = theGrid.Columns[sNome].Index;
                         theGrid.Columns.Remove(sNome);
+                        if (removedIndex < I)
+                            I--;
                     }
                 }
             }
