@@ -700,8 +700,8 @@ namespace GUIMagazzino
         public void IncludiDocumento(List<Guid> gId_Docs)
         {
             // Each id is looked up both as a movement and as a customer order. A customer mismatch
-            // ends the method at once: rows copied from earlier ids stay, and the final
-            // calculatePrice is not reached.
+            // ends the method at once: rows copied from earlier ids stay, and the totals are
+            // recomputed for them.
             foreach (Guid gIdDoc in gId_Docs)
             {
                 if (gIdDoc == Guid.Empty) continue;
@@ -719,6 +719,7 @@ namespace GUIMagazzino
                     {
                         csCommonGui.ShowBalloon(btnIncludiDoc, "Impossibile inserire il movimento. Il cliente и differente.");
                         gId_DocsMovIncluded.Remove(gIdDoc);
+                        calculatePrice();
                         return;
                     }
                 }
@@ -729,6 +730,7 @@ namespace GUIMagazzino
                     {
                         csCommonGui.ShowBalloon(btnIncludiDoc, "Impossibile inserire l'ordine. Il cliente и differente.");
                         gId_DocsMovIncluded.Remove(gIdDoc);
+                        calculatePrice();
                         return;
                     }
                 }

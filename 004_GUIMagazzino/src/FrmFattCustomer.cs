@@ -656,7 +656,7 @@ namespace GUIMagazzino
         /// <summary>
         /// Each id may be a delivery note (movement) or a customer order, so both tables are read.
         /// The loop stops at the first document whose customer differs from the invoice's, and
-        /// documents handled before it stay included.
+        /// documents handled before it stay included, with the totals recomputed.
         /// </summary>
         public void IncludiDocumento(List<System.Guid> gId_Docs)
         {
@@ -670,6 +670,7 @@ namespace GUIMagazzino
                     if (mngMov.DataEntryDataRow["CodiceIntestatario"].ToString() != m_CodOwner)
                     {
                         csCommonGui.ShowBalloon(btnIncludiDoc, "Impossibile inserire il movimento. Il cliente è differente.");
+                        calculatePrice();
                         return;
                     }
                 }
@@ -678,6 +679,7 @@ namespace GUIMagazzino
                     if (mngOrd.DataEntryDataRow["cClientCode"].ToString() != m_CodOwner)
                     {
                         csCommonGui.ShowBalloon(btnIncludiDoc, "Impossibile inserire l'ordine. Il cliente è differente.");
+                        calculatePrice();
                         return;
                     }
                 }

@@ -491,8 +491,8 @@ namespace GUIMagazzino
         protected override void btnIncludiDoc_Click(object sender, EventArgs e)
         {
             // Each selected movement must have the same owner code as this document. On the first
-            // mismatch the method returns at once: movements copied before it remain, and neither
-            // calculatePrice nor the base handler runs.
+            // mismatch the method returns at once: movements copied before it remain, and the
+            // totals are recomputed for them.
             List<Guid> ids = ShowBrowseInclusionDoc("Fattura Fornitore");
             foreach (Guid id in ids)
             {
@@ -503,6 +503,7 @@ namespace GUIMagazzino
                 if (dataE.DataEntryDataRow["CodiceIntestatario"].ToString() != m_CodOwner)
                 {
                     csCommonGui.ShowBalloon(this.btnIncludiDoc, "Impossibile inserire il movimento. Il fornitore è differente.");
+                    calculatePrice();
                     return;
                 }
 

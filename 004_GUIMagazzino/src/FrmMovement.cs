@@ -988,6 +988,7 @@ namespace GUIMagazzino
                     if (dt.DataEntryDataRow["cClientCode"].ToString() != this.m_CodOwner)
                     {
                         csCommonGui.ShowBalloon(btnIncludiDoc, "Impossibile inserire l'ordine. Il cliente è differente.");
+                        calculatePrice();
                         return;
                     }
 
@@ -1017,6 +1018,7 @@ namespace GUIMagazzino
                     if (dt.DataEntryDataRow["cFornCode"].ToString() != this.m_CodOwner)
                     {
                         csCommonGui.ShowBalloon(btnIncludiDoc, "Impossibile inserire l'ordine. Il fornitore è differente.");
+                        calculatePrice();
                         return;
                     }
 

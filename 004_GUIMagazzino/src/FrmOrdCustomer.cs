@@ -374,6 +374,7 @@ namespace GUIMagazzino
                 if (dataEntryOffer.DataEntryDataRow["cClientCode"].ToString() != m_CodOwner)
                 {
                     csCommonGui.ShowBalloon(btnIncludiDoc, "Impossibile inserire l'offerta. Il cliente è differente.");
+                    calculatePrice();
                     return;
                 }
                 // Each included offer overwrites these header fields, so the last offer read wins.
