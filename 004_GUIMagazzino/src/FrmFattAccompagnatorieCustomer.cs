@@ -735,10 +735,12 @@ namespace GUIMagazzino
                     }
                 }
                 
-                numScontoPerc.Value = Convert.ToDecimal(doc.DataEntryDataRow["ScontoPerc"]);
-                txtNote.Text = doc.DataEntryDataRow["Note"].ToString();
-                                
-                cboPayments.SelectedValue = doc.DataEntryDataRow["Id_Pagamento"].ToString();
+                if (!doc.IsNewEntry)
+                {
+                    numScontoPerc.Value = Convert.ToDecimal(doc.DataEntryDataRow["ScontoPerc"]);
+                    txtNote.Text = doc.DataEntryDataRow["Note"].ToString();
+                    cboPayments.SelectedValue = doc.DataEntryDataRow["Id_Pagamento"].ToString();
+                }
                 
                 //Aggiunta delle righe documento alla fattura
                 DataTable dtDocumentRows = null;
