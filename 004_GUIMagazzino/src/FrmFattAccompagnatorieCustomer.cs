@@ -286,6 +286,7 @@ namespace GUIMagazzino
             // Every write from here to Commit goes through m_Transaction. The header, lines,
             // instalments, the customer flag and the included movements are therefore committed
             // together.
+            Guid idBeforeSave = m_IdFattCustomer;
             m_Transaction = SingleTonInstance.BusinessManager.Connection.BeginTransaction();
             try
             {
@@ -440,6 +441,7 @@ namespace GUIMagazzino
             catch
             {
                 m_Transaction.Rollback();
+                m_IdFattCustomer = idBeforeSave;
                 throw;
             }
             

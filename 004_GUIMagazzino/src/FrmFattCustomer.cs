@@ -239,6 +239,7 @@ namespace GUIMagazzino
             // saving. Modified invoices keep their number.
             if (!m_IsEntryModifyMode) OnSerieChanged();
 
+            Guid idBeforeSave = m_IdFattCustomer;
             m_Transaction = SingleTonInstance.BusinessManager.Connection.BeginTransaction();
             try
             {
@@ -387,6 +388,7 @@ namespace GUIMagazzino
             catch (Exception ex)
             {
                 m_Transaction.Rollback();
+                m_IdFattCustomer = idBeforeSave;
                 throw ex;
             }
         }
