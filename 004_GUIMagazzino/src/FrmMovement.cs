@@ -741,7 +741,7 @@ namespace GUIMagazzino
         {
             if (m_MovOwner == DocumentOwner.Unknown)
             {
-                DataTable dt=SingleTonInstance.BusinessManager.NmrDoc.GetEntrys(
+                DataTable dt=SingleTonInstance.BusinessManager.NmrDoc.GetEntrys(m_Transaction, 
                     "cNmrDocAnno='" + anno +
                     "' AND cNmrDocSerie='" + serie + "' AND lNmrDocBInterne=1");
                 return (Convert.ToInt32(dt.Rows[0]["nNmrDocPKeyword"]) + 1).ToString();
@@ -749,20 +749,20 @@ namespace GUIMagazzino
             else
             {
                 ManageDataEntry conf;
-                conf = SingleTonInstance.BusinessManager.Configuration.GetEntry(false, 0);
+                conf = SingleTonInstance.BusinessManager.Configuration.GetEntry(false, m_Transaction, 0);
                 Boolean bBolleSingolaCausale = Convert.ToBoolean(conf.DataEntryDataRow["bBolleSingolaCausale"]);
                 if (!bBolleSingolaCausale)
                 {
                     if (movSign == -1)
                     {
-                        DataTable dt = SingleTonInstance.BusinessManager.NmrDoc.GetEntrys(
+                        DataTable dt = SingleTonInstance.BusinessManager.NmrDoc.GetEntrys(m_Transaction, 
                             "cNmrDocAnno='" + anno +
                             "' AND cNmrDocSerie='" + serie + "' AND lNmrDocBScarico=1");
                         return (Convert.ToInt32(dt.Rows[0]["nNmrDocPKeyword"]) + 1).ToString();
                     }
                     else if (movSign == 1)
                     {
-                        DataTable dt = SingleTonInstance.BusinessManager.NmrDoc.GetEntrys(
+                        DataTable dt = SingleTonInstance.BusinessManager.NmrDoc.GetEntrys(m_Transaction, 
                             "cNmrDocAnno='" + anno +
                             "' AND cNmrDocSerie='" + serie + "' AND lNmrDocBCarico=1");
                         return (Convert.ToInt32(dt.Rows[0]["nNmrDocPKeyword"]) + 1).ToString();
@@ -770,7 +770,7 @@ namespace GUIMagazzino
                 }
                 else
                 {
-                    DataTable dt = SingleTonInstance.BusinessManager.NmrDoc.GetEntrys(
+                    DataTable dt = SingleTonInstance.BusinessManager.NmrDoc.GetEntrys(m_Transaction, 
                             "cNmrDocAnno='" + anno +
                             "' AND cNmrDocSerie='" + serie + "' AND lNmrDocBScarico=1");
                     return (Convert.ToInt32(dt.Rows[0]["nNmrDocPKeyword"]) + 1).ToString();
