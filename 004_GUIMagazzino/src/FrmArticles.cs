@@ -128,30 +128,30 @@ namespace GUIMagazzino {
 			QueryBuilder.SelectQueryBuilder qryBuilder = new QueryBuilder.SelectQueryBuilder();
 			qryBuilder.SelectFromTable(m_Table.TableName);
 			qryBuilder.SelectAllColumns();
-			qryBuilder.AddWhere(new WhereClause("CodArt", QueryBuilder.Comparison.LIKE, txtCodArt.Text));
-			qryBuilder.AddWhere(new WhereClause("CodiceABarre", QueryBuilder.Comparison.EQUALS, txtCodBarCode.Text));
-			qryBuilder.AddWhere(new WhereClause("Descrizione", QueryBuilder.Comparison.LIKE, txtDescrizione.Text));
-			qryBuilder.AddWhere(new WhereClause("Id_Fornitore", QueryBuilder.Comparison.EQUALS, fornitore));
-			qryBuilder.AddWhere(new WhereClause("Id_unita_Misura", QueryBuilder.Comparison.EQUALS, unitaMisura));
+			qryBuilder.AddWhere(new WhereClause("CodArt", QueryBuilder.Comparison.Like, txtCodArt.Text));
+			qryBuilder.AddWhere(new WhereClause("CodiceABarre", QueryBuilder.Comparison.Equals, txtCodBarCode.Text));
+			qryBuilder.AddWhere(new WhereClause("Descrizione", QueryBuilder.Comparison.Like, txtDescrizione.Text));
+			qryBuilder.AddWhere(new WhereClause("Id_Fornitore", QueryBuilder.Comparison.Equals, fornitore));
+			qryBuilder.AddWhere(new WhereClause("Id_unita_Misura", QueryBuilder.Comparison.Equals, unitaMisura));
 			// Each radio group adds a condition only when its "Entrambi" option is not checked.
 			// The designer checks "Non annullati" and "Bene Materiale", so the first search shows
 			// only non-cancelled tangible articles.
 			if (!rbEntrambi.Checked)
-				qryBuilder.AddWhere(new WhereClause("Annullato", QueryBuilder.Comparison.EQUALS, (rbAnnullati.Checked ? "true" : "false")));
+				qryBuilder.AddWhere(new WhereClause("Annullato", QueryBuilder.Comparison.Equals, (rbAnnullati.Checked ? "true" : "false")));
 			if (!rbTipoArtEntrambi.Checked)
-				qryBuilder.AddWhere(new WhereClause("BeneMateriale", QueryBuilder.Comparison.EQUALS, (rbBeneMateriale.Checked ? "true" : "false")));
+				qryBuilder.AddWhere(new WhereClause("BeneMateriale", QueryBuilder.Comparison.Equals, (rbBeneMateriale.Checked ? "true" : "false")));
 			if (cboDettPar.SelectedValue != null)
 			{
 				// The detail join and condition are added only when a detail is selected.
 				qryBuilder.SelectColumns("TArticoliXParametriProdotti.IdDettParProd");
-				qryBuilder.AddJoin(JoinType.LEFT, "TArticoliXParametriProdotti", "IdArt", Comparison.EQUALS, "TArticoli", "Id_Art");
+				qryBuilder.AddJoin(JoinType.LeftJoin, "TArticoliXParametriProdotti", "IdArt", Comparison.Equals, "TArticoli", "Id_Art");
 				Guid resultGuid;
 				// The selected detail code must parse as a Guid, or GuidConverter throws before
 				// Filter runs.
 				GuidConverter guidConverter = new GuidConverter(); resultGuid = (Guid)guidConverter.ConvertFromString(cboDettPar.SelectedValue.ToString());
 				// The join is LEFT, but this condition on the joined column keeps only articles
 				// linked to the chosen detail.
-				qryBuilder.AddWhere(new WhereClause("TArticoliXParametriProdotti.IdDettParProd", QueryBuilder.Comparison.EQUALS, resultGuid.ToString().Trim("{}".ToCharArray())));
+				qryBuilder.AddWhere(new WhereClause("TArticoliXParametriProdotti.IdDettParProd", QueryBuilder.Comparison.Equals, resultGuid.ToString().Trim("{}".ToCharArray())));
 			}
 			Filter(qryBuilder);
 		}

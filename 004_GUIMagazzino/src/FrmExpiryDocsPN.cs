@@ -80,9 +80,9 @@ namespace GUIMagazzino
             sqb.SelectColumns(new string[] { "TFornitori.RagSoc", "TClienti.RagSoc" });
             // The inner join drops instalments with no matching registration. The customer and
             // supplier joins are left joins, so their names can be null.
-            sqb.AddJoin(QueryBuilder.JoinType.Inner, "TRegistrazioni", "gRegistrazione", QueryBuilder.Comparison.Equals, "TRatePN", "regcia");
-            sqb.AddJoin(QueryBuilder.JoinType.Left, "TClienti", "gCliente", QueryBuilder.Comparison.Equals, "TRegistrazioni", "regciadare");
-            sqb.AddJoin(QueryBuilder.JoinType.Left, "TFornitori", "gFornitore", QueryBuilder.Comparison.Equals, "TRegistrazioni", "regciaavere");
+            sqb.AddJoin(QueryBuilder.JoinType.InnerJoin, "TRegistrazioni", "gRegistrazione", QueryBuilder.Comparison.Equals, "TRatePN", "regcia");
+            sqb.AddJoin(QueryBuilder.JoinType.LeftJoin, "TClienti", "gCliente", QueryBuilder.Comparison.Equals, "TRegistrazioni", "regciadare");
+            sqb.AddJoin(QueryBuilder.JoinType.LeftJoin, "TFornitori", "gFornitore", QueryBuilder.Comparison.Equals, "TRegistrazioni", "regciaavere");
 
             //CONDIZIONI CLIENTE / FORNITORE
             if (this.txtCodiceFornitore.Text != string.Empty || this.txtFornitoreRagSoc.Text != string.Empty)
@@ -131,7 +131,7 @@ namespace GUIMagazzino
             }
             if (dtpAl.Checked)
             {
-                sqb.AddWhere(new WhereClause("TRatePN.ratdtscad", QueryBuilder.Comparison.SmallOrEquals, Common.getSqlDate(dtpAl.Value)));
+                sqb.AddWhere(new WhereClause("TRatePN.ratdtscad", QueryBuilder.Comparison.LessOrEquals, Common.getSqlDate(dtpAl.Value)));
             }
             Filter(sqb);
             // Reapplies the columns and headers that FrmExpiryDocs_Load filled.

@@ -130,44 +130,44 @@ namespace GUIMagazzino
             selectQuery.SelectAllColumns();
 
             //creo il filtro da impostare
-            selectQuery.AddWhere(new WhereClause("TFattureClienti.Annullato", Comparison.EQUALS, filter));
+            selectQuery.AddWhere(new WhereClause("TFattureClienti.Annullato", Comparison.Equals, filter));
             
             //aggiungo l'eventuale filtro della data dal
             if (this.dtpDataDal.Checked)
             {
-                selectQuery.AddWhere(new WhereClause("TFattureClienti.dTFatClDDoc", Comparison.GREATER_THAN_OR_EQUALS, 
+                selectQuery.AddWhere(new WhereClause("TFattureClienti.dTFatClDDoc", Comparison.GreaterOrEquals, 
                     Common.getSqlDate(this.dtpDataDal.Value)));
             }
 
             //aggiungo l'eventuale filtro della data al
             if (this.dtpAl.Checked)
             {
-                selectQuery.AddWhere(new WhereClause("TFattureClienti.dTFatClDDoc", Comparison.LESS_THAN_OR_EQUALS,
+                selectQuery.AddWhere(new WhereClause("TFattureClienti.dTFatClDDoc", Comparison.LessOrEquals,
                     Common.getSqlDate(this.dtpAl.Value)));
             }
 
             //aggiungo l'eventuale filtro del numero dal
             if (this.numNumeroDal.Value != 0)
             {
-                selectQuery.AddWhere(new WhereClause("TFattureClienti.nTFatClNDoc", Comparison.GREATER_THAN_OR_EQUALS,
+                selectQuery.AddWhere(new WhereClause("TFattureClienti.nTFatClNDoc", Comparison.GreaterOrEquals,
                     Convert.ToInt32(this.numNumeroDal.Value)));
             }
 
             //aggiungo l'eventuale filtro del numero al
             if (this.numNumeroAl.Value != 0)
             {
-                selectQuery.AddWhere(new WhereClause("TFattureClienti.nTFatClNDoc", Comparison.LESS_THAN_OR_EQUALS,
+                selectQuery.AddWhere(new WhereClause("TFattureClienti.nTFatClNDoc", Comparison.LessOrEquals,
                     Convert.ToInt32(this.numNumeroAl.Value)));
             }
             //aggiungo l'eventuale filtro del cliente
             if (this.txtCodiceCliente.Text != string.Empty || this.txtClienteRagSoc.Text != string.Empty)
             {
                 if (this.txtCodiceCliente.Text != string.Empty)
-                    selectQuery.AddWhere(new WhereClause("TFattureClienti.cClientCode", Comparison.EQUALS,                    
+                    selectQuery.AddWhere(new WhereClause("TFattureClienti.cClientCode", Comparison.Equals,                    
                     this.txtCodiceCliente.Text));
                 
                 if (this.txtClienteRagSoc.Text != string.Empty)
-                    selectQuery.AddWhere(new WhereClause("isnull(TClienti.Cognome,'') + ' ' + TClienti.RagSoc", Comparison.LIKE,
+                    selectQuery.AddWhere(new WhereClause("isnull(TClienti.Cognome,'') + ' ' + TClienti.RagSoc", Comparison.Like,
                     this.txtClienteRagSoc.Text));                
             }
 
@@ -177,8 +177,8 @@ namespace GUIMagazzino
             selectQuery.SelectColumns(new string[]{ "TClienti.Cognome, TClienti.RagSoc"});
             // A left outer join keeps invoices whose customer code has no row in TClienti. Their
             // surname and company name columns come back empty.
-            selectQuery.AddJoin(JoinType.LEFT_OUTER_JOIN, "TClienti",
-                "CodCliente", Comparison.EQUALS, "TFattureClienti", "cClientCode");
+            selectQuery.AddJoin(JoinType.LeftJoin, "TClienti",
+                "CodCliente", Comparison.Equals, "TFattureClienti", "cClientCode");
             
             Filter(selectQuery);
             // Grid columns are rebuilt by Filter, so visibility and headers are applied again

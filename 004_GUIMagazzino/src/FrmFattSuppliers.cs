@@ -51,36 +51,36 @@ namespace GUIMagazzino {
             builder.SelectFromTable(m_Table.TableName);
             builder.SelectAllColumns();
             builder.AddWhere(new WhereClause("TFattureFornitori.Annullato",
-                Comparison.EQUALS, Annullato));
+                Comparison.Equals, Annullato));
 
             // Date bounds are inclusive, and each applies only while its picker checkbox is
             // ticked, so either end can be left open.
             if (dtpDataDal.Checked) {
                 builder.AddWhere(new WhereClause("TFattureFornitori.dTFatClDDoc",
-                    Comparison.BIGEQTHAN, Common.getSqlDate(dtpDataDal.Value)));
+                    Comparison.GreaterOrEquals, Common.getSqlDate(dtpDataDal.Value)));
             }
             if (dtpAl.Checked) {
                 builder.AddWhere(new WhereClause("TFattureFornitori.dTFatClDDoc",
-                    Comparison.SMLEQTHAN, Common.getSqlDate(dtpAl.Value)));
+                    Comparison.LessOrEquals, Common.getSqlDate(dtpAl.Value)));
             }
 
             if (txtCodiceFornitore.Text != string.Empty || txtFornitoreRagSoc.Text != string.Empty) {
                 if (txtCodiceFornitore.Text != string.Empty) {
                     builder.AddWhere(new WhereClause("TFattureFornitori.cFornCode",
-                        Comparison.EQUALS, txtCodiceFornitore.Text));
+                        Comparison.Equals, txtCodiceFornitore.Text));
                 }
                 if (txtFornitoreRagSoc.Text != string.Empty) {
                     builder.AddWhere(new WhereClause("TFornitori.RagSoc",
-                        Comparison.LIKE, txtFornitoreRagSoc.Text));
+                        Comparison.Like, txtFornitoreRagSoc.Text));
                 }
             }
 
             // The join supplies TFornitori.RagSoc, which both the added column and the
             // supplier-name condition above refer to.
             builder.SelectColumns(new string[] { "TFornitori.RagSoc" });
-            builder.AddJoin(JoinType.LEFT,
+            builder.AddJoin(JoinType.LeftJoin,
             "TFornitori",
-            "CodForn", Comparison.EQUALS,
+            "CodForn", Comparison.Equals,
             "TFattureFornitori", "cFornCode");
 
             Filter(builder);

@@ -45,12 +45,12 @@ namespace GUIMagazzino
             sqb.SelectAllColumns();
 
             // The year text is passed to LIKE as typed, with no wildcards added.
-            sqb.AddWhere(new WhereClause("cNmrDocAnno", Comparison.LIKE, txtAnno.Text));
+            sqb.AddWhere(new WhereClause("cNmrDocAnno", Comparison.Like, txtAnno.Text));
 
             // "Entrambi" adds no condition, so cancelled and non-cancelled rows both show.
             // Otherwise Annullato is compared with the string "true" or "false".
             if(!rbEntrambi.Checked)
-                sqb.AddWhere(new WhereClause("Annullato", Comparison.EQUAL, rbAnnullati.Checked ? "true" : "false"));
+                sqb.AddWhere(new WhereClause("Annullato", Comparison.Equals, rbAnnullati.Checked ? "true" : "false"));
 
             Filter(sqb);
 

@@ -169,20 +169,20 @@ namespace GUIMagazzino
             SelectQueryBuilder filter = new SelectQueryBuilder();
             filter.SelectFromTable(m_Table.TableName);
             filter.SelectAllColumns();
-            filter.AddWhere(new WhereClause("TArticoli.CodArt", Comparison.LIKE, txtCodArt.Text));
-            filter.AddWhere(new WhereClause("Id_Magazzino", Comparison.LIKE, id_store));
+            filter.AddWhere(new WhereClause("TArticoli.CodArt", Comparison.Like, txtCodArt.Text));
+            filter.AddWhere(new WhereClause("Id_Magazzino", Comparison.Like, id_store));
             // "Entrambi" adds no condition; otherwise SottoScorta is compared with the text "true"
             // or "false".
             if (!rbEntrambi.Checked)
-                filter.AddWhere(new WhereClause("SottoScorta", Comparison.EQUALS, (rbSottoScorta.Checked ? "true" : "false")));
+                filter.AddWhere(new WhereClause("SottoScorta", Comparison.Equals, (rbSottoScorta.Checked ? "true" : "false")));
             filter.SelectColumns("TArticoli.CodArt");
             filter.SelectColumns("TArticoli.Descrizione");
             // Inner joins drop stock rows that have no matching article or no row in
             // View_Bolle_X_Articolo.
-            filter.AddJoin(JoinType.INNER_JOIN, "TArticoli", "Id_Art", Comparison.EQUALS, "TGiacenze", "Id_Articolo");
+            filter.AddJoin(JoinType.InnerJoin, "TArticoli", "Id_Art", Comparison.Equals, "TGiacenze", "Id_Articolo");
 
             filter.SelectColumns("View_Bolle_X_Articolo.Prezzo_totale_vendita_Medio", "View_Bolle_X_Articolo.Prezzo_totale_acquisto_Medio");
-            filter.AddJoin(JoinType.INNER_JOIN, "View_Bolle_X_Articolo", "Id_CodArticolo", Comparison.EQUALS, "TGiacenze", "Id_Articolo");
+            filter.AddJoin(JoinType.InnerJoin, "View_Bolle_X_Articolo", "Id_CodArticolo", Comparison.Equals, "TGiacenze", "Id_Articolo");
 
             Filter(filter);
         }

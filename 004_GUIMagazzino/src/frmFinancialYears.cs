@@ -78,7 +78,7 @@ namespace GUIMagazzino
           // With "Entrambi" checked no clause is added and both cancelled and non-cancelled years
           // are listed. Otherwise Annullato is compared with the text "true" or "false".
           if (!rbEntrambi.Checked)
-              gencq.AddWhere(new WhereClause("Annullato", Comparison.EQUALS, rbAnnullati.Checked ? "true" : "false"));
+              gencq.AddWhere(new WhereClause("Annullato", Comparison.Equals, rbAnnullati.Checked ? "true" : "false"));
 
           Filter(gencq);
 

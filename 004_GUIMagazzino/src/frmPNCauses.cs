@@ -84,7 +84,7 @@ namespace GUIMagazzino
             // "Entrambi" adds no cancelled filter. Otherwise Annullato is compared with "true" or
             // "false".
             if (!rbEntrambi.Checked)
-                gencq.AddWhere(new WhereClause("Annullato", Comparison.EQUALS, rbAnnullati.Checked ? "true" : "false"));
+                gencq.AddWhere(new WhereClause("Annullato", Comparison.Equals, rbAnnullati.Checked ? "true" : "false"));
 
             Filter(gencq);
 

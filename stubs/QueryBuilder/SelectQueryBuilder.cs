@@ -8,38 +8,24 @@ using System.Text;
 namespace QueryBuilder
 {
     /// <summary>
-    /// Comparison of a where clause (or of a join condition). The callers spell the same operator in
-    /// several ways; each spelling is an alias of one member.
+    /// Comparison of a where clause (or of a join condition).
     /// </summary>
     public enum Comparison
     {
         Equals,
-        EQUALS = Equals,
-        EQUAL = Equals,
         GreaterOrEquals,
-        GREATER_THAN_OR_EQUALS = GreaterOrEquals,
-        BIGEQTHAN = GreaterOrEquals,
         LessOrEquals,
-        LESS_THAN_OR_EQUALS = LessOrEquals,
-        SMLEQTHAN = LessOrEquals,
-        SmallOrEquals = LessOrEquals,
         /// <summary>Matches the text anywhere.</summary>
         Like,
-        LIKE = Like,
         /// <summary>Matches the text at the start.</summary>
         STARTS
     }
 
-    /// <summary>Join kind; every spelling the callers use is an alias of one member.</summary>
+    /// <summary>Join kind.</summary>
     public enum JoinType
     {
         LeftJoin,
-        LEFT = LeftJoin,
-        Left = LeftJoin,
-        LEFT_OUTER_JOIN = LeftJoin,
-        InnerJoin,
-        INNER_JOIN = InnerJoin,
-        Inner = InnerJoin
+        InnerJoin
     }
 
     /// <summary>One condition: field (a column or an SQL expression, taken as written), operator, value.</summary>
