@@ -368,7 +368,7 @@ namespace GUIMagazzino {
             this.btnGeneraCodArtFor.TabIndex = 77;
             this.btnGeneraCodArtFor.Text = "V";
             this.btnGeneraCodArtFor.UseVisualStyleBackColor = true;
-            this.btnGeneraCodArtFor.Click += new System.EventHandler(this.button1_Click);
+            this.btnGeneraCodArtFor.Click += new System.EventHandler(this.btnGeneraCodArtFor_Click);
             // 
             // btnCercaFornitore
             // 

@@ -706,7 +706,7 @@ namespace GUIMagazzino {
 				this.txtCodArt.Text = "CAA" + m_Articles.GetCountValue().ToString();
 		}
 
-		private void button1_Click(object sender, EventArgs e)
+		private void btnGeneraCodArtFor_Click(object sender, EventArgs e)
 		{
 			if (this.txtCodArtForn.Enabled)
 				this.txtCodArtForn.Text = "CAAF" + m_Articles.GetCountValue().ToString();

@@ -156,7 +156,7 @@ namespace GUIMagazzino {
 			Filter(qryBuilder);
 		}
 
-		private void button1_Click(object sender, EventArgs e)
+		private void btnClear_Click(object sender, EventArgs e)
         {
 			cboFornitore.SelectedIndex = -1;
         }
@@ -472,7 +472,7 @@ namespace GUIMagazzino {
             this.btnClear.Size = new System.Drawing.Size(27, 21);
             this.btnClear.TabIndex = 50;
             this.btnClear.UseVisualStyleBackColor = true;
-            this.btnClear.Click += new System.EventHandler(this.button1_Click);
+            this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
             // 
             // gbAnnullati
             // 

@@ -62,7 +62,7 @@ namespace GUIMagazzino
 
         #endregion
 
-        private void FrmCountries_Load(object sender, EventArgs e)
+        private void FrmAspettoBeni_Load(object sender, EventArgs e)
         {
             // Not run in the designer. Column names and headers match by position, for example
             // "descrizione" is shown as "Descrizione".

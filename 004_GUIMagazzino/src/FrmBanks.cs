@@ -54,7 +54,7 @@ namespace GUIMagazzino
         /// Skipped in the designer. The two lists pair column names and headers by position, so
         /// they must stay in the same order.
         /// </summary>
-        private void FrmCountries_Load(object sender, EventArgs e)
+        private void FrmBanks_Load(object sender, EventArgs e)
         {
             if (!DesignMode)
             {
@@ -216,7 +216,7 @@ namespace GUIMagazzino
             this.ToolReportVisible = true;
             this.ToolRestoreVisible = true;
             this.ToolSelectVisible = true;
-            this.Load += new System.EventHandler(this.FrmCountries_Load);
+            this.Load += new System.EventHandler(this.FrmBanks_Load);
             this.CSgroupBox1.ResumeLayout(false);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();

@@ -61,7 +61,7 @@ namespace GUIMagazzino
 				SetVisibleColumn(m_VisibleColumns, m_NameHeader);
 		}
 
-		private void FrmCountries_Load(object sender, EventArgs e)
+		private void FrmBanksPN_Load(object sender, EventArgs e)
 		{
 			// Runs only at run time, not when the designer loads the form.
 			if (!DesignMode)
@@ -227,7 +227,7 @@ namespace GUIMagazzino
 			this.ToolReportVisible = true;
 			this.ToolRestoreVisible = true;
 			this.ToolSelectVisible = true;
-			this.Load += new System.EventHandler(this.FrmCountries_Load);
+			this.Load += new System.EventHandler(this.FrmBanksPN_Load);
 			this.CSgroupBox1.ResumeLayout(false);
 			this.splitContainer1.Panel1.ResumeLayout(false);
 			this.splitContainer1.Panel1.PerformLayout();

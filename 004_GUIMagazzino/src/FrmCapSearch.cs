@@ -83,7 +83,7 @@ namespace GUIMagazzino
 		/// <summary>
 		/// Evento per il caricamento iniziale della maschera.
 		/// </summary>
-		private void FrmCountrySearch_Load(object sender, System.EventArgs e)
+		private void FrmCapSearch_Load(object sender, System.EventArgs e)
 		{
 			//ENTRY POINT
 			if (!DesignMode)
@@ -144,7 +144,7 @@ namespace GUIMagazzino
 			this.ToolNewVisible = true;
 			this.ToolRestoreVisible = true;
 			this.ToolSelectVisible = true;
-			this.Load += new System.EventHandler(this.FrmCountrySearch_Load);
+			this.Load += new System.EventHandler(this.FrmCapSearch_Load);
 			this.CSgroupBox1.ResumeLayout(false);
 			this.splitContainer1.Panel1.ResumeLayout(false);
 			this.splitContainer1.Panel1.PerformLayout();

@@ -98,7 +98,7 @@ namespace GUIMagazzino
 		/// Load handler for the postal code list. A form that derives from this one still runs this
 		/// handler when it loads.
 		/// </summary>
-		private void FrmCountries_Load(object sender, System.EventArgs e)
+		private void FrmCaps_Load(object sender, System.EventArgs e)
 		{
 			//ENTRY POINT
 			if (!DesignMode)
@@ -350,7 +350,7 @@ namespace GUIMagazzino
 			this.ToolReportVisible = true;
 			this.ToolRestoreVisible = true;
 			this.ToolSelectVisible = true;
-			this.Load += new System.EventHandler(this.FrmCountries_Load);
+			this.Load += new System.EventHandler(this.FrmCaps_Load);
 			this.CSgroupBox1.ResumeLayout(false);
 			this.splitContainer1.Panel1.ResumeLayout(false);
 			this.splitContainer1.Panel1.PerformLayout();

@@ -70,7 +70,7 @@ namespace GUIMagazzino
 				SetVisibleColumn(m_VisibleColumns, m_NameHeader);
 		}
 
-		private void FrmCountries_Load(object sender, EventArgs e)
+		private void FrmCarriers_Load(object sender, EventArgs e)
 		{
 			if (!DesignMode)
 			{
@@ -237,7 +237,7 @@ namespace GUIMagazzino
             this.ToolReportVisible = true;
             this.ToolRestoreVisible = true;
             this.ToolSelectVisible = true;
-            this.Load += new System.EventHandler(this.FrmCountries_Load);
+            this.Load += new System.EventHandler(this.FrmCarriers_Load);
             ((System.Windows.Forms.Control)(this.CSgroupBox1)).ResumeLayout(false);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();

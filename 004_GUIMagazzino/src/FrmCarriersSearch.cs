@@ -56,7 +56,7 @@ namespace GUIMagazzino
 			Close();
 		}
 
-		private void FrmCountrySearch_Load(object sender, EventArgs e)
+		private void FrmCarriersSearch_Load(object sender, EventArgs e)
 		{
 			if (!DesignMode)
 			{
@@ -115,7 +115,7 @@ namespace GUIMagazzino
 			this.ToolNewVisible = true;
 			this.ToolRestoreVisible = true;
 			this.ToolSelectVisible = true;
-			this.Load += new System.EventHandler(this.FrmCountrySearch_Load);
+			this.Load += new System.EventHandler(this.FrmCarriersSearch_Load);
 			((System.Windows.Forms.Control)(this.CSgroupBox1)).ResumeLayout(false);
 			this.splitContainer1.Panel1.ResumeLayout(false);
 			this.splitContainer1.Panel1.PerformLayout();

@@ -68,7 +68,7 @@ namespace GUIMagazzino
 		}
 
 
-		private void FrmCountries_Load(object sender, System.EventArgs e)
+		private void FrmCashDesks_Load(object sender, System.EventArgs e)
 		{
 			if(!DesignMode)
 			{
@@ -236,7 +236,7 @@ namespace GUIMagazzino
 			this.ToolReportVisible = true;
 			this.ToolRestoreVisible = true;
 			this.ToolSelectVisible = true;
-			this.Load += new System.EventHandler(this.FrmCountries_Load);
+			this.Load += new System.EventHandler(this.FrmCashDesks_Load);
 			this.CSgroupBox1.ResumeLayout(false);
 			this.splitContainer1.Panel1.ResumeLayout(false);
 			this.splitContainer1.Panel1.PerformLayout();

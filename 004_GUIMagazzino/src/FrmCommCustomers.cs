@@ -160,7 +160,7 @@ namespace GUIMagazzino {
 		}
 
 
-		private void FrmMovements_Load(object sender, System.EventArgs e)
+		private void FrmCommCustomers_Load(object sender, System.EventArgs e)
 		{
 			// Skipped in the designer so the setup runs only at run time.
 			if (!DesignMode) 
@@ -425,7 +425,7 @@ namespace GUIMagazzino {
             this.ToolReportVisible = true;
             this.ToolRestoreVisible = true;
             this.ToolSelectVisible = true;
-            this.Load += new System.EventHandler(this.FrmMovements_Load);
+            this.Load += new System.EventHandler(this.FrmCommCustomers_Load);
             ((System.Windows.Forms.Control)this.CSgroupBox1).ResumeLayout(false);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();

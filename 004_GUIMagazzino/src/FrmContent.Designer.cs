@@ -243,7 +243,7 @@ namespace GUIMagazzino
             this.tsModifica.Name = "tsModifica";
             this.tsModifica.Size = new System.Drawing.Size(24, 32);
             this.tsModifica.Text = "F4 - Modifica";
-            this.tsModifica.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.tsModifica.Click += new System.EventHandler(this.tsModifica_Click);
             // 
             // toolCancella
             // 

@@ -193,7 +193,7 @@ namespace GUIMagazzino
         /// Click handler of tsModifica; like a double-click, it does nothing without a selected
         /// row.
         /// </summary>
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void tsModifica_Click(object sender, EventArgs e)
         {
             if (theGrid.SelectedRows.Count > 0)
                 OnModifyRow(theGrid.SelectedRows[0]);

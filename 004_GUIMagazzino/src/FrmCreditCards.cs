@@ -70,7 +70,7 @@ namespace GUIMagazzino
 				SetVisibleColumn(m_VisibleColumns, m_NameHeader);
 		}
 
-        private void FrmCountries_Load(object sender, EventArgs e)
+        private void FrmCreditCards_Load(object sender, EventArgs e)
 		{
 			if (! DesignMode)
 			{
@@ -248,7 +248,7 @@ namespace GUIMagazzino
 			this.ToolReportVisible = true;
 			this.ToolRestoreVisible = true;
 			this.ToolSelectVisible = true;
-			this.Load += new System.EventHandler(FrmCountries_Load);
+			this.Load += new System.EventHandler(FrmCreditCards_Load);
 			this.CSgroupBox1.ResumeLayout(false);
 			this.splitContainer1.Panel1.ResumeLayout(false);
 			this.splitContainer1.Panel1.PerformLayout();

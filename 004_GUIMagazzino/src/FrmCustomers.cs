@@ -413,7 +413,7 @@ namespace GUIMagazzino
             this.btnAnnullaProv.Size = new System.Drawing.Size(29, 21);
             this.btnAnnullaProv.TabIndex = 64;
             this.btnAnnullaProv.UseVisualStyleBackColor = true;
-            this.btnAnnullaProv.Click += new System.EventHandler(this.button1_Click);
+            this.btnAnnullaProv.Click += new System.EventHandler(this.btnAnnullaProv_Click);
             // 
             // cboLocalita
             // 
@@ -548,7 +548,7 @@ namespace GUIMagazzino
             base.OnCellContentClick(sender, e);
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnAnnullaProv_Click(object sender, EventArgs e)
         {
             // Clears the province combo, so FilterValues sends an empty province.
             this.cboProvincia.SelectedIndex = -1;

@@ -232,7 +232,7 @@ namespace GUIMagazzino
             this.MinimizeBox = false;
             this.Name = "FrmDocWizard";
             this.Text = "Wizard Ordini Clienti";
-            this.Load += new System.EventHandler(this.FrmOfferWizard_Load);
+            this.Load += new System.EventHandler(this.FrmDocWizard_Load);
             this.pnlCliente.ResumeLayout(false);
             this.pnlCliente.PerformLayout();
             this.pnlTipoDoc.ResumeLayout(false);

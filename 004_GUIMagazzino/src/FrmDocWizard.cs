@@ -132,7 +132,7 @@ namespace GUIMagazzino
             }
         }
 
-        private void FrmOfferWizard_Load(object sender, EventArgs e)
+        private void FrmDocWizard_Load(object sender, EventArgs e)
         {
             // Opens on the subject step with Indietro hidden, and the caret starts in the code
             // box.

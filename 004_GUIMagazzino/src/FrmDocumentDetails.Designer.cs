@@ -195,7 +195,7 @@ namespace GUIMagazzino
             this.btnMovementsArticleSearch.TabIndex = 8;
             this.btnMovementsArticleSearch.Text = "Scegli da ultimi movimenti dell\'articolo";
             this.btnMovementsArticleSearch.UseVisualStyleBackColor = true;
-            this.btnMovementsArticleSearch.Click += new System.EventHandler(this.button1_Click);
+            this.btnMovementsArticleSearch.Click += new System.EventHandler(this.btnMovementsArticleSearch_Click);
             // 
             // lblLabelPercentuale2
             // 

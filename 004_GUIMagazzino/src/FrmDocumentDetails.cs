@@ -579,7 +579,7 @@ namespace GUIMagazzino
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnMovementsArticleSearch_Click(object sender, EventArgs e)
         {
             ShowMovementsArticlesSearch();
         }

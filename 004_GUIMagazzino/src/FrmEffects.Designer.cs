@@ -222,7 +222,7 @@ namespace GUIMagazzino
             this.ToolReportVisible = true;
             this.ToolRestoreVisible = true;
             this.ToolSelectVisible = true;
-            this.Load += new System.EventHandler(this.FrmExpiryDocs_Load);
+            this.Load += new System.EventHandler(this.FrmEffects_Load);
             this.CSgroupBox1.ResumeLayout(false);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);

@@ -96,7 +96,7 @@ namespace GUIMagazzino
 
 
 
-        private void FrmExpiryDocs_Load(object sender, EventArgs e)
+        private void FrmEffects_Load(object sender, EventArgs e)
         {
             // The designer runs Load too, and this guard keeps column setup out of design time.
             if (!DesignMode)

@@ -68,7 +68,7 @@ namespace GUIMagazzino
             return this.m_DtGridSource.Rows.Find(gridRow.Cells["gCodDip"].Value);
         }
 
-        private void FrmCustomers_Load(object sender, EventArgs e)
+        private void FrmEmployees_Load(object sender, EventArgs e)
         {
             if (!DesignMode)
             {
@@ -197,7 +197,7 @@ namespace GUIMagazzino
             this.ToolReportVisible = true;
             this.ToolRestoreVisible = true;
             this.ToolSelectVisible = true;
-            this.Load += new System.EventHandler(this.FrmCustomers_Load);
+            this.Load += new System.EventHandler(this.FrmEmployees_Load);
             ((System.Windows.Forms.Control)(this.CSgroupBox1)).ResumeLayout(false);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);

@@ -134,7 +134,7 @@ namespace GUIMagazzino
                 sqb.AddWhere(new WhereClause("TRatePN.ratdtscad", QueryBuilder.Comparison.LessOrEquals, Common.getSqlDate(dtpAl.Value)));
             }
             Filter(sqb);
-            // Reapplies the columns and headers that FrmExpiryDocs_Load filled.
+            // Reapplies the columns and headers that FrmExpiryDocsPN_Load filled.
             if (m_VisibleColumns != null)
                 SetVisibleColumn(m_VisibleColumns, m_NameHeader);
 
@@ -199,7 +199,7 @@ namespace GUIMagazzino
             this.txtFornitoreRagSoc.Text = "";
         }
 
-        private void FrmExpiryDocs_Load(object sender, EventArgs e)
+        private void FrmExpiryDocsPN_Load(object sender, EventArgs e)
         {
             // Skipped in the designer, so the column lists are filled only at run time.
             if (!this.DesignMode)
@@ -589,7 +589,7 @@ namespace GUIMagazzino
             this.ToolReportVisible = true;
             this.ToolRestoreVisible = true;
             this.ToolSelectVisible = true;
-            this.Load += new System.EventHandler(this.FrmExpiryDocs_Load);
+            this.Load += new System.EventHandler(this.FrmExpiryDocsPN_Load);
             this.CSgroupBox1.ResumeLayout(false);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);

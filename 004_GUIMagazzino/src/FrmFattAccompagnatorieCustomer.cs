@@ -782,7 +782,7 @@ namespace GUIMagazzino
 
         #endregion
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnContabilizza_Click(object sender, EventArgs e)
         {
             // This saves with posting. The button is then re-enabled only if no registration
             // exists, so after a successful posting it stays disabled.
@@ -943,7 +943,7 @@ namespace GUIMagazzino
             this.btnContabilizza.TabIndex = 20;
             this.btnContabilizza.Text = "Contabilizza";
             this.btnContabilizza.UseVisualStyleBackColor = true;
-            this.btnContabilizza.Click += new System.EventHandler(this.button1_Click);
+            this.btnContabilizza.Click += new System.EventHandler(this.btnContabilizza_Click);
             // 
             // chkVisualizzaPrezziInBolla
             // 

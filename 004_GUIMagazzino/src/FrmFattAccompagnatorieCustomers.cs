@@ -230,7 +230,7 @@ namespace GUIMagazzino
             }
         }
 
-        private void FrmMovements_Load(object sender, EventArgs e)
+        private void FrmFattAccompagnatorieCustomers_Load(object sender, EventArgs e)
         {
             // Load also runs in the designer, so the column setup is skipped there. Both lists are
             // matched by position, so each header must stay at the same index as its column.
@@ -529,7 +529,7 @@ namespace GUIMagazzino
             this.ToolReportVisible = true;
             this.ToolRestoreVisible = true;
             this.ToolSelectVisible = true;
-            this.Load += new System.EventHandler(this.FrmMovements_Load);
+            this.Load += new System.EventHandler(this.FrmFattAccompagnatorieCustomers_Load);
             CSgroupBox1.ResumeLayout(false);
             splitContainer1.Panel1.ResumeLayout(false);
             splitContainer1.Panel1.PerformLayout();

@@ -731,7 +731,7 @@ namespace GUIMagazzino
         /// Click handler of btnContabilizza. It saves with posting, then disables the button once a
         /// registration exists.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnContabilizza_Click(object sender, EventArgs e)
         {
             saveFattCustomer(true);
             this.btnContabilizza.Enabled = csCommonGui.GetRegistrazionePN(null, m_IdFattCustomer) == System.Guid.Empty;
@@ -741,7 +741,7 @@ namespace GUIMagazzino
         /// Click handler of btnExportXmlPA. It saves first so the header, details and payments read
         /// back below match what is on screen. If the save throws, nothing is exported.
         /// </summary>
-        private void button1_Click_1(object sender, EventArgs e)
+        private void btnExportXmlPA_Click(object sender, EventArgs e)
         {
             saveFattCustomer(false);
 
@@ -1219,7 +1219,7 @@ namespace GUIMagazzino
             this.btnContabilizza.TabIndex = 20;
             this.btnContabilizza.Text = "Contabilizza";
             this.btnContabilizza.UseVisualStyleBackColor = true;
-            this.btnContabilizza.Click += new System.EventHandler(this.button1_Click);
+            this.btnContabilizza.Click += new System.EventHandler(this.btnContabilizza_Click);
             // 
             // tabPage4
             // 
@@ -1257,7 +1257,7 @@ namespace GUIMagazzino
             this.btnExportXmlPA.TabIndex = 21;
             this.btnExportXmlPA.Text = "Esporta xml pa";
             this.btnExportXmlPA.UseVisualStyleBackColor = true;
-            this.btnExportXmlPA.Click += new System.EventHandler(this.button1_Click_1);
+            this.btnExportXmlPA.Click += new System.EventHandler(this.btnExportXmlPA_Click);
             // 
             // chkFattPAPubblica
             // 

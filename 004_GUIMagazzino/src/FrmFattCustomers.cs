@@ -259,7 +259,7 @@ namespace GUIMagazzino
             }           
         }
 
-        private void FrmMovements_Load(object sender, EventArgs e)
+        private void FrmFattCustomers_Load(object sender, EventArgs e)
         {
             // Skipped in the designer, where the base lists and the business layer are not set up.
             if (!this.DesignMode)
@@ -574,7 +574,7 @@ namespace GUIMagazzino
             this.ToolReportVisible = true;
             this.ToolRestoreVisible = true;
             this.ToolSelectVisible = true;
-            this.Load += new System.EventHandler(this.FrmMovements_Load);
+            this.Load += new System.EventHandler(this.FrmFattCustomers_Load);
             this.CSgroupBox1.ResumeLayout(false);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();

@@ -77,7 +77,7 @@ namespace GUIMagazzino
             this.btnContabilizza.TabIndex = 21;
             this.btnContabilizza.Text = "Contabilizza";
             this.btnContabilizza.UseVisualStyleBackColor = true;
-            this.btnContabilizza.Click += new System.EventHandler(this.button1_Click);
+            this.btnContabilizza.Click += new System.EventHandler(this.btnContabilizza_Click);
             // 
             // txtProtocollo
             // 

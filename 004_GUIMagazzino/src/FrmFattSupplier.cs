@@ -527,7 +527,7 @@ namespace GUIMagazzino
             base.btnIncludiDoc_Click(sender, e);
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnContabilizza_Click(object sender, EventArgs e)
         {
             saveFattSupplier( true );
             // Re-evaluated after posting, which disables the button once a registration exists.

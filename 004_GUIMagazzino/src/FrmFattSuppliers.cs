@@ -86,7 +86,7 @@ namespace GUIMagazzino {
             Filter(builder);
 
 
-            // Reapplies the column choice made in FrmMovements_Load after each filter.
+            // Reapplies the column choice made in FrmFattSuppliers_Load after each filter.
             if (m_VisibleColumns != null) SetVisibleColumn(m_VisibleColumns, m_NameHeader);
         }
 
@@ -160,7 +160,7 @@ namespace GUIMagazzino {
             frm.Close();
         }
 
-        private void FrmMovements_Load(object sender, EventArgs e) {
+        private void FrmFattSuppliers_Load(object sender, EventArgs e) {
             if (!DesignMode) {
                 rbNNAnnullato.Checked = true;
                 // Both lists are matched by position: each header labels the column at the same

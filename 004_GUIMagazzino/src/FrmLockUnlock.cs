@@ -21,7 +21,7 @@ namespace GUIMagazzino
             txtMachineCode.Text = pd.Value.ToString();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnOk_Click(object sender, EventArgs e)
         {
           
             if (AppLockUnlock.CheckSerialNumber(txtSeriale.Text))

@@ -724,7 +724,7 @@ namespace GUIMagazzino
             this.manualeToolStripMenuItem.Name = "manualeToolStripMenuItem";
             this.manualeToolStripMenuItem.Size = new System.Drawing.Size(123, 22);
             this.manualeToolStripMenuItem.Text = "Help";
-            this.manualeToolStripMenuItem.Click += new System.EventHandler(this.pagineToolStripMenuItem_Click);
+            this.manualeToolStripMenuItem.Click += new System.EventHandler(this.manualeToolStripMenuItem_Click);
             // 
             // ricercaToolStripMenuItem
             // 

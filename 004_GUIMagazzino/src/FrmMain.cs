@@ -1165,7 +1165,7 @@ namespace GUIMagazzino
             Help.ShowHelp(this, "Magazzino.chm", HelpNavigator.TableOfContents, "Panoramica.html");
         }
 
-        private void pagineToolStripMenuItem_Click(object sender, EventArgs e)
+        private void manualeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Help.ShowHelp(this, "Magazzino.chm", HelpNavigator.TableOfContents, "Panoramica.html");
         }

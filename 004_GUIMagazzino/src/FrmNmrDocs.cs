@@ -61,7 +61,7 @@ namespace GUIMagazzino
 
         #endregion Overrides
 
-        private void FrmCountries_Load(object sender, EventArgs e)
+        private void FrmNmrDocs_Load(object sender, EventArgs e)
         {
             if (!DesignMode)
             {

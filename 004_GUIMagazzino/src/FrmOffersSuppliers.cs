@@ -165,7 +165,7 @@ namespace GUIMagazzino
 			lFrmRicercaFornitori.Close();
 		}
 
-        private void FrmOffers_Load(object sender, System.EventArgs e)
+        private void FrmOffersSuppliers_Load(object sender, System.EventArgs e)
         {
             if (!this.DesignMode)
             {

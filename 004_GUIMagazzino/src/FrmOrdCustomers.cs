@@ -175,7 +175,7 @@ namespace GUIMagazzino
             }
         }
 
-        private void FrmMovements_Load(object sender, EventArgs e)
+        private void FrmOrdCustomers_Load(object sender, EventArgs e)
         {
             // Runs only at run time, not when the form is hosted in the designer.
             if (!DesignMode)

@@ -161,7 +161,7 @@ namespace GUIMagazzino
 					f.Close();
 		}
 
-		private void FrmMovements_Load(object sender, System.EventArgs e)
+		private void FrmOrdSuppliers_Load(object sender, System.EventArgs e)
 		{
 			if (!this.DesignMode)
 			{
@@ -428,7 +428,7 @@ namespace GUIMagazzino
 			this.ToolReportVisible = true;
 			this.ToolRestoreVisible = true;
 			this.ToolSelectVisible = true;
-			this.Load += new System.EventHandler(this.FrmMovements_Load);
+			this.Load += new System.EventHandler(this.FrmOrdSuppliers_Load);
 			this.CSgroupBox1.ResumeLayout(false);
 			this.splitContainer1.Panel1.ResumeLayout(false);
 			this.splitContainer1.Panel1.PerformLayout();

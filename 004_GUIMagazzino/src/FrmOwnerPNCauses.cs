@@ -71,7 +71,7 @@ namespace GUIMagazzino
 				SetVisibleColumn(m_VisibleColumns, m_NameHeader);
 		}
 
-		private void FrmCountries_Load(object sender, EventArgs e)
+		private void FrmOwnerPNCauses_Load(object sender, EventArgs e)
 		{
 			if (!this.DesignMode)
 			{
@@ -252,7 +252,7 @@ namespace GUIMagazzino
 			this.ToolReportVisible = true;
 			this.ToolRestoreVisible = true;
 			this.ToolSelectVisible = true;
-			this.Load += new System.EventHandler(this.FrmCountries_Load);
+			this.Load += new System.EventHandler(this.FrmOwnerPNCauses_Load);
 			this.CSgroupBox1.ResumeLayout(false);
 			this.splitContainer1.Panel1.ResumeLayout(false);
 			this.splitContainer1.Panel1.PerformLayout();

@@ -63,7 +63,7 @@ namespace GUIMagazzino
 
         #endregion
 
-        private void FrmCountries_Load(object sender, EventArgs e)
+        private void FrmPorti_Load(object sender, EventArgs e)
         {
             // Skipped in the designer. Columns and headers pair by position, for example
             // "annullato" is shown as "Annullato".

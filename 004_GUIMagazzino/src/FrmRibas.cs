@@ -206,7 +206,7 @@ namespace GUIMagazzino
             txtFornitoreRagSoc.Text = "";
         }
 
-        private void FrmExpiryDocs_Load(object sender, System.EventArgs e)
+        private void FrmRibas_Load(object sender, System.EventArgs e)
         {
             // This runs only at run time, so the designer does not fill the column lists.
             if (!DesignMode)
@@ -632,7 +632,7 @@ namespace GUIMagazzino
             this.ToolReportVisible = true;
             this.ToolRestoreVisible = true;
             this.ToolSelectVisible = true;
-            this.Load += new System.EventHandler(this.FrmExpiryDocs_Load);
+            this.Load += new System.EventHandler(this.FrmRibas_Load);
             this.CSgroupBox1.ResumeLayout(false);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);

@@ -36,7 +36,7 @@ namespace GUIMagazzino
 
 		#region Metodi relativi agli eventi
 
-		private void FrmEntryDialog_Load(object sender, System.EventArgs e)
+		private void FrmEntryDialogWizard_Load(object sender, System.EventArgs e)
 		{
 			// Skipped in the designer, so opening a derived form there does not run the button
 			// logic.
@@ -187,7 +187,7 @@ namespace GUIMagazzino
             this.Controls.Add(this.btnBack);
             this.Controls.Add(this.btnNext);
             this.Name = "FrmEntryDialogWizard";
-            this.Load += new System.EventHandler(this.FrmEntryDialog_Load);
+            this.Load += new System.EventHandler(this.FrmEntryDialogWizard_Load);
             this.Controls.SetChildIndex(this.tabControl1, 0);
             this.Controls.SetChildIndex(this.btnStampa, 0);
             this.Controls.SetChildIndex(this.btnSalva, 0);

@@ -98,7 +98,7 @@ namespace GUIMagazzino
       /// Wired to the form's Load event. The DesignMode guard keeps the designer from adding
       /// columns. Names and headers are paired by position, e.g. "eseanno" is shown as "Anno".
       /// </summary>
-      private void FrmCountries_Load(object sender, EventArgs e)
+      private void FrmFinancialYears_Load(object sender, EventArgs e)
       {
          // Ad ogni caricamento setto
          if (!this.DesignMode)
@@ -281,7 +281,7 @@ namespace GUIMagazzino
          this.ToolReportVisible = true;
          this.ToolRestoreVisible = true;
          this.ToolSelectVisible = true;
-         this.Load += new System.EventHandler(this.FrmCountries_Load);
+         this.Load += new System.EventHandler(this.FrmFinancialYears_Load);
          this.CSgroupBox1.ResumeLayout(false);
          this.splitContainer1.Panel2.ResumeLayout(false);
          this.splitContainer1.ResumeLayout(false);

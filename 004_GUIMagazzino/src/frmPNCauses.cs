@@ -103,7 +103,7 @@ namespace GUIMagazzino
         /// <summary>
         /// Names and headers are paired by position, so "caudescr" is shown as "Descrizione".
         /// </summary>
-        private void FrmCountries_Load(object sender, EventArgs e)
+        private void FrmPNCauses_Load(object sender, EventArgs e)
         {
             // Ad ogni caricamento setto
             if (!this.DesignMode)
@@ -310,7 +310,7 @@ namespace GUIMagazzino
            this.ToolReportVisible = true;
            this.ToolRestoreVisible = true;
            this.ToolSelectVisible = true;
-           this.Load += new System.EventHandler(this.FrmCountries_Load);
+           this.Load += new System.EventHandler(this.FrmPNCauses_Load);
            this.CSgroupBox1.ResumeLayout(false);
            this.splitContainer1.Panel1.ResumeLayout(false);
            this.splitContainer1.Panel1.PerformLayout();

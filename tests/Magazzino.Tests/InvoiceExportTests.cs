@@ -186,7 +186,7 @@ namespace Magazzino.Tests
         [Fact]
         public void ExportedInvoiceHoldsHeaderLinesAndVatSummary()
         {
-            Run(Invoice("RSSMRA80A01H501U", 30, 31), "button1_Click_1", null, EventArgs.Empty);
+            Run(Invoice("RSSMRA80A01H501U", 30, 31), "btnExportXmlPA_Click", null, EventArgs.Empty);
 
             Assert.Null(m_Message);
             XDocument xml = XDocument.Load(Path.Combine(m_Folder, "FattPA_7.xml"));
@@ -205,7 +205,7 @@ namespace Magazzino.Tests
         [Fact]
         public void InvoiceWithoutBuyerTaxCodeIsReportedAndNotWritten()
         {
-            Run(Invoice("", 61), "button1_Click_1", null, EventArgs.Empty);
+            Run(Invoice("", 61), "btnExportXmlPA_Click", null, EventArgs.Empty);
 
             Assert.StartsWith("Error:", m_Message);
             Assert.Contains("codice fiscale del cessionario obbligatori", m_Message);
