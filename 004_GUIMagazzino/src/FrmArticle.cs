@@ -206,16 +206,16 @@ namespace GUIMagazzino {
         #region Event
         private void btnCercaFornitore_Click(object sender, EventArgs e)
 		{
-			FrmSupplierSearch frmSerc = new FrmSupplierSearch();
-			csCommonGui.ShowSearchForm(frmSerc, SingleTonInstance.BusinessManager.Suppliers);
+			FrmSupplierSearch frmSearch = new FrmSupplierSearch();
+			csCommonGui.ShowSearchForm(frmSearch, SingleTonInstance.BusinessManager.Suppliers);
 			// An empty code means nothing was picked. The list is reloaded first so that a
 			// supplier added in the search form can be selected. The reload clears the selection
 			// and txtCodForn, so SelectedValue must be set after it.
-			if (frmSerc.SupplierCode != "") {
+			if (frmSearch.SupplierCode != "") {
 				SetSuppliersToCombo();
-				this.cboFornitore.SelectedValue = frmSerc.SupplierCode;
+				this.cboFornitore.SelectedValue = frmSearch.SupplierCode;
 			}
-			frmSerc.Close();
+			frmSearch.Close();
 		}
 
 		protected void SetIvaCodesToCombo()
@@ -661,36 +661,36 @@ namespace GUIMagazzino {
 
 		private void btnCercaUnitaDiMisura_Click(object sender, EventArgs e)
 		{
-			FrmUnityOfMeasureSearch frmSerc = new FrmUnityOfMeasureSearch();
-			csCommonGui.ShowSearchForm(frmSerc, SingleTonInstance.BusinessManager.UnityOfMeasures);
-			if (frmSerc.UnityOfMeasureCode != "" || frmSerc.UnityOfMeasureDescr != "") { 
+			FrmUnityOfMeasureSearch frmSearch = new FrmUnityOfMeasureSearch();
+			csCommonGui.ShowSearchForm(frmSearch, SingleTonInstance.BusinessManager.UnityOfMeasures);
+			if (frmSearch.UnityOfMeasureCode != "" || frmSearch.UnityOfMeasureDescr != "") { 
 				SetUnityOfMeasureToCombo();
-				this.cboUnityOfMeasure.SelectedValue = frmSerc.UnityOfMeasureCode;
+				this.cboUnityOfMeasure.SelectedValue = frmSearch.UnityOfMeasureCode;
 			}
-			frmSerc.Close();
+			frmSearch.Close();
 		}
 
 		private void btnCercaCodiciIva_Click(object sender, EventArgs e)
 		{
-			FrmIvaCodeSearch frmSerc = new FrmIvaCodeSearch();
-			csCommonGui.ShowSearchForm(frmSerc, SingleTonInstance.BusinessManager.IvaCodes);
-			if (frmSerc.IvaCodesCode != "" || frmSerc.IvaCodesDescr != "") {
+			FrmIvaCodeSearch frmSearch = new FrmIvaCodeSearch();
+			csCommonGui.ShowSearchForm(frmSearch, SingleTonInstance.BusinessManager.IvaCodes);
+			if (frmSearch.IvaCodesCode != "" || frmSearch.IvaCodesDescr != "") {
 				SetIvaCodesToCombo();
-				this.cboTipoIva.SelectedValue = frmSerc.IvaCodesCode;
+				this.cboTipoIva.SelectedValue = frmSearch.IvaCodesCode;
 			}
-			frmSerc.Close();
+			frmSearch.Close();
 		}
 
 		private void btnCercaParProd_Click(object sender, EventArgs e)
 		{
-			FrmParameterProductSearch frmSerc = new FrmParameterProductSearch();
-			frmSerc.Init(SingleTonInstance.BusinessManager.ParameterProducts);
-			frmSerc.BeforeContentShow();
-			Common.ShowWindow(frmSerc);
+			FrmParameterProductSearch frmSearch = new FrmParameterProductSearch();
+			frmSearch.Init(SingleTonInstance.BusinessManager.ParameterProducts);
+			frmSearch.BeforeContentShow();
+			Common.ShowWindow(frmSearch);
 			// Rebuilding the grid creates fresh empty cells, so values picked and not yet saved
 			// are lost. Stored values come back only on the next LoadParameterProductDetailsXArt.
 			InitParameterProductDetailsXArt(this.dtgParameterProduct);
-			frmSerc.Close();
+			frmSearch.Close();
 		}
 
 		public override void OnNewEntry() {

@@ -80,7 +80,7 @@ namespace GUIMagazzino
 
 		#endregion
 
-		#region Evetns
+		#region Events
 
 		private void FrmArticleSearch_Load(object sender, System.EventArgs e)
 		{

@@ -180,12 +180,12 @@ namespace GUIMagazzino {
 			if(cboParameters.SelectedValue != null)
 			{
 				// Doubling single quotes keeps the code a valid literal in the filter expression.
-				DataTable dataDetaulParameter = BusinessMagazzino.SingleTonInstance.BusinessManager.DetailsParameterProducts.GetEntrys("CodParametroProd='" + cboParameters.SelectedValue.ToString().Replace("'", "''") + "'");
+				DataTable dataDetailParameter = BusinessMagazzino.SingleTonInstance.BusinessManager.DetailsParameterProducts.GetEntrys("CodParametroProd='" + cboParameters.SelectedValue.ToString().Replace("'", "''") + "'");
 				cboDettPar.ValueMember = "Codice";
 				cboDettPar.DisplayMember = "Descrizione";
 				// The detail list is rebuilt for each parameter and holds only non-cancelled
 				// details, sorted by description. No detail is preselected.
-				cboDettPar.DataSource = new DataView(dataDetaulParameter, "Annullato=0", "Descrizione", DataViewRowState.CurrentRows);
+				cboDettPar.DataSource = new DataView(dataDetailParameter, "Annullato=0", "Descrizione", DataViewRowState.CurrentRows);
 				cboDettPar.SelectedIndex = -1;
 			}
 		}

@@ -108,7 +108,7 @@ namespace GUIMagazzino
 
         #endregion
 
-        private BusinessMagazzino.AspettoBeni m_CsApettoBeni;
+        private BusinessMagazzino.AspettoBeni m_CsAspettoBeni;
         private System.Windows.Forms.TextBox txtDescrizione;
         private System.Windows.Forms.Label lblDescrizione;
         private Guid m_IdAspettoBene = Guid.Empty;

@@ -19,7 +19,7 @@ namespace GUIMagazzino
         public override void Init(BusinessMagazzino.BusinessTable table)
         {
             if (table is BusinessMagazzino.AspettoBeni)
-                this.m_CsApettoBeni = (BusinessMagazzino.AspettoBeni)table;
+                this.m_CsAspettoBeni = (BusinessMagazzino.AspettoBeni)table;
             base.Init(table);
         }
 
@@ -95,7 +95,7 @@ namespace GUIMagazzino
                 m_IdAspettoBene = Guid.NewGuid();
 
 
-            m_CsApettoBeni.InsertUpdate(m_DataEntry, m_IdAspettoBene,txtDescrizione.Text, chkPredefinito.Checked);
+            m_CsAspettoBeni.InsertUpdate(m_DataEntry, m_IdAspettoBene,txtDescrizione.Text, chkPredefinito.Checked);
                     
             base.OnSave();           
         }
@@ -104,7 +104,7 @@ namespace GUIMagazzino
         {
             // Only when no entry is held is a blank one fetched, so one already set is kept.
             if(m_DataEntry == null)
-                m_DataEntry = this.m_CsApettoBeni.GetEntry(Guid.Empty);
+                m_DataEntry = this.m_CsAspettoBeni.GetEntry(Guid.Empty);
             
             base.OnNewEntry();
         }

@@ -842,7 +842,7 @@ namespace GUIMagazzino
             {
                 // Posting continues past failures. Each failing document's nTFatClNDoc value is
                 // collected; for example, failures on 12 and 15 end the message with "12;15;".
-                List<string> faturePermanenteSenzaNumero = new List<string>();
+                List<string> fatturePermanentiSenzaNumero = new List<string>();
 
                 Boolean orig = theGrid.MultiSelect;
                 BusinessMagazzino.ManageDataEntry dataEntry = null;
@@ -860,12 +860,12 @@ namespace GUIMagazzino
                     }
                     catch
                     {
-                        faturePermanenteSenzaNumero.Add(dataEntry.DataEntryDataRow["nTFatClNDoc"].ToString() + ";");
+                        fatturePermanentiSenzaNumero.Add(dataEntry.DataEntryDataRow["nTFatClNDoc"].ToString() + ";");
                     }
                 }
-                if (faturePermanenteSenzaNumero.Count != 0)
+                if (fatturePermanentiSenzaNumero.Count != 0)
                 {
-                    string output = string.Concat(faturePermanenteSenzaNumero.ToArray());
+                    string output = string.Concat(fatturePermanentiSenzaNumero.ToArray());
                     MessageBox.Show("ATTENZIONE! NON Sono state contabilizzate le seguenti fatture: " + output, "Operazione completata");
 
                 }

@@ -106,9 +106,9 @@ namespace GUIMagazzino
             
             // Starts from the DBNull text and becomes "True" or "False" only when Nuovi or
             // Effettivi is checked. Entrambi leaves the DBNull text.
-            string theClieteNuovo = System.DBNull.Value.ToString();
-            if (rbCliNuovi.Checked) theClieteNuovo = "True";
-            else if (rbCliEff.Checked) theClieteNuovo = "False";
+            string theClienteNuovo = System.DBNull.Value.ToString();
+            if (rbCliNuovi.Checked) theClienteNuovo = "True";
+            else if (rbCliEff.Checked) theClienteNuovo = "False";
            
             SelectQueryBuilder theFilter = new SelectQueryBuilder();
 			theFilter.SelectFromTable(m_Table.TableName);
@@ -121,7 +121,7 @@ namespace GUIMagazzino
             theFilter.AddWhere(new WhereClause("PIva", Comparison.Like, txtPartitaIva.Text));
             theFilter.AddWhere(new WhereClause("Citta", Comparison.Like, cboLocalita.Text));
             theFilter.AddWhere(new WhereClause("Provincia", Comparison.Equals, theAnnullato));
-            theFilter.AddWhere(new WhereClause("bClienteNuovo", Comparison.Equals, theClieteNuovo));
+            theFilter.AddWhere(new WhereClause("bClienteNuovo", Comparison.Equals, theClienteNuovo));
 
             // The Annullato clause is added only when Entrambi is not checked. The default radio
             // is Non annullati.

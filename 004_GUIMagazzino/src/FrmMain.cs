@@ -150,18 +150,18 @@ namespace GUIMagazzino
         private string[] SubDirectoryDocumentType = new String[] {"Offerta Cliente", "Ordine Cliente", "Fattura Cliente", "Nota di credito Cliente", "Movimenti Cliente", "Offerta Fornitore", "Ordine Fornitore", "Fattura Fornitore", "Movimenti Fornitore","Prima Nota" };
 
         /// <summary>
-        /// The login name passed here goes to the login dialog. InizializeFrmMain must finish
+        /// The login name passed here goes to the login dialog. InitializeFrmMain must finish
         /// before FrmMain_Load, which reads the login result and runs the trial check.
         /// </summary>
         public FrmMain(String user)
         {
-            InizializeFrmMain(user);
+            InitializeFrmMain(user);
             FrmMain_Load();
         }
 
         public FrmMain()
         {
-            InizializeFrmMain(String.Empty);
+            InitializeFrmMain(String.Empty);
             FrmMain_Load();
         }
         /// <summary>
@@ -169,7 +169,7 @@ namespace GUIMagazzino
         /// </summary>
         public bool Closed = false;
 
-        public void InizializeFrmMain(String user)
+        public void InitializeFrmMain(String user)
         { 
             bool newFile = false;
             // With no Configuration.xml, the installer runs and this thread blocks until it exits.
@@ -1232,7 +1232,7 @@ namespace GUIMagazzino
         }
 
         /// <summary>
-        /// This runs from the constructors after InizializeFrmMain, not from the Load event, so the
+        /// This runs from the constructors after InitializeFrmMain, not from the Load event, so the
         /// login result and the trial check are settled before the window is returned to the
         /// caller.
         /// </summary>

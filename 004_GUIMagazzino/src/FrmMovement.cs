@@ -644,9 +644,9 @@ namespace GUIMagazzino
                 GetEntrys(m_Transaction, "CodCausale='" + this.m_MovCause + "'");
             // Both the current cause and its associated cause must exist. An empty result throws
             // here and rolls back the whole save.
-            string causeAssocited = dt.Rows[0]["CausaleAssociata"].ToString();
+            string causeAssociated = dt.Rows[0]["CausaleAssociata"].ToString();
             dt = BusinessMagazzino.SingleTonInstance.BusinessManager.WarehouseCauses.
-                GetEntrys(m_Transaction, "CodCausale='" + causeAssocited + "'");
+                GetEntrys(m_Transaction, "CodCausale='" + causeAssociated + "'");
 
             Guid IdDoc = Guid.NewGuid();
             int sign = Convert.ToInt32(dt.Rows[0]["Segno"]);
@@ -658,7 +658,7 @@ namespace GUIMagazzino
             movDetails = BusinessMagazzino.SingleTonInstance.BusinessManager.Movements.
                 GetEntry(m_Transaction, new Object[] { IdDoc });
             m_CsMovement.InsertUpdate(
-                movDetails, IdDoc, DateTime.Today, causeAssocited,
+                movDetails, IdDoc, DateTime.Today, causeAssociated,
                 sign, m_CodOwner, m_MovWarehouse, m_MovOwner.GetDescription(),
                 Convert.ToDecimal(numScontoPerc.Value), 0m,
                 Convert.ToDecimal(lblQtaTot.Text), Convert.ToDecimal(lblPrezzoLordo.Text),

@@ -26,7 +26,7 @@ namespace GUIMagazzino
 
         #region ROUTINE FORM
 
-        #region Costructor
+        #region Constructor
         /// <summary>
         /// Il costruttore della classe
         /// </summary>

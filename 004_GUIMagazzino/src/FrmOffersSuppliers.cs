@@ -54,20 +54,20 @@ namespace GUIMagazzino
 		/// </summary>
 		protected override void FilterValues()
 		{
-			string sanullato = string.Empty;
+			string sAnnullato = string.Empty;
 			if (rbNNAnnullato.Checked == true)
 			{
-				sanullato = "False";
+				sAnnullato = "False";
 			}
 			else if (rbAnnullati.Checked == true)
 			{
-				sanullato = "True";
+				sAnnullato = "True";
 			}
 
 			QueryBuilder.SelectQueryBuilder lSelectQueryBuilder = new QueryBuilder.SelectQueryBuilder();
 			lSelectQueryBuilder.SelectFromTable(m_Table.TableName);
 			lSelectQueryBuilder.SelectAllColumns();
-			lSelectQueryBuilder.AddWhere(new QueryBuilder.WhereClause("TOfferteFornitori.Annullato",  QueryBuilder.Comparison.Equals, sanullato));
+			lSelectQueryBuilder.AddWhere(new QueryBuilder.WhereClause("TOfferteFornitori.Annullato",  QueryBuilder.Comparison.Equals, sAnnullato));
 
 			if (dtpDataDal.Checked)
 			{

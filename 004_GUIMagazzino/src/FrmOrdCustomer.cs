@@ -179,16 +179,16 @@ namespace GUIMagazzino
                 if (dtpDataMovimento.Visible)
                     m_MovementDate = dtpDataMovimento.Value;
 
-                ManageDataEntry DataEntryHearder = null;
-                DataEntryHearder = BusinessMagazzino.SingleTonInstance.BusinessManager.OrdCustomers.GetEntry(m_Transaction, new object[] { m_IdOrder });
+                ManageDataEntry DataEntryHeader = null;
+                DataEntryHeader = BusinessMagazzino.SingleTonInstance.BusinessManager.OrdCustomers.GetEntry(m_Transaction, new object[] { m_IdOrder });
                 // txtNumero must hold an integer. Otherwise Convert throws inside the try and the
                 // transaction is rolled back.
-                m_CsOrders.InsertUpdate(DataEntryHearder, m_IdOrder, m_MovementDate, m_CodOwner,
+                m_CsOrders.InsertUpdate(DataEntryHeader, m_IdOrder, m_MovementDate, m_CodOwner,
                     m_MovementDate.Year.ToString(), serieOrd, Convert.ToInt32(txtNumero.Text),
                     txtNote.Text, Convert.ToDecimal(numScontoPerc.Value), Convert.ToDecimal(numSconto.Value), Convert.ToDecimal(lblQtaTot.Text),
                     Convert.ToDecimal(lblPrezzoLordo.Text), Convert.ToDecimal(lblPrezzoNetto.Text), numPrezzoFinale.Value, idDestination, idPayment, txtAttachment.Text, txtOggetto.Text, txtIntestazione.Text, txtPiedeDiPagina.Text);
-                DataEntryHearder.save();
-                DataEntryHearder.UnlockRecord();
+                DataEntryHeader.save();
+                DataEntryHeader.UnlockRecord();
 
                 // The year and series counter is advanced only on the first save and inside the
                 // same transaction, so the number and the counter commit or roll back together.
@@ -227,7 +227,7 @@ namespace GUIMagazzino
 
                 m_Transaction.Commit();
                 // The current entry is replaced only after the commit has succeeded.
-                m_DataEntry = DataEntryHearder;
+                m_DataEntry = DataEntryHeader;
 
                 LoadDetails();
             }

@@ -14,7 +14,7 @@ namespace GUIMagazzino
 		private TextBox txtDescrizione;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.NumericUpDown numIntCasualiPrimaNota;
+		private System.Windows.Forms.NumericUpDown numIntCausaliPrimaNota;
 		/// <summary>
 		/// -1 means no number yet; OnSave then takes it from the numeric box.
 		/// </summary>
@@ -47,7 +47,7 @@ namespace GUIMagazzino
 		/// </summary>
 		public override void ResetPrimaryKeyData()
 		{
-			numIntCasualiPrimaNota.Enabled = true;
+			numIntCausaliPrimaNota.Enabled = true;
 			m_IdOwnerPNCause = -1;
 			this.m_DataEntry = null;
 			this.OnNewEntry();
@@ -58,13 +58,13 @@ namespace GUIMagazzino
 			DataRow dataRow = dataEntry.DataEntryDataRow;
 			m_IdOwnerPNCause = ((int)dataRow["ID_IntestatariCausaliPN"]);
 			txtDescrizione.Text = dataRow["Descrizione"].ToString();
-			numIntCasualiPrimaNota.Enabled=false;
+			numIntCausaliPrimaNota.Enabled=false;
 			base.LoadData(dataEntry);
 		}
 
 		protected override bool OnFinalValidate()
 		{
-			Control[] arrayControl = new Control[]{this.numIntCasualiPrimaNota,
+			Control[] arrayControl = new Control[]{this.numIntCausaliPrimaNota,
 												  this.txtDescrizione};
 
 			for (int index = 0; index < arrayControl.Length; index++)
@@ -81,11 +81,11 @@ namespace GUIMagazzino
 			// when ID 12 exists fails.
 			if (!m_IsEntryModifyMode)
 			{
-				DataTable dt = SingleTonInstance.BusinessManager.OwnerPNCauses.GetEntrys("ID_IntestatariCausaliPN=" + this.numIntCasualiPrimaNota.Value);
+				DataTable dt = SingleTonInstance.BusinessManager.OwnerPNCauses.GetEntrys("ID_IntestatariCausaliPN=" + this.numIntCausaliPrimaNota.Value);
 
 				if (dt.Rows.Count > 0)
 				{
-					csCommonGui.ShowBalloon(numIntCasualiPrimaNota, "Il numero intestatario specificato esiste già nel database.");
+					csCommonGui.ShowBalloon(numIntCausaliPrimaNota, "Il numero intestatario specificato esiste già nel database.");
 					return false;
 				}
 			}
@@ -98,12 +98,12 @@ namespace GUIMagazzino
 			if (m_IdOwnerPNCause == -1)
 			{
 				// The box allows 0 to 1000000, so the cast to int cannot overflow.
-				m_IdOwnerPNCause = (int)numIntCasualiPrimaNota.Value;
+				m_IdOwnerPNCause = (int)numIntCausaliPrimaNota.Value;
 			}
 
 			m_CsOwnerPNCauses.InsertUpdate(m_DataEntry ,m_IdOwnerPNCause,txtDescrizione.Text);
 			// After saving, later saves reuse the same ID.
-			numIntCasualiPrimaNota.Enabled=false;
+			numIntCausaliPrimaNota.Enabled=false;
 			base.OnSave();
 		}
 
@@ -138,15 +138,15 @@ namespace GUIMagazzino
 			this.txtDescrizione = new System.Windows.Forms.TextBox();
 			this.label1 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
-			this.numIntCasualiPrimaNota = new System.Windows.Forms.NumericUpDown();
+			this.numIntCausaliPrimaNota = new System.Windows.Forms.NumericUpDown();
 			this.tabPage1.SuspendLayout();
 			this.tabControl1.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.numIntCasualiPrimaNota)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.numIntCausaliPrimaNota)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// tabPage1
 			// 
-			this.tabPage1.Controls.Add(this.numIntCasualiPrimaNota);
+			this.tabPage1.Controls.Add(this.numIntCausaliPrimaNota);
 			this.tabPage1.Controls.Add(this.txtDescrizione);
 			this.tabPage1.Controls.Add(this.label1);
 			this.tabPage1.Controls.Add(this.label2);
@@ -198,18 +198,18 @@ namespace GUIMagazzino
 			this.label2.TabIndex = 19;
 			this.label2.Text = "*Numero:";
 			// 
-			// numIntCasualiPrimaNota
+			// numIntCausaliPrimaNota
 			// 
-			this.numIntCasualiPrimaNota.Location = new System.Drawing.Point(107, 17);
-			this.numIntCasualiPrimaNota.Maximum = new decimal(new int[] {
+			this.numIntCausaliPrimaNota.Location = new System.Drawing.Point(107, 17);
+			this.numIntCausaliPrimaNota.Maximum = new decimal(new int[] {
             1000000,
             0,
             0,
             0});
-			this.numIntCasualiPrimaNota.Name = "numIntCasualiPrimaNota";
-			this.numIntCasualiPrimaNota.Size = new System.Drawing.Size(91, 20);
-			this.numIntCasualiPrimaNota.TabIndex = 21;
-			this.numIntCasualiPrimaNota.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.numIntCausaliPrimaNota.Name = "numIntCausaliPrimaNota";
+			this.numIntCausaliPrimaNota.Size = new System.Drawing.Size(91, 20);
+			this.numIntCausaliPrimaNota.TabIndex = 21;
+			this.numIntCausaliPrimaNota.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			// 
 			// FrmOwnerPNCause
 			// 
@@ -221,7 +221,7 @@ namespace GUIMagazzino
 			this.tabPage1.ResumeLayout(false);
 			this.tabPage1.PerformLayout();
 			this.tabControl1.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.numIntCasualiPrimaNota)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.numIntCausaliPrimaNota)).EndInit();
 			this.ResumeLayout(false);
 
 		}

@@ -133,7 +133,7 @@ namespace GUIMagazzino
 			}
 		}
 		
-		#endregion Privare Methods
+		#endregion Private Methods
 		// --------------------------------------------------------------------------------
 		#region Dispose method
 

@@ -123,7 +123,7 @@ namespace GUIMagazzino
 			}
 		}
 		
-		#endregion Privare Methods
+		#endregion Private Methods
 		// --------------------------------------------------------------------------------
 		#region Dispose method
 

@@ -32,7 +32,7 @@ namespace GUIMagazzino
 {
     public class csCommonGui
     {
-        #region Varbili di classe
+        #region Variabili di classe
         private static TwainGui.MainFrame m_MainFrameTwain = null;
         private static FrmReport m_FrmReport = null;
         #endregion
