@@ -371,13 +371,13 @@ namespace CSGroupBoxControl
                 this._ImageOffsetY - _ExpandedImage.Width,
                 (_CaptionHeight - _ExpandedImage.Height) / 2);
                 // Magenta pixels become transparent, and this runs on every paint.
-                _CollapsedImage.MakeTransparent(Color.FromArgb(255, 0, 255));
+                _CollapsedImage.MakeTransparent(Color.Magenta);
                 g.DrawImage(_CollapsedImage, ptimage);
             }
             else
             {
                 Point ptimage = new Point(this.Width - _ImageOffsetY - _CollapsedImage.Width, (_CaptionHeight - _CollapsedImage.Height) / 2);
-                _ExpandedImage.MakeTransparent(Color.FromArgb(255, 0, 255));
+                _ExpandedImage.MakeTransparent(Color.Magenta);
                 g.DrawImage(_ExpandedImage, ptimage);
             }
         }

@@ -165,7 +165,7 @@ namespace GUIMagazzino
 			if (m_IdBankPN == Guid.Empty)
 				m_IdBankPN = Guid.NewGuid();
 
-			m_CsBanksPN.InsertUpdate(m_DataEntry, m_IdBankPN, (Guid)cboBanks.SelectedValue, txtNomeAgenzia.Text, txtDigit.Text, txtCINEur.Text, txtContoCorrente.Text, txtTelefono.Text, txtRiferimento.Text, Convert.ToDecimal(numImportoFido.Value), chkBloccoFido.Checked, true, Convert.ToDecimal(numSaldoIniziale.Value), cboSegnoSaldoIniziale.Text == "DARE", true);
+			m_CsBanksPN.InsertUpdate(m_DataEntry, m_IdBankPN, (Guid)cboBanks.SelectedValue, txtNomeAgenzia.Text, txtDigit.Text, txtCINEur.Text, txtContoCorrente.Text, txtTelefono.Text, txtRiferimento.Text, numImportoFido.Value, chkBloccoFido.Checked, true, numSaldoIniziale.Value, cboSegnoSaldoIniziale.Text == "DARE", true);
 
 			base.OnSave();
 		}

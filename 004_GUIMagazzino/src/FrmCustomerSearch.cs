@@ -81,7 +81,7 @@ namespace GUIMagazzino
             DataGridViewRow row = gridRows[0];
             // Reloads the customer from the business table by CodCliente instead of reading the
             // grid cells.
-            ManageDataEntry myEntry = ((BusinessTable)SingleTonInstance.BusinessManager.Customers).GetEntry(false, new object[] { row.Cells["CodCliente"].Value });
+            ManageDataEntry myEntry = SingleTonInstance.BusinessManager.Customers.GetEntry(false, new object[] { row.Cells["CodCliente"].Value });
             DataRow dr = myEntry.DataEntryDataRow;
             m_CustomerCode = dr["CodCliente"].ToString();
             // Surname and name are joined with one space, e.g. "Bianchi" and "Mario" give "Bianchi

@@ -140,7 +140,7 @@ namespace GUIMagazzino
         protected override ManageDataEntry GetManageDataEntry(DataGridViewRow gridRow)
 		{
 			//Ottengo ManageDataEntry da CostumerCode
-            ManageDataEntry theEntry = ((BusinessTable)SingleTonInstance.BusinessManager.Customers).GetEntry(new object[] { gridRow.Cells["CodCliente"].Value });
+            ManageDataEntry theEntry = SingleTonInstance.BusinessManager.Customers.GetEntry(new object[] { gridRow.Cells["CodCliente"].Value });
 			return theEntry;
 		}
 

@@ -148,7 +148,7 @@ namespace GUIMagazzino
         }
         protected override ManageDataEntry GetManageDataEntry(DataGridViewRow gridRow)
         {
-            return ((BusinessTable)SingleTonInstance.BusinessManager.ExpiryDocPaymentsPN).GetEntry(
+            return SingleTonInstance.BusinessManager.ExpiryDocPaymentsPN.GetEntry(
                 new object[] { gridRow.Cells["gCodScadenzeDocPag"].Value });
         }
         protected override System.Data.DataRow GetDataRow(DataGridViewRow gridRow)

@@ -260,8 +260,8 @@ namespace GUIMagazzino
                                                 cSerie,
                                                 Convert.ToInt32(txtNumero.Text),
                                                 txtNote.Text,
-                                                Convert.ToDecimal(numScontoPerc.Value),
-                                                Convert.ToDecimal(numSconto.Value),
+                                                numScontoPerc.Value,
+                                                numSconto.Value,
                                                 Convert.ToDecimal(lblQtaTot.Text),
                                                 Convert.ToDecimal(lblPrezzoLordo.Text),
                                                 Convert.ToDecimal(lblPrezzoNetto.Text),
@@ -445,12 +445,12 @@ namespace GUIMagazzino
             if (this.m_cTFatClTipo == "F")
             {
                 documentTypeCause = " - Fatt. di vendita: ";
-                documentTypeCauseSignal = 1;
+                documentTypeCauseSignal = Constants.C_SIGNPOSITIVE;
             }
             else
             {
                 documentTypeCause = " - Nota di credito \\ vendita: ";
-                documentTypeCauseSignal = -1;
+                documentTypeCauseSignal = Constants.C_SIGNNEGATIVE;
             }
             mngSingleRow = SingleTonInstance.BusinessManager.RegistrationsPN.GetEntry(m_Transaction, new object[] { gRegistrazione });
             SingleTonInstance.BusinessManager.RegistrationsPN.InsertUpdate(mngSingleRow,

@@ -189,7 +189,7 @@ namespace GUIMagazzino
                 ManageDataEntry RowData = SingleTonInstance.BusinessManager.FattSuppliers.GetEntry(m_Transaction, m_IdFattSupplier);
                 m_CsFattSupplier.InsertUpdate(RowData, m_IdFattSupplier, m_MovementDate, m_CodOwner,
                                               m_MovementDate.Year.ToString(), sCodSerie, Convert.ToInt32(txtNumero.Text),
-                                              txtNote.Text, Convert.ToDecimal(numScontoPerc.Value),
+                                              txtNote.Text, numScontoPerc.Value,
                                               0,
                                               Convert.ToDecimal(lblQtaTot.Text), Convert.ToDecimal(lblPrezzoLordo.Text),
                                               Convert.ToDecimal(lblPrezzoNetto.Text), numPrezzoFinale.Value, Id_CodDestinazione,
@@ -303,12 +303,12 @@ namespace GUIMagazzino
             if (m_cTFatClTipo == "F")
             {
                 sTxtDescr = " - Fatt. di acquisto: ";
-                iSegno = 1;
+                iSegno = Constants.C_SIGNPOSITIVE;
             }
             else
             {
                 sTxtDescr = " - Nota di credito \\ acquisto: ";
-                iSegno = -1;
+                iSegno = Constants.C_SIGNNEGATIVE;
             }
 
             ManageDataEntry RowData = SingleTonInstance.BusinessManager.RegistrationsPN.GetEntry(m_Transaction, gRegCib);

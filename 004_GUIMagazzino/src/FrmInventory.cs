@@ -350,15 +350,15 @@ namespace GUIMagazzino
                         {
                             int sign;
                             if (qtaNew < qtaOld)
-                                sign = -1;
+                                sign = Constants.C_SIGNNEGATIVE;
                             else
-                                sign = 1;
+                                sign = Constants.C_SIGNPOSITIVE;
 
                             // qtaDiff ends up as qtaNew - qtaOld with its sign. Example: counted 7
                             // against stock 10 gives sign -1 and qtaDiff -3; counted 9 against 4
                             // gives +5.
                             qtaDiff = Math.Abs(qtaNew - qtaOld);
-                            if (sign == -1)
+                            if (sign == Constants.C_SIGNNEGATIVE)
                                 qtaDiff *= -1;
 
                             // Inserisco/Modifco i valori di giacenza a magazzino

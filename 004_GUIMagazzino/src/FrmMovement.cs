@@ -202,7 +202,7 @@ namespace GUIMagazzino
                 Boolean bBolleSingolaCausale = Convert.ToBoolean(conf.DataEntryDataRow["bBolleSingolaCausale"]);
                 if (!bBolleSingolaCausale)
                 {
-                    if (m_MovSign == -1)
+                    if (m_MovSign == Constants.C_SIGNNEGATIVE)
                         cboSerie.DataSource = new DataView(
                             SingleTonInstance.BusinessManager.NmrDoc.GetEntrys(
                             null,
@@ -210,7 +210,7 @@ namespace GUIMagazzino
                             "' AND lNmrDocBScarico=1 GROUP BY cNmrDocSerie,cNmrDocAnno",
                             "cNmrDocSerie,cNmrDocAnno"),
                             "", "cNmrDocSerie", DataViewRowState.CurrentRows);
-                    else if (m_MovSign == 1)
+                    else if (m_MovSign == Constants.C_SIGNPOSITIVE)
                         cboSerie.DataSource = new DataView(
                             SingleTonInstance.BusinessManager.NmrDoc.GetEntrys(
                             null,
@@ -332,7 +332,7 @@ namespace GUIMagazzino
             chkSospeso.Checked = Convert.ToBoolean(dr["Chiuso"]);
             m_MovSign = Convert.ToInt32(dr["Segno"]);
             // The owner type is stored as a code and mapped back to the enum here.
-            m_MovOwner = (SharedMagazzino.DocumentOwner)(EnumExtensions.GetEnumFromCode<SharedMagazzino.DocumentOwner>(dr["TipoIntestatario"].ToString()));
+            m_MovOwner = EnumExtensions.GetEnumFromCode<SharedMagazzino.DocumentOwner>(dr["TipoIntestatario"].ToString());
             m_CodOwner = dr["CodiceIntestatario"].ToString();
             m_MovCause = dr["id_causale"].ToString();
             cboCausale.SelectedValue = m_MovCause;
@@ -447,8 +447,8 @@ namespace GUIMagazzino
                 m_CsMovement.InsertUpdate(
                     m, m_IdMovement, m_MovementDate, m_MovCause,
                     m_MovSign, m_MovWarehouse, m_CodOwner,
-                    m_MovOwner.GetDescription(), Convert.ToDecimal(this.numScontoPerc.Value),
-                    Convert.ToDecimal(numSconto.Value),
+                    m_MovOwner.GetDescription(), this.numScontoPerc.Value,
+                    numSconto.Value,
                     Convert.ToDecimal(lblQtaTot.Text), Convert.ToDecimal(lblPrezzoLordo.Text),
                     Convert.ToDecimal(lblPrezzoNetto.Text),
                     numPrezzoFinale.Value, txtNote.Text,
@@ -526,7 +526,7 @@ namespace GUIMagazzino
                     {
                         // For an unload the delta is negated. With 10 saved and now 7, -3 becomes
                         // +3, returning three units to the warehouse.
-                        if (m_MovSign == -1)
+                        if (m_MovSign == Constants.C_SIGNNEGATIVE)
                             qtaIncrement *= -1;
 
                         stockValue = BusinessMagazzino.SingleTonInstance.BusinessManager.
@@ -593,12 +593,12 @@ namespace GUIMagazzino
                 Boolean bBolleSingolaCausale = Convert.ToBoolean(conf.DataEntryDataRow["bBolleSingolaCausale"]);
                 if (!bBolleSingolaCausale)
                 {
-                    if (movSign == -1)
+                    if (movSign == Constants.C_SIGNNEGATIVE)
                         SqlHelper.ExecuteNonQuery(m_Transaction, CommandType.Text,
                             "UPDATE TbNmrDoc SET nNmrDocPKeyword=nNmrDocPKeyword+1 WHERE cNmrDocAnno=@Anno AND cNmrDocSerie=@Serie AND lNmrDocBScarico=1",
                             new SqlParameter("@Anno", m_MovementDate.Year.ToString()),
                             new SqlParameter("@Serie", this.cboSerie.SelectedValue.ToString()));
-                    else if (movSign == 1)
+                    else if (movSign == Constants.C_SIGNPOSITIVE)
                         SqlHelper.ExecuteNonQuery(m_Transaction, CommandType.Text,
                             "UPDATE TbNmrDoc SET nNmrDocPKeyword=nNmrDocPKeyword+1 WHERE cNmrDocAnno=@Anno AND cNmrDocSerie=@Serie AND lNmrDocBCarico=1",
                             new SqlParameter("@Anno", m_MovementDate.Year.ToString()),
@@ -660,7 +660,7 @@ namespace GUIMagazzino
             m_CsMovement.InsertUpdate(
                 movDetails, IdDoc, DateTime.Today, causeAssociated,
                 sign, m_CodOwner, m_MovWarehouse, m_MovOwner.GetDescription(),
-                Convert.ToDecimal(numScontoPerc.Value), 0m,
+                numScontoPerc.Value, 0m,
                 Convert.ToDecimal(lblQtaTot.Text), Convert.ToDecimal(lblPrezzoLordo.Text),
                 Convert.ToDecimal(lblPrezzoNetto.Text),
                 numPrezzoFinale.Value, txtNote.Text,
@@ -717,7 +717,7 @@ namespace GUIMagazzino
                 if (movMateriale && dr["cDTipoRiga"].ToString()=="A")
                 {
                     // Stock here is changed in the owner's warehouse, not in m_MovWarehouse.
-                    if (sign == -1)
+                    if (sign == Constants.C_SIGNNEGATIVE)
                         qta *= -1;
 
                     stockValue = BusinessMagazzino.SingleTonInstance.BusinessManager.
@@ -753,14 +753,14 @@ namespace GUIMagazzino
                 Boolean bBolleSingolaCausale = Convert.ToBoolean(conf.DataEntryDataRow["bBolleSingolaCausale"]);
                 if (!bBolleSingolaCausale)
                 {
-                    if (movSign == -1)
+                    if (movSign == Constants.C_SIGNNEGATIVE)
                     {
                         DataTable dt = SingleTonInstance.BusinessManager.NmrDoc.GetEntrys(m_Transaction, 
                             "cNmrDocAnno='" + anno +
                             "' AND cNmrDocSerie='" + serie + "' AND lNmrDocBScarico=1");
                         return (Convert.ToInt32(dt.Rows[0]["nNmrDocPKeyword"]) + 1).ToString();
                     }
-                    else if (movSign == 1)
+                    else if (movSign == Constants.C_SIGNPOSITIVE)
                     {
                         DataTable dt = SingleTonInstance.BusinessManager.NmrDoc.GetEntrys(m_Transaction, 
                             "cNmrDocAnno='" + anno +
@@ -894,9 +894,9 @@ namespace GUIMagazzino
             txtMagazzino.Text=drMagaz["Descrizione"].ToString();
             
             // A sign other than 1 or -1 leaves the label text unchanged.
-            if (m_MovSign == 1)
+            if (m_MovSign == Constants.C_SIGNPOSITIVE)
                 lblSegno.Text = "Carico";
-            else if (m_MovSign == -1)
+            else if (m_MovSign == Constants.C_SIGNNEGATIVE)
                 lblSegno.Text = "Scarico";
 
             showPanel(m_MovOwner);

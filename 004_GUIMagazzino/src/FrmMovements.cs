@@ -779,7 +779,7 @@ namespace GUIMagazzino
                 {
                     // A cause with sign -1 flips the change. With the 5-unit example, -5 becomes
                     // +5, so the removal gives back what the movement took out.
-                    if (segno == -1) cambiamento = cambiamento * -1; //è il contrario in caso di rimozione della bolla
+                    if (segno == Constants.C_SIGNNEGATIVE) cambiamento = cambiamento * -1; //è il contrario in caso di rimozione della bolla
 
                     // The stock record is keyed by article and the movement's warehouse. It is
                     // saved and then unlocked, in that order.

@@ -226,7 +226,7 @@ namespace GUIMagazzino
                 // numeric, Convert.ToInt32 throws and the transaction is rolled back.
                 m_CsOffer.InsertUpdate(dataEntryTmp, m_IdOffer,m_MovementDate, txtOggetto.Text, txtIntestazione.Text,
                             txtPiedeDiPagina.Text, m_CodOwner,
-                            Convert.ToDecimal(numScontoPerc.Value), 0, Convert.ToDecimal(lblQtaTot.Text),
+                            numScontoPerc.Value, 0, Convert.ToDecimal(lblQtaTot.Text),
                             Convert.ToDecimal(lblPrezzoLordo.Text), Convert.ToDecimal(lblPrezzoNetto.Text),
                             numPrezzoFinale.Value, txtNote.Text, suspend, m_MovementDate.Year.ToString(), cTOffCliSerie, Convert.ToInt32(txtNumero.Text),
                             CodDestinazione, Id_Pagamento, txtAttachment.Text);

@@ -185,7 +185,7 @@ namespace GUIMagazzino
                 // transaction is rolled back.
                 m_CsOrders.InsertUpdate(DataEntryHeader, m_IdOrder, m_MovementDate, m_CodOwner,
                     m_MovementDate.Year.ToString(), serieOrd, Convert.ToInt32(txtNumero.Text),
-                    txtNote.Text, Convert.ToDecimal(numScontoPerc.Value), Convert.ToDecimal(numSconto.Value), Convert.ToDecimal(lblQtaTot.Text),
+                    txtNote.Text, numScontoPerc.Value, numSconto.Value, Convert.ToDecimal(lblQtaTot.Text),
                     Convert.ToDecimal(lblPrezzoLordo.Text), Convert.ToDecimal(lblPrezzoNetto.Text), numPrezzoFinale.Value, idDestination, idPayment, txtAttachment.Text, txtOggetto.Text, txtIntestazione.Text, txtPiedeDiPagina.Text);
                 DataEntryHeader.save();
                 DataEntryHeader.UnlockRecord();

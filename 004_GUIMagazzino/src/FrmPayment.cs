@@ -347,7 +347,7 @@ namespace GUIMagazzino
     private void btnGeneraCod_Click(object sender, EventArgs e)
     {
       // The code is built only while it is editable; with a count of 12 it becomes "CPA12".
-      if (txtCodicePag.Enabled) txtCodicePag.Text = "CPA" + ((BusinessTable)m_Payments).GetCountValue().ToString();
+      if (txtCodicePag.Enabled) txtCodicePag.Text = "CPA" + m_Payments.GetCountValue().ToString();
     }
 
     private void chkCoordinate_CheckedChanged(object sender, EventArgs e)

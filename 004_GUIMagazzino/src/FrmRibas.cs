@@ -147,14 +147,14 @@ namespace GUIMagazzino
         {
 
             BusinessMagazzino.ManageDataEntry dataEntry = GetManageDataEntry(gridRow);
-            this.ShowFormDetailOnModify((FrmEntryDialog)(new FrmRiba()), (BusinessTable)BusinessMagazzino.SingleTonInstance.BusinessManager.Riba);
+            this.ShowFormDetailOnModify(new FrmRiba(), BusinessMagazzino.SingleTonInstance.BusinessManager.Riba);
         }
 
         protected override BusinessMagazzino.ManageDataEntry GetManageDataEntry(System.Windows.Forms.DataGridViewRow gridRow)
         {
             // The entry is looked up by the grid's gRiba cell, so that column must be present in
             // the grid source even though it is not listed among the visible columns.
-            return ((BusinessTable)BusinessMagazzino.SingleTonInstance.BusinessManager.Riba).GetEntry(new object[] { gridRow.Cells["gRiba"].Value });
+            return BusinessMagazzino.SingleTonInstance.BusinessManager.Riba.GetEntry(new object[] { gridRow.Cells["gRiba"].Value });
         }
 
         protected override System.Data.DataRow GetDataRow(System.Windows.Forms.DataGridViewRow gridRow)

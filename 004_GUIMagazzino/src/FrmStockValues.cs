@@ -106,7 +106,7 @@ namespace GUIMagazzino
             // Only suppliers that are not cancelled are listed, sorted by RagSoc. Setting the
             // index to -1 leaves no supplier selected, and the change handler returns while
             // m_Table is null.
-            cboFornitore.DataSource = new DataView(((BusinessTable)SingleTonInstance.BusinessManager.Suppliers).GetEntrys("Annullato=0"), "", "RagSoc", DataViewRowState.CurrentRows);
+            cboFornitore.DataSource = new DataView(SingleTonInstance.BusinessManager.Suppliers.GetEntrys("Annullato=0"), "", "RagSoc", DataViewRowState.CurrentRows);
             cboFornitore.DisplayMember = "RagSoc";
             cboFornitore.ValueMember = "CodForn";
             cboFornitore.SelectedIndex = -1;
@@ -114,7 +114,7 @@ namespace GUIMagazzino
 
         protected void setStoresToCombo()
         {
-            cboStores.DataSource = new DataView(((BusinessTable)SingleTonInstance.BusinessManager.Stores).GetEntrys("Annullato=0"), "", "Descrizione", DataViewRowState.CurrentRows);
+            cboStores.DataSource = new DataView(SingleTonInstance.BusinessManager.Stores.GetEntrys("Annullato=0"), "", "Descrizione", DataViewRowState.CurrentRows);
             cboStores.DisplayMember = "Descrizione";
             cboStores.ValueMember = "CodMagazzino";
             cboStores.SelectedIndex = -1;
@@ -145,13 +145,13 @@ namespace GUIMagazzino
                 {
                     // Runs on every paint of the cell and looks up the article by the id the cell
                     // holds, drawing its description instead of the id.
-                    ManageDataEntry entry = ((BusinessTable)SingleTonInstance.BusinessManager.Articles).GetEntry(false, e.Value);
+                    ManageDataEntry entry = SingleTonInstance.BusinessManager.Articles.GetEntry(false, e.Value);
                     string description = entry.DataEntryDataRow["Descrizione"].ToString();
                     SharedMagazzino.Common.DrawStringInCell(theGrid, e, description);
                 }
                 else if (e.ColumnIndex == theGrid.Columns["MagazzinoLink"].Index)
                 {
-                    ManageDataEntry entry = ((BusinessTable)SingleTonInstance.BusinessManager.Stores).GetEntry(false, e.Value);
+                    ManageDataEntry entry = SingleTonInstance.BusinessManager.Stores.GetEntry(false, e.Value);
                     string description = entry.DataEntryDataRow["Descrizione"].ToString();
                     SharedMagazzino.Common.DrawStringInCell(theGrid, e, description);
                 }

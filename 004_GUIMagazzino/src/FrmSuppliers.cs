@@ -115,7 +115,7 @@ namespace GUIMagazzino
         protected override ManageDataEntry GetManageDataEntry(DataGridViewRow gridRow)
 		{
 			//Ottengo ManageDataEntry da CodForn
-            ManageDataEntry theEntry = ((BusinessTable)SingleTonInstance.BusinessManager.Suppliers).GetEntry(new object[] { gridRow.Cells["CodForn"].Value });
+            ManageDataEntry theEntry = SingleTonInstance.BusinessManager.Suppliers.GetEntry(new object[] { gridRow.Cells["CodForn"].Value });
 			return theEntry;
 		}
 

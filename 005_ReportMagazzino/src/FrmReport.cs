@@ -172,7 +172,7 @@ namespace ReportMagazzino
 		{
 				// The reports folder is read from configuration on every call, so a new value
 				// takes effect the next time a report is loaded.
-				ManageDataEntry manageDataEntry=((BusinessTable)businessManager.Configuration).GetEntry(false,new object[]{0});
+				ManageDataEntry manageDataEntry=businessManager.Configuration.GetEntry(false,new object[]{0});
 				// If the row has no "ReportsFolder" column, the DataRow indexer throws
 				// ArgumentException.
 				string	   reportsFolder=manageDataEntry.DataEntryDataRow["ReportsFolder"].ToString();
