@@ -23,7 +23,7 @@ namespace CSGroupBoxControl
             Standby
         }
 
-        private int _ImageOffsetY = 10;
+        private int _ImageOffset = 10;
         private int _CaptionHeight = 25;
         private int _CaptionCurveRadius = 7;
         private string _CaptionText = "CSGroupBox";
@@ -128,8 +128,8 @@ namespace CSGroupBoxControl
         {
             // This value is both the left inset of the caption text and the right inset of the
             // chevron.
-            get { return _ImageOffsetY; }
-            set { _ImageOffsetY = value; }
+            get { return _ImageOffset; }
+            set { _ImageOffset = value; }
         }
 
         /// <summary>
@@ -354,7 +354,7 @@ namespace CSGroupBoxControl
             new System.Drawing.Drawing2D.LinearGradientBrush(rectcaption, _CaptionLeftColor, _CaptionRightColor, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
             g.FillPath(linear, background);
             // Text starts ImageOffset pixels from the left and a fixed 7 pixels from the top.
-            DrawCaptionText(g, new RectangleF(_ImageOffsetY, 7, this.Width - _ImageOffsetY, _CaptionHeight), captioncolor);
+            DrawCaptionText(g, new RectangleF(_ImageOffset, 7, this.Width - _ImageOffset, _CaptionHeight), captioncolor);
         }
 
         /// <summary>
@@ -368,7 +368,7 @@ namespace CSGroupBoxControl
                 // dimensions. While expanded the collapse image is shown, and while collapsed the
                 // expand image.
                 Point ptimage = new Point(this.Width -
-                this._ImageOffsetY - _ExpandedImage.Width,
+                this._ImageOffset - _ExpandedImage.Width,
                 (_CaptionHeight - _ExpandedImage.Height) / 2);
                 // Magenta pixels become transparent, and this runs on every paint.
                 _CollapsedImage.MakeTransparent(Color.Magenta);
@@ -376,7 +376,7 @@ namespace CSGroupBoxControl
             }
             else
             {
-                Point ptimage = new Point(this.Width - _ImageOffsetY - _CollapsedImage.Width, (_CaptionHeight - _CollapsedImage.Height) / 2);
+                Point ptimage = new Point(this.Width - _ImageOffset - _CollapsedImage.Width, (_CaptionHeight - _CollapsedImage.Height) / 2);
                 _ExpandedImage.MakeTransparent(Color.Magenta);
                 g.DrawImage(_ExpandedImage, ptimage);
             }

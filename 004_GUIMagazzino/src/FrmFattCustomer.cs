@@ -437,7 +437,7 @@ namespace GUIMagazzino
             gCodEsercizio = csCommonGui.GetEsercizioDefault(m_Transaction);
 
             string documentTypeCause = "";
-            int documentTypeCauseSignal = 0;
+            int documentTypeCauseSign = 0;
 
             // Invoices post with sign +1 and credit notes with -1. A credit note whose final price
             // is 100 is recorded as -100, and its installments and RiBa rows are negated the same
@@ -445,12 +445,12 @@ namespace GUIMagazzino
             if (this.m_cTFatClTipo == "F")
             {
                 documentTypeCause = " - Fatt. di vendita: ";
-                documentTypeCauseSignal = Constants.C_SIGNPOSITIVE;
+                documentTypeCauseSign = Constants.C_SIGNPOSITIVE;
             }
             else
             {
                 documentTypeCause = " - Nota di credito \\ vendita: ";
-                documentTypeCauseSignal = Constants.C_SIGNNEGATIVE;
+                documentTypeCauseSign = Constants.C_SIGNNEGATIVE;
             }
             mngSingleRow = SingleTonInstance.BusinessManager.RegistrationsPN.GetEntry(m_Transaction, new object[] { gRegistrazione });
             SingleTonInstance.BusinessManager.RegistrationsPN.InsertUpdate(mngSingleRow,
@@ -461,7 +461,7 @@ namespace GUIMagazzino
                                                                             DateTime.Now,
                                                                             this.txtNumero.Text,
                                                                             this.txtCliRagSoc.Text + documentTypeCause + this.txtNumero.Text + " del " + this.dtpDataMovimento.Value.ToString("dd/MM/yyyy"),
-                                                                            this.numPrezzoFinale.Value * documentTypeCauseSignal,
+                                                                            this.numPrezzoFinale.Value * documentTypeCauseSign,
                                                                             gCodCliente,
                                                                             gIdCodArt,
                                                                             Convert.ToInt32(mngCausale.DataEntryDataRow["caudare"]),
@@ -490,7 +490,7 @@ namespace GUIMagazzino
 
                             SingleTonInstance.BusinessManager.ExpiryDocPaymentsPN.InsertUpdate(mngRataPN,
                                                                                                 gTrataPN,
-                                                                                                Convert.ToDecimal(row["nImporto"]) * documentTypeCauseSignal,
+                                                                                                Convert.ToDecimal(row["nImporto"]) * documentTypeCauseSign,
                                                                                                 Convert.ToBoolean(row["Annullato"]),
                                                                                                 gRegistrazione,
                                                                                                 Convert.ToDateTime(row["dDataDocPag"]),
@@ -533,7 +533,7 @@ namespace GUIMagazzino
                                                                                             DateTime.Now,
                                                                                             row["nNumDocPag"].ToString(),
                                                                                             this.txtCliRagSoc.Text + documentTypeCause + this.txtNumero.Text + " del " + this.dtpDataMovimento.Value.ToString("dd/MM/yyyy"),
-                                                                                            Convert.ToDecimal(row["nImporto"]) * documentTypeCauseSignal,
+                                                                                            Convert.ToDecimal(row["nImporto"]) * documentTypeCauseSign,
                                                                                             Convert.ToInt32(row["nNumDocPag"]),
                                                                                             csCommonGui.GetNumberOfValidRecords(m_DtDocPayments),
                                                                                             false,

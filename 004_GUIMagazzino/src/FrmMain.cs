@@ -581,7 +581,7 @@ namespace GUIMagazzino
             #endregion
 
             // Band 0 is the first band added, Anagrafiche.
-            m_ZOutlookBar.SelectBand(0);
+            m_ZOutlookBar.SelectBand(C_BAND_ANAGRAFICA_INDEX);
         }
 
         private Image LoadBarImage(string path)

@@ -698,18 +698,18 @@ namespace GUIMagazzino
         {
             dataEntry.deleteDataEntry(logical);
 
-            string m_IdMovement = dataEntry.DataEntryDataRow["CodMovimento"].ToString();
-            string m_MovWarehouse = dataEntry.DataEntryDataRow["id_magazzino"].ToString();
+            string idMovement = dataEntry.DataEntryDataRow["CodMovimento"].ToString();
+            string movWarehouse = dataEntry.DataEntryDataRow["id_magazzino"].ToString();
             string causale = dataEntry.DataEntryDataRow["id_causale"].ToString();
 
-            RemoveDetails(m_IdMovement, m_MovWarehouse, causale, logical);
+            RemoveDetails(idMovement, movWarehouse, causale, logical);
         }
 
         /// <summary>
         /// Reverses the stock effect of each detail row of a movement, then deletes that row with
         /// the same logical flag. If the cause code is not found, nothing is reversed or deleted.
         /// </summary>
-        public void RemoveDetails(String m_IdMovement, string m_MovWarehouse, String causale, bool logical)
+        public void RemoveDetails(String idMovement, string movWarehouse, String causale, bool logical)
         {
             DataRow myWarehouseCause;            
             DataTable dtTemp = SingleTonInstance.BusinessManager.WarehouseCauses.GetEntrys("CodCausale='" + causale.Replace("'", "''") + "'");
@@ -723,21 +723,21 @@ namespace GUIMagazzino
             ManageDataEntry myMovementsDetail = null;
             // The movement code has any surrounding braces trimmed and its quotes doubled before
             // it goes into the filter text.
-            DataTable m_GridItems = SingleTonInstance.BusinessManager.MovementsDetails.GetEntrys("Id_Movimento='" + m_IdMovement.ToString().Trim("{}".ToCharArray()).Replace("'", "''") + "'");
+            DataTable gridItems = SingleTonInstance.BusinessManager.MovementsDetails.GetEntrys("Id_Movimento='" + idMovement.ToString().Trim("{}".ToCharArray()).Replace("'", "''") + "'");
 
-            foreach (DataRow myRow in m_GridItems.Rows)
+            foreach (DataRow myRow in gridItems.Rows)
             {
                 Boolean isMaterialAsset = false;
                 decimal cambiamento = 0;
 
-                Guid m_ArticleId;
-                m_ArticleId = (Guid)new GuidConverter().ConvertFromString(myRow["Id_CodArticolo"].ToString());
+                Guid articleId;
+                articleId = (Guid)new GuidConverter().ConvertFromString(myRow["Id_CodArticolo"].ToString());
 
                 // The quantity after removal is taken as zero, so the change is minus the stored
                 // quantity. For example, a stored quantity of 5 gives a change of -5.
                 decimal dRowQty = 0;
                 cambiamento = dRowQty;
-                myMovementsDetail = SingleTonInstance.BusinessManager.MovementsDetails.GetEntry(new object[] { m_IdMovement,
+                myMovementsDetail = SingleTonInstance.BusinessManager.MovementsDetails.GetEntry(new object[] { idMovement,
                                                                                                                 Convert.ToInt32(myRow["Riga"])});
 
                 isMaterialAsset=myMovementsDetail.IsNewEntry;
@@ -764,7 +764,7 @@ namespace GUIMagazzino
                 // unlocked right after the read.
                 if (isMaterialAsset)
                 {
-                    ManageDataEntry myArticlesManager = SingleTonInstance.BusinessManager.Articles.GetEntry(new object[] { m_ArticleId });
+                    ManageDataEntry myArticlesManager = SingleTonInstance.BusinessManager.Articles.GetEntry(new object[] { articleId });
                     if (myArticlesManager.DataEntryDataRow["BeneMateriale"] != null &&
                         myArticlesManager.DataEntryDataRow["BeneMateriale"] != DBNull.Value &&
                         myArticlesManager.DataEntryDataRow["BeneMateriale"].ToString() != "")
@@ -783,8 +783,8 @@ namespace GUIMagazzino
 
                     // The stock record is keyed by article and the movement's warehouse. It is
                     // saved and then unlocked, in that order.
-                    ManageDataEntry warehouseStock = SingleTonInstance.BusinessManager.StockValues.GetEntry(new object[] { m_ArticleId, m_MovWarehouse });
-                    SingleTonInstance.BusinessManager.StockValues.InsertUpdate(null, false, warehouseStock, m_ArticleId, cambiamento, m_MovWarehouse);
+                    ManageDataEntry warehouseStock = SingleTonInstance.BusinessManager.StockValues.GetEntry(new object[] { articleId, movWarehouse });
+                    SingleTonInstance.BusinessManager.StockValues.InsertUpdate(null, false, warehouseStock, articleId, cambiamento, movWarehouse);
                     warehouseStock.save();
                     warehouseStock.UnlockRecord();
                 }

@@ -112,7 +112,7 @@ namespace GUIMagazzino
         #endregion
 
         #region GetRegistrazionePN
-        public static Guid GetRegistrazionePN(SqlTransaction m_Transaction, Guid gDocumento)
+        public static Guid GetRegistrazionePN(SqlTransaction transaction, Guid gDocumento)
         {
             try
             {
@@ -120,7 +120,7 @@ namespace GUIMagazzino
 
                 filtro = "regpadre='" + gDocumento.ToString().Trim("{}".ToCharArray()) + "' And Annullato=0";
 
-                DataTable dt = SingleTonInstance.BusinessManager.RegistrationsPN.GetEntrys(m_Transaction, filtro);
+                DataTable dt = SingleTonInstance.BusinessManager.RegistrationsPN.GetEntrys(transaction, filtro);
 
                 if (dt.Rows.Count > 0)
                 {
@@ -135,13 +135,13 @@ namespace GUIMagazzino
         }
         #endregion
         #region GetEsercizioDefault
-        public static Guid GetEsercizioDefault(SqlTransaction m_Transaction)
+        public static Guid GetEsercizioDefault(SqlTransaction transaction)
         {
             string filtro = "";
 
             filtro = "esedefault=1 And Annullato=0";
 
-            DataTable dt = SingleTonInstance.BusinessManager.FinancialYear.GetEntrys(m_Transaction, filtro);
+            DataTable dt = SingleTonInstance.BusinessManager.FinancialYear.GetEntrys(transaction, filtro);
 
             if (dt.Rows.Count > 0)
             {

@@ -46,13 +46,13 @@ namespace SharedMagazzino
         /// <summary>
         /// Use Showwindow(forms) isteade of forms.show it serves the positioning of form in the center of Screen
         /// </summary>
-        /// <param name="FrmEntryDialog"></param>
-        public static DialogResult ShowWindow(Form FrmEntryDialog)
+        /// <param name="form"></param>
+        public static DialogResult ShowWindow(Form form)
         {
             // Modal counterpart of Common2.ShowWindow: blocks until the dialog closes and returns
             // its result.
-            FrmEntryDialog.StartPosition = FormStartPosition.CenterScreen;
-            return FrmEntryDialog.ShowDialog();
+            form.StartPosition = FormStartPosition.CenterScreen;
+            return form.ShowDialog();
         }
 
         #endregion

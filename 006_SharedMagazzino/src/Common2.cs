@@ -11,13 +11,13 @@ namespace SharedMagazzino
         /// <summary>
         /// Use Showwindow(forms) isteade of forms.show it serves the positioning of form in the center of Screen
         /// </summary>
-        /// <param name="FrmEntryDialog"></param>
-        public void ShowWindow(Form FrmEntryDialog)
+        /// <param name="form"></param>
+        public void ShowWindow(Form form)
         {
             // StartPosition must be set before Show, because it is read only when the form is
             // first displayed.
-            FrmEntryDialog.StartPosition = FormStartPosition.CenterScreen;
-            FrmEntryDialog.Show();
+            form.StartPosition = FormStartPosition.CenterScreen;
+            form.Show();
         }
         #endregion
     }
