@@ -9,7 +9,7 @@ namespace Magazzino.Tests
     [Collection("Database")]
     public class AccountingTests
     {
-        private const string SalesInvoice = "73aa5e37-4545-4e00-998a-6fe6ce7c9909";
+        internal const string SalesInvoice = "73aa5e37-4545-4e00-998a-6fe6ce7c9909";
         private readonly SqlServerFixture m_Fixture;
 
         public AccountingTests(SqlServerFixture fixture)

@@ -16,7 +16,6 @@ namespace Magazzino.Tests
     [Collection("Database")]
     public class PrimaNotaTests
     {
-        private const string SalesInvoice = "73aa5e37-4545-4e00-998a-6fe6ce7c9909";
         private readonly BusinessManager m_Bm;
         private readonly string m_Tag = Guid.NewGuid().ToString("N").Substring(0, 5).ToUpper();
 
@@ -130,7 +129,7 @@ namespace Magazzino.Tests
         {
             Guid id = Guid.NewGuid();
             ManageDataEntry e = m_Bm.PNCauses.GetEntry(false, id);
-            m_Bm.PNCauses.InsertUpdate(e, id, "Incasso " + m_Tag, 1, 2, new Guid(SalesInvoice), false, true, false, true, false, true, 0,
+            m_Bm.PNCauses.InsertUpdate(e, id, "Incasso " + m_Tag, 1, 2, new Guid(AccountingTests.SalesInvoice), false, true, false, true, false, true, 0,
                 true, true, false, false);
             e.save();
 
@@ -149,7 +148,7 @@ namespace Magazzino.Tests
             reg.Init(m_Bm.RegistrationsPN);
             Confirm(reg, () =>
             {
-                Field<ComboBox>(reg, "cboCausale").SelectedValue = new Guid(SalesInvoice);
+                Field<ComboBox>(reg, "cboCausale").SelectedValue = new Guid(AccountingTests.SalesInvoice);
                 // FrmEffect on a new row of the registration's effects, as the Effetti tab's Nuovo opens it.
                 DataTable effects = Field<DataTable>(reg, "m_DtEffetti");
                 DataRow line = effects.NewRow();
