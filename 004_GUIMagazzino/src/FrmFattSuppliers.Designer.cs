@@ -87,7 +87,7 @@ namespace GUIMagazzino
             this.btnClearFornitore.Size = new System.Drawing.Size(27, 21);
             this.btnClearFornitore.TabIndex = 87;
             this.btnClearFornitore.UseVisualStyleBackColor = true;
-            this.btnClearFornitore.Click += new System.EventHandler(this.btnClearCustomer_Click);
+            this.btnClearFornitore.Click += new System.EventHandler(this.btnClearFornitore_Click);
             // 
             // btnCercaFornitore
             // 
@@ -98,7 +98,7 @@ namespace GUIMagazzino
             this.btnCercaFornitore.Size = new System.Drawing.Size(28, 24);
             this.btnCercaFornitore.TabIndex = 86;
             this.btnCercaFornitore.UseVisualStyleBackColor = true;
-            this.btnCercaFornitore.Click += new System.EventHandler(this.btnCercaCliente_Click);
+            this.btnCercaFornitore.Click += new System.EventHandler(this.btnCercaFornitore_Click);
             // 
             // txtFornitoreRagSoc
             // 

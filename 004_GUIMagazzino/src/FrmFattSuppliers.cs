@@ -144,7 +144,7 @@ namespace GUIMagazzino {
             return m_DtGridSource.Rows.Find(gridRow.Cells["gCodFatturaFornitore"].Value);
         }
 
-        private void btnCercaCliente_Click(object sender, EventArgs e) {
+        private void btnCercaFornitore_Click(object sender, EventArgs e) {
             FrmSupplierSearch frm = new FrmSupplierSearch();
             
             frm.Init(SingleTonInstance.BusinessManager.Suppliers);
@@ -171,7 +171,7 @@ namespace GUIMagazzino {
             }
         }
 
-        private void btnClearCustomer_Click(object sender, EventArgs e) {
+        private void btnClearFornitore_Click(object sender, EventArgs e) {
             txtFornitoreRagSoc.Text = "";
             txtCodiceFornitore.Text = "";
         }

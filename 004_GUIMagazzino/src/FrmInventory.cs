@@ -471,12 +471,12 @@ namespace GUIMagazzino
         {
             // The counter row is chosen by movement year, series "I" and the internal-numbering
             // flag, the same filter GetIDMovement uses. If no row matches, nothing is incremented.
-            string updateQueryRawSourceTable = "UPDATE TbNmrDoc " +
+            string updateNmrDocQuery = "UPDATE TbNmrDoc " +
                                                "SET nNmrDocPKeyword=nNmrDocPKeyword+1 " +
                                                "WHERE cNmrDocAnno='" + m_MovementDate.Year + "' " +
                                                "AND cNmrDocSerie='" + "I" + "' " +
                                                "AND lNmrDocBInterne=1";
-            SqlHelper.ExecuteNonQuery(m_Transaction, CommandType.Text, updateQueryRawSourceTable);
+            SqlHelper.ExecuteNonQuery(m_Transaction, CommandType.Text, updateNmrDocQuery);
         }
 
         /// <summary>
@@ -487,8 +487,8 @@ namespace GUIMagazzino
         {
             int tbNmrDocPKeyword = 0;
 
-            DataTable dtRawClabel = SingleTonInstance.BusinessManager.NmrDoc.GetEntrys(m_Transaction, "cNmrDocAnno='" + m_MovementDate.Year + "' AND cNmrDocSerie='" + "I" + "' AND lNmrDocBInterne=1");
-            tbNmrDocPKeyword = Convert.ToInt32(dtRawClabel.Rows[0]["nNmrDocPKeyword"]);
+            DataTable dtNmrDoc = SingleTonInstance.BusinessManager.NmrDoc.GetEntrys(m_Transaction, "cNmrDocAnno='" + m_MovementDate.Year + "' AND cNmrDocSerie='" + "I" + "' AND lNmrDocBInterne=1");
+            tbNmrDocPKeyword = Convert.ToInt32(dtNmrDoc.Rows[0]["nNmrDocPKeyword"]);
 
             return tbNmrDocPKeyword;
         }

@@ -85,7 +85,7 @@ namespace GUIMagazzino
             this.btnClearSuppliers.Size = new System.Drawing.Size(27, 21);
             this.btnClearSuppliers.TabIndex = 87;
             this.btnClearSuppliers.UseVisualStyleBackColor = true;
-            this.btnClearSuppliers.Click += new System.EventHandler(this.btnClearCustomer_Click);
+            this.btnClearSuppliers.Click += new System.EventHandler(this.btnClearSuppliers_Click);
             // 
             // btnCercaFornitore
             // 
@@ -96,7 +96,7 @@ namespace GUIMagazzino
             this.btnCercaFornitore.Size = new System.Drawing.Size(28, 24);
             this.btnCercaFornitore.TabIndex = 86;
             this.btnCercaFornitore.UseVisualStyleBackColor = true;
-            this.btnCercaFornitore.Click += new System.EventHandler(this.btnCercaCliente_Click);
+            this.btnCercaFornitore.Click += new System.EventHandler(this.btnCercaFornitore_Click);
             // 
             // txtFornitoreRagSoc
             // 

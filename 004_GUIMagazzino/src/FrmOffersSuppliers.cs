@@ -149,7 +149,7 @@ namespace GUIMagazzino
             return SingleTonInstance.BusinessManager.OffersSuppliers.GetEntry(gridRow.Cells["gCodOfferta"].Value);
 		}
 
-		private void btnCercaCliente_Click(object sender, System.EventArgs e)
+		private void btnCercaFornitore_Click(object sender, System.EventArgs e)
 		{
 			FrmSupplierSearch lFrmRicercaFornitori = new FrmSupplierSearch();
 			lFrmRicercaFornitori.Init(SingleTonInstance.BusinessManager.Suppliers);
@@ -181,7 +181,7 @@ namespace GUIMagazzino
             }
         }
 
-		private void btnClearCustomer_Click(object sender, System.EventArgs e)
+		private void btnClearSuppliers_Click(object sender, System.EventArgs e)
 		{
 			txtFornitoreRagSoc.Text = "";
 			txtCodiceFornitore.Text = "";

@@ -182,7 +182,7 @@ namespace GUIMagazzino
 			m.Close();
 		}
 
-		private void btnCercaProvincia_Click(object sender, System.EventArgs e)
+		private void btnCercaCAP_Click(object sender, System.EventArgs e)
 		{
 			FrmCapSearch ofrmSearch = new FrmCapSearch();
 
@@ -417,7 +417,7 @@ namespace GUIMagazzino
             this.btnCercaCAP.Size = new System.Drawing.Size(28, 23);
             this.btnCercaCAP.TabIndex = 84;
             this.btnCercaCAP.UseVisualStyleBackColor = true;
-            this.btnCercaCAP.Click += new System.EventHandler(this.btnCercaProvincia_Click);
+            this.btnCercaCAP.Click += new System.EventHandler(this.btnCercaCAP_Click);
             // 
             // cboLocalita
             // 

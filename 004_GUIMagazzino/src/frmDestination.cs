@@ -136,7 +136,7 @@ namespace GUIMagazzino
 		}
 
 
-		private void btnCercaProvincia_Click(object sender, System.EventArgs e)
+		private void btnCercaCAP_Click(object sender, System.EventArgs e)
 		{
 			FrmCapSearch frm = new FrmCapSearch();
 			
@@ -541,7 +541,7 @@ namespace GUIMagazzino
 			this.btnCercaCAP.Size = new System.Drawing.Size(28, 23);
 			this.btnCercaCAP.TabIndex = 115;
 			this.btnCercaCAP.UseVisualStyleBackColor = true;
-			this.btnCercaCAP.Click += new System.EventHandler(this.btnCercaProvincia_Click);
+			this.btnCercaCAP.Click += new System.EventHandler(this.btnCercaCAP_Click);
 			// 
 			// btnCopiaDatiCliente
 			// 
