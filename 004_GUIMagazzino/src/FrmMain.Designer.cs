@@ -45,7 +45,7 @@ namespace GUIMagazzino
             this.movimentiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.inventarioToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.unitàDiMusraToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.unitàDiMisuraToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.codiceIvaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pagamentiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.categorieArticoliToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -69,7 +69,7 @@ namespace GUIMagazzino
             this.giacenzeToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.inventarioToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
-            this.unitàDiMisuraToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.unitàDiMisuraToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.codiceIvaToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.pagamentiToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.ParametriProdToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -282,7 +282,7 @@ namespace GUIMagazzino
             this.movimentiToolStripMenuItem,
             this.inventarioToolStripMenuItem,
             this.toolStripSeparator2,
-            this.unitàDiMusraToolStripMenuItem,
+            this.unitàDiMisuraToolStripMenuItem,
             this.codiceIvaToolStripMenuItem,
             this.pagamentiToolStripMenuItem,
             this.categorieArticoliToolStripMenuItem,
@@ -366,13 +366,13 @@ namespace GUIMagazzino
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new System.Drawing.Size(172, 6);
             // 
-            // unitàDiMusraToolStripMenuItem
+            // unitàDiMisuraToolStripMenuItem
             // 
-            this.unitàDiMusraToolStripMenuItem.Image = global::GUIMagazzino.Properties.Resources.UnitaMisura;
-            this.unitàDiMusraToolStripMenuItem.Name = "unitàDiMusraToolStripMenuItem";
-            this.unitàDiMusraToolStripMenuItem.Size = new System.Drawing.Size(175, 22);
-            this.unitàDiMusraToolStripMenuItem.Text = "Unità di misura";
-            this.unitàDiMusraToolStripMenuItem.Click += new System.EventHandler(this.unitàDiMusraToolStripMenuItem_Click);
+            this.unitàDiMisuraToolStripMenuItem.Image = global::GUIMagazzino.Properties.Resources.UnitaMisura;
+            this.unitàDiMisuraToolStripMenuItem.Name = "unitàDiMisuraToolStripMenuItem";
+            this.unitàDiMisuraToolStripMenuItem.Size = new System.Drawing.Size(175, 22);
+            this.unitàDiMisuraToolStripMenuItem.Text = "Unità di misura";
+            this.unitàDiMisuraToolStripMenuItem.Click += new System.EventHandler(this.unitàDiMisuraToolStripMenuItem_Click);
             // 
             // codiceIvaToolStripMenuItem
             // 
@@ -475,7 +475,7 @@ namespace GUIMagazzino
             this.giacenzeToolStripMenuItem1,
             this.inventarioToolStripMenuItem1,
             this.toolStripSeparator6,
-            this.unitàDiMisuraToolStripMenuItem,
+            this.unitàDiMisuraToolStripMenuItem1,
             this.codiceIvaToolStripMenuItem1,
             this.pagamentiToolStripMenuItem1,
             this.ParametriProdToolStripMenuItem1,
@@ -560,13 +560,13 @@ namespace GUIMagazzino
             this.toolStripSeparator6.Name = "toolStripSeparator6";
             this.toolStripSeparator6.Size = new System.Drawing.Size(172, 6);
             // 
-            // unitàDiMisuraToolStripMenuItem
+            // unitàDiMisuraToolStripMenuItem1
             // 
-            this.unitàDiMisuraToolStripMenuItem.Image = global::GUIMagazzino.Properties.Resources.UnitaMisura;
-            this.unitàDiMisuraToolStripMenuItem.Name = "unitàDiMisuraToolStripMenuItem";
-            this.unitàDiMisuraToolStripMenuItem.Size = new System.Drawing.Size(175, 22);
-            this.unitàDiMisuraToolStripMenuItem.Text = "Unità di misura";
-            this.unitàDiMisuraToolStripMenuItem.Click += new System.EventHandler(this.unitàDiMisuraToolStripMenuItem_Click);
+            this.unitàDiMisuraToolStripMenuItem1.Image = global::GUIMagazzino.Properties.Resources.UnitaMisura;
+            this.unitàDiMisuraToolStripMenuItem1.Name = "unitàDiMisuraToolStripMenuItem1";
+            this.unitàDiMisuraToolStripMenuItem1.Size = new System.Drawing.Size(175, 22);
+            this.unitàDiMisuraToolStripMenuItem1.Text = "Unità di misura";
+            this.unitàDiMisuraToolStripMenuItem1.Click += new System.EventHandler(this.unitàDiMisuraToolStripMenuItem1_Click);
             // 
             // codiceIvaToolStripMenuItem1
             // 
@@ -850,7 +850,7 @@ namespace GUIMagazzino
         private System.Windows.Forms.ToolStripMenuItem movimentiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem inventarioToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private System.Windows.Forms.ToolStripMenuItem unitàDiMusraToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem unitàDiMisuraToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem codiceIvaToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem pagamentiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem categorieArticoliToolStripMenuItem;
@@ -863,7 +863,7 @@ namespace GUIMagazzino
         private System.Windows.Forms.ToolStripMenuItem giacenzeToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem inventarioToolStripMenuItem1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
-        private System.Windows.Forms.ToolStripMenuItem unitàDiMisuraToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem unitàDiMisuraToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem codiceIvaToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem pagamentiToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem ParametriProdToolStripMenuItem1;

@@ -979,7 +979,7 @@ namespace GUIMagazzino
             ShowContentDetails(C_INVENTORIES);
         }
 
-        private void unitàDiMusraToolStripMenuItem_Click(object sender, EventArgs e)
+        private void unitàDiMisuraToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ShowContentDetails(C_UNITYOFMEASURES);
         }
@@ -1105,7 +1105,7 @@ namespace GUIMagazzino
             ShowContent(C_INVENTORIES);
         }
 
-        private void unitàDiMisuraToolStripMenuItem_Click(object sender, EventArgs e)
+        private void unitàDiMisuraToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             ShowContent(C_UNITYOFMEASURES);
         }
