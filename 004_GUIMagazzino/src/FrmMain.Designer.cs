@@ -48,7 +48,7 @@ namespace GUIMagazzino
             this.unitàDiMisuraToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.codiceIvaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pagamentiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.categorieArticoliToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ParametriProdToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.provinceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
             this.utentiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -285,7 +285,7 @@ namespace GUIMagazzino
             this.unitàDiMisuraToolStripMenuItem,
             this.codiceIvaToolStripMenuItem,
             this.pagamentiToolStripMenuItem,
-            this.categorieArticoliToolStripMenuItem,
+            this.ParametriProdToolStripMenuItem,
             this.provinceToolStripMenuItem,
             this.toolStripSeparator9,
             this.utentiToolStripMenuItem,
@@ -390,13 +390,13 @@ namespace GUIMagazzino
             this.pagamentiToolStripMenuItem.Text = "Pagamenti";
             this.pagamentiToolStripMenuItem.Click += new System.EventHandler(this.pagamentiToolStripMenuItem_Click);
             // 
-            // categorieArticoliToolStripMenuItem
+            // ParametriProdToolStripMenuItem
             // 
-            this.categorieArticoliToolStripMenuItem.Image = global::GUIMagazzino.Properties.Resources.Categorie;
-            this.categorieArticoliToolStripMenuItem.Name = "categorieArticoliToolStripMenuItem";
-            this.categorieArticoliToolStripMenuItem.Size = new System.Drawing.Size(175, 22);
-            this.categorieArticoliToolStripMenuItem.Text = "Parametri prodotto";
-            this.categorieArticoliToolStripMenuItem.Click += new System.EventHandler(this.categorieArticoliToolStripMenuItem_Click);
+            this.ParametriProdToolStripMenuItem.Image = global::GUIMagazzino.Properties.Resources.Categorie;
+            this.ParametriProdToolStripMenuItem.Name = "ParametriProdToolStripMenuItem";
+            this.ParametriProdToolStripMenuItem.Size = new System.Drawing.Size(175, 22);
+            this.ParametriProdToolStripMenuItem.Text = "Parametri prodotto";
+            this.ParametriProdToolStripMenuItem.Click += new System.EventHandler(this.ParametriProdToolStripMenuItem_Click);
             // 
             // provinceToolStripMenuItem
             // 
@@ -853,7 +853,7 @@ namespace GUIMagazzino
         private System.Windows.Forms.ToolStripMenuItem unitàDiMisuraToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem codiceIvaToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem pagamentiToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem categorieArticoliToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ParametriProdToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem clientiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem articoliToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem fornitoriToolStripMenuItem;

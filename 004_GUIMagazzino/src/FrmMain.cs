@@ -994,7 +994,7 @@ namespace GUIMagazzino
             ShowContentDetails(C_PAYMENTS);
         }
 
-        private void categorieArticoliToolStripMenuItem_Click(object sender, EventArgs e)
+        private void ParametriProdToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ShowContentDetails(C_PARAMETERSPRODUCTS);
         }
