@@ -506,20 +506,7 @@ namespace GUIMagazzino
 
                     // solo se è un bene materiale
                     if (movMateriale)
-                    {
-                        ManageDataEntry movArt = BusinessMagazzino.SingleTonInstance.BusinessManager.
-                            Articles.GetEntry(m_Transaction, new object[] { idArticolo });
-                        // An article's BeneMateriale flag can turn stock movement off. When the
-                        // flag is null or empty, the row still counts as material.
-                        if (movArt.DataEntryDataRow["BeneMateriale"] != null &&
-                            movArt.DataEntryDataRow["BeneMateriale"] != DBNull.Value &&
-                            movArt.DataEntryDataRow["BeneMateriale"].ToString() != "")
-                        {
-                            movMateriale = Convert.ToBoolean(movArt.DataEntryDataRow["BeneMateriale"]);
-                        }
-
-                        movArt.UnlockRecord();
-                    }
+                        movMateriale = IsBeneMateriale(idArticolo);
 
                     // Only article rows ("A") ever change stock levels.
                     if (movMateriale && dr["cDTipoRiga"].ToString() == "A")
@@ -569,6 +556,26 @@ namespace GUIMagazzino
                 m_Transaction.Rollback();
                 throw ex;
             }
+        }
+
+        /// <summary>
+        /// An article's BeneMateriale flag can turn stock movement off. When the flag is null or
+        /// empty, the row still counts as material.
+        /// </summary>
+        private bool IsBeneMateriale(Guid idArticolo)
+        {
+            bool materiale = true;
+            ManageDataEntry movArt = BusinessMagazzino.SingleTonInstance.BusinessManager.
+                Articles.GetEntry(m_Transaction, new object[] { idArticolo });
+            if (movArt.DataEntryDataRow["BeneMateriale"] != null &&
+                movArt.DataEntryDataRow["BeneMateriale"] != DBNull.Value &&
+                movArt.DataEntryDataRow["BeneMateriale"].ToString() != "")
+            {
+                materiale = Convert.ToBoolean(movArt.DataEntryDataRow["BeneMateriale"]);
+            }
+
+            movArt.UnlockRecord();
+            return materiale;
         }
 
         /// <summary>
@@ -701,18 +708,7 @@ namespace GUIMagazzino
                 
                 // solo se è un bene materiale
                 if (movMateriale)
-                {
-                    ManageDataEntry movArt = BusinessMagazzino.SingleTonInstance.BusinessManager.
-                        Articles.GetEntry(m_Transaction, new object[] { idArticolo });
-                    if (movArt.DataEntryDataRow["BeneMateriale"] != null &&
-                        movArt.DataEntryDataRow["BeneMateriale"] != DBNull.Value &&
-                        movArt.DataEntryDataRow["BeneMateriale"].ToString() != "")
-                    {
-                        movMateriale = Convert.ToBoolean(movArt.DataEntryDataRow["BeneMateriale"]);
-                    }
-
-                    movArt.UnlockRecord();
-                }
+                    movMateriale = IsBeneMateriale(idArticolo);
 
                 if (movMateriale && dr["cDTipoRiga"].ToString()=="A")
                 {
