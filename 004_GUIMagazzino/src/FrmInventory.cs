@@ -325,8 +325,8 @@ namespace GUIMagazzino
                     // the quantity of the last row.
                     qtaNew = Convert.ToDecimal(dr["Quantita"]);
 
-                    if (!stockBefore.TryGetValue(ArticleID, out qtaOld))
-                        qtaOld = SingleTonInstance.BusinessManager.StockValues.GetStockValue(m_Transaction, ArticleID, strIDMagazzino);
+                    // Only a closing save reads qtaOld, and it has read every line's stock above.
+                    stockBefore.TryGetValue(ArticleID, out qtaOld);
 
                     inventoryDetailRow = SingleTonInstance.BusinessManager.DetailsInventory.GetEntry(m_Transaction,
                                                                                     m_IdInventory,
