@@ -154,6 +154,8 @@ namespace GUIMagazzino
 			txtNote.Text = dw["Note"].ToString();
 			cboPayments.SelectedValue = dw["Id_Pagamento"];
 			cboBanks.SelectedValue = dw["Id_Banca"];
+			txtCcn.Text = dw["Ccn"].ToString();
+			txtIban.Text = dw["cIban"].ToString();
 			txtAttachment.Text = dw["cPathAllegato"].ToString();
 
 			// Carico i dettagli del fornitore
