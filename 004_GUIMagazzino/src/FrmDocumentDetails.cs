@@ -85,12 +85,17 @@ namespace GUIMagazzino
         protected void setArticlesToCombo()
         {
             string filter = "Annullato=0";
+            // Binding selects the list's first article for a moment; with m_Loading set its change
+            // handler does not take that article's supplier, unit, VAT and prices.
+            bool loading = m_Loading;
+            m_Loading = true;
             cboArticle.DataSource = new DataView(SingleTonInstance.BusinessManager.Articles.GetEntrys(filter), "", "Descrizione", DataViewRowState.CurrentRows);
             cboArticle.DisplayMember = "Descrizione";
             cboArticle.ValueMember = "Id_Art";
             // Index -1 leaves no article selected, so OnFinalValidate blocks saving until one is
             // chosen.
             cboArticle.SelectedIndex = -1;
+            m_Loading = loading;
         }
         protected void SetUnityOfMeasureToCombo()
         {
@@ -178,20 +183,19 @@ namespace GUIMagazzino
             prezzo_netto_scontato = prezzo_netto = prezzo_lordo = prezzo =0;
             decimal sconto = 0;
             decimal sconto2 = 0;
-            // Empty discount text counts as 0. Any other text that is not a number makes
-            // Convert.ToDecimal throw.
+            // Discount text that is empty or not a number, such as a lone "-", counts as 0.
             if (txtSconto.Text.Trim() != "")
             {
-                sconto = Convert.ToDecimal(txtSconto.Text);
+                decimal.TryParse(txtSconto.Text, out sconto);
             }
             if (txtSconto2.Text.Trim() != "")
             {
-                sconto2 = Convert.ToDecimal(txtSconto2.Text);
+                decimal.TryParse(txtSconto2.Text, out sconto2);
             }
 
             // Prezzo netto
             prezzo =  GetNetPriceSingleArticle(cboArticle.SelectedValue, indexPrezzo);
-            csCommonGui.CalcolaTotaliRiga(cboArticle.SelectedValue, cboTipoIva.SelectedValue.ToString(), numQta.Value, sconto,sconto2, prezzo, out prezzo_netto, out prezzo_netto_scontato, out prezzo_lordo);
+            csCommonGui.CalcolaTotaliRiga(cboArticle.SelectedValue, Convert.ToString(cboTipoIva.SelectedValue), numQta.Value, sconto,sconto2, prezzo, out prezzo_netto, out prezzo_netto_scontato, out prezzo_lordo);
 
             // Writing the price fires txtSinglePrice_TextChanged, which recalculates from the
             // formatted text. The labels below are then set with the same figures.
@@ -309,8 +313,8 @@ namespace GUIMagazzino
             if (!m_Loading)
             {
                 decimal prezzo;
-                // Text that does not parse, such as an empty field or a lone "-" while typing,
-                // leaves the totals as they were.
+                // A price or discount that does not parse, such as an empty price or a lone "-"
+                // while typing, leaves the totals as they were. An empty discount counts as 0.
                 if (!decimal.TryParse(txtSinglePrice.Text, out prezzo))
                     return;
                 decimal prezzo_netto, prezzo_lordo, prezzo_netto_scontato, imponibile;
@@ -319,15 +323,17 @@ namespace GUIMagazzino
                 decimal sconto2= 0;
                 if (txtSconto.Text.Trim() != "")
                 {
-                    sconto = Convert.ToDecimal(txtSconto.Text);
+                    if (!decimal.TryParse(txtSconto.Text, out sconto))
+                        return;
                 }
                 if (txtSconto2.Text.Trim() != "")
                 {
-                    sconto2 = Convert.ToDecimal(txtSconto2.Text);
+                    if (!decimal.TryParse(txtSconto2.Text, out sconto2))
+                        return;
                 }
                 prezzo = Convert.ToDecimal(txtSinglePrice.Text);
 
-                csCommonGui.CalcolaTotaliRiga(cboArticle.SelectedValue, cboTipoIva.SelectedValue.ToString(), numQta.Value, sconto,sconto2, prezzo, out prezzo_netto, out prezzo_netto_scontato, out prezzo_lordo);
+                csCommonGui.CalcolaTotaliRiga(cboArticle.SelectedValue, Convert.ToString(cboTipoIva.SelectedValue), numQta.Value, sconto,sconto2, prezzo, out prezzo_netto, out prezzo_netto_scontato, out prezzo_lordo);
                 lblnumPrezzoNetto.Text = prezzo_netto.ToString("N3");
                 lblnumPrezzoNettoScontato.Text = prezzo_netto_scontato.ToString("N3");
                 lblnumPrezzoLordo.Text = prezzo_lordo.ToString("N3");
@@ -339,7 +345,11 @@ namespace GUIMagazzino
             if (!m_Loading)
             {
                 decimal prezzo_lordo;
-                prezzo_lordo = Convert.ToDecimal(txtSinglePrice.Text) * numQta.Value;
+                // A price box that does not parse, empty or a lone "-", leaves the totals as they
+                // were.
+                if (!decimal.TryParse(txtSinglePrice.Text, out prezzo_lordo))
+                    return;
+                prezzo_lordo = prezzo_lordo * numQta.Value;
                 lblnumPrezzoLordo.Text = prezzo_lordo.ToString("N3");
                 calcNettoSconto();
             }
@@ -349,7 +359,7 @@ namespace GUIMagazzino
             DialogResult res = DialogResult.Cancel;
             FrmStockValuesArticleSearch frm = new FrmStockValuesArticleSearch();
 
-            frm.SetArticlesSearch(cboArticle.SelectedValue.ToString(), m_CSupplierCode);
+            frm.SetArticlesSearch(Convert.ToString(cboArticle.SelectedValue), m_CSupplierCode);
             csCommonGui.ShowSearchForm(frm, SingleTonInstance.BusinessManager.MovementsDetails);
             // Either a price or an article code counts as a pick. An empty result leaves the row
             // as it is.
