@@ -143,6 +143,12 @@ namespace GUIMagazzino
 					return false;
 				}
 			}
+			// Typed text that names no bank in the list leaves no bank selected.
+			if (cboBanks.SelectedValue == null)
+			{
+				csCommonGui.ShowBalloon(cboBanks, "E' obbligatorio specificare una banca.");
+				return false;
+			}
 
 			if (!m_IsEntryModifyMode)
 			{

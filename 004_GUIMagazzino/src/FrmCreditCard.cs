@@ -94,6 +94,12 @@ namespace GUIMagazzino
 					return false;	
 				}
 			}
+			// Typed text that names no bank in the list leaves no bank selected.
+			if (cboBanksPN.SelectedValue == null)
+			{
+				csCommonGui.ShowBalloon(cboBanksPN, "E' obbligatorio specificare una banca.");
+				return false;
+			}
 
 			// The uniqueness check runs only when creating. Doubling single quotes keeps the typed
 			// sigla one string literal inside the filter expression.
@@ -115,7 +121,7 @@ namespace GUIMagazzino
 			// later saves from the same dialog reuse that key.
 			if(m_IdCreditCards == Guid.Empty) 
 				m_IdCreditCards = Guid.NewGuid();
-            // SelectedValue is cast straight to Guid, so a bank must be selected in the combo.
+            // OnFinalValidate has made sure a bank is selected in the combo.
             m_CsCreditCards.InsertUpdate(m_DataEntry, m_IdCreditCards,
                 (Guid)cboBanksPN.SelectedValue,txtDescrizione.Text,txtSigla.Text,
                 txtNumeroCarta.Text,String.Empty,dtFineValidita.Value,chkBloccoCarta.Checked);

@@ -79,6 +79,20 @@ namespace Magazzino.Tests
             DataRow dr = m_Bm.BanksPN.GetEntrys("banagenzia='Filiale " + m_Tag + "'").Rows[0];
             Assert.Equal(new object[] { 5000m, 2500m, "A" }, new[] { dr["banfido"], dr["bansaldoini"], dr["bansegnosaldoini"] });
 
+            // A bank chosen, then typed over with a name that is not in the list, is refused.
+            frm = new FrmBankPN();
+            frm.Init(m_Bm.BanksPN);
+            Assert.Equal(DialogResult.None, Confirm(frm, () =>
+            {
+                ComboBox banks = Field<ComboBox>(frm, "cboBanks");
+                banks.SelectedValue = bank;
+                Set(frm, "txtNomeAgenzia", "Altra " + m_Tag);
+                // Twice: the bound list can take a first -1 back to its first row.
+                banks.SelectedIndex = -1;
+                banks.SelectedIndex = -1;
+                banks.Text = "Nessuna " + m_Tag;
+            }));
+
             FrmCashDesk cash = new FrmCashDesk();
             cash.Init(m_Bm.CashDesks);
             Confirm(cash, () =>
@@ -114,6 +128,17 @@ namespace Magazzino.Tests
                 Set(frm, "txtSigla", m_Tag);
                 Set(frm, "txtNumeroCarta", "5500000000000004");
                 Field<ComboBox>(frm, "cboBanksPN").SelectedValue = bankPN;
+            }));
+
+            // A bank typed that is not in the list is refused.
+            frm = new FrmCreditCard();
+            frm.Init(m_Bm.CreditCards);
+            Assert.Equal(DialogResult.None, Confirm(frm, () =>
+            {
+                Set(frm, "txtDescrizione", "Terza " + m_Tag);
+                Set(frm, "txtSigla", "T" + m_Tag);
+                Set(frm, "txtNumeroCarta", "4000000000000010");
+                Set(frm, "cboBanksPN", "Nessuna " + m_Tag);
             }));
 
             frm = new FrmCreditCard();
