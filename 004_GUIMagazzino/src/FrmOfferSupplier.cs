@@ -97,7 +97,7 @@ namespace GUIMagazzino
                 }
             }
             else{
-                DialogResult result = csCommonGui.ShowFormDetail(new FrmDocumentDetailsNote(), SingleTonInstance.BusinessManager.OrdersCustomersDetails, drTmp);
+                DialogResult result = csCommonGui.ShowFormDetail(new FrmDocumentDetailsNote(), SingleTonInstance.BusinessManager.OffersSuppliersDetails, drTmp);
                 if (result == DialogResult.OK){
                 }
             }
