@@ -272,9 +272,11 @@ namespace GUIMagazzino
         {
             // The box is checked before saving so InsertUpdate stores the instalment as settled.
             // The button is disabled first so a second click cannot create a second ledger entry.
+            // An in-memory row is only marked here; OnSave writes the mark into the row.
             this.chkSaldato.Checked = true;
             this.btnSaldaRata.Enabled = false;
-            SaveRiba(true);
+            if (!this.IsDataRowInMemory)
+                SaveRiba(true);
         }
 
         #region CODICE GENERATO
