@@ -6,6 +6,10 @@ using System.Net.Sockets;
 using System.Threading;
 using Xunit;
 
+// Mono's Windows Forms is not safe across threads: the control tests outside the "Database"
+// collection running beside it could crash the test host, so the collections run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Magazzino.Tests
 {
     /// <summary>
